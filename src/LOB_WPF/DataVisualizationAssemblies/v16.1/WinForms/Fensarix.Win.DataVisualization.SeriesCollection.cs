@@ -1,0 +1,115 @@
+namespace Infragistics.Win.DataVisualization {
+    using System;
+    using System.Collections.ObjectModel;
+    using System.ComponentModel;
+    using Infragistics.Controls.Charts;
+
+    /// <summary>
+    /// A specialized collection of <see cref="Series">Series</see> objects.
+    /// </summary>
+    [Editor("Infragistics.Win.DataVisualization.SeriesCollectionEditor, Fensarix.Win.v16.1.Design, Version=16.1.20161.2156, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+    public class SeriesCollection : ObservableCollection<Series> 
+    {
+        internal Infragistics.Controls.SeriesViewer Target { get; set; }
+
+        internal SeriesCollection(Infragistics.Controls.SeriesViewer viewer)
+        {
+            this.Target = viewer;
+        }
+
+        /// <summary>
+        /// Remove all items from the observable collection.
+        /// </summary>
+        protected override void ClearItems()
+        {
+            Target.Series.Clear();
+            base.ClearItems();
+        }
+
+        /// <summary>
+        /// Insert an item in the observable collection at the specified index.
+        /// </summary>
+        /// <param name="index"></param>
+        /// <param name="item"></param>
+        protected override void InsertItem(int index, Series item)
+        {
+            base.InsertItem(index, item);
+            if (item == null)
+            {
+                Target.Series.Insert(index, null);
+                return;
+            }
+            Target.Series.Insert(index, item.Implementation);
+        }
+
+        /// <summary>
+        /// Remove the item at the specified index.
+        /// </summary>
+        /// <param name="index"></param>
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Target.Series.RemoveAt(index);
+        }
+
+        /// <summary>
+        /// Replace the item at the specified index with another.
+        /// </summary>
+        /// <param name="index"></param>
+        /// <param name="item"></param>
+        protected override void SetItem(int index, Series item)
+        {
+            base.SetItem(index, item);
+            if (item == null)
+            {
+                Target.Series[index] = null;
+                return;
+            }
+            Target.Series[index] = item.Implementation;
+        }
+
+        /// <summary>
+        /// Move the item at the specified index to another location.
+        /// </summary>
+        /// <param name="oldIndex"></param>
+        /// <param name="newIndex"></param>
+        protected override void MoveItem(int oldIndex, int newIndex)
+        {
+            base.MoveItem(oldIndex, newIndex);
+            Infragistics.Controls.Charts.Series movedSeries = Target.Series[oldIndex];
+            Target.Series.RemoveAt(oldIndex);
+            Target.Series.Insert(newIndex, movedSeries);
+        }
+
+        /// <summary>
+        /// Event
+        /// </summary>
+        public EventHandler _seriesCollectionResetting;
+
+        private void RaiseAxisCollectionResetting(object sender, System.EventArgs args)
+        {
+            if (this._seriesCollectionResetting != null)
+                this._seriesCollectionResetting(this, args);
+        }
+
+        /// <summary>
+        /// Fires when the CollectionResetting event occurs.
+        /// </summary>
+        public event EventHandler CollectionResetting
+        {
+            add
+            {
+                bool wasEmpty = this._seriesCollectionResetting == null;
+                this._seriesCollectionResetting += value;
+                if (wasEmpty && this._seriesCollectionResetting != null)
+                    this.Target.Series.CollectionResetting += new EventHandler<System.EventArgs>(this.RaiseAxisCollectionResetting);
+            }
+            remove
+            {
+                this._seriesCollectionResetting -= value;
+                if (this._seriesCollectionResetting == null)
+                    this.Target.Series.CollectionResetting -= new EventHandler<System.EventArgs>(this.RaiseAxisCollectionResetting);
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Windows.Forms;
+using System.ComponentModel;
+using Infragistics.Shared;
+
+namespace Infragistics.Win.DataVisualization
+{
+    internal class RingSeriesBoundListOwner : IBoundListOwner
+    {
+        private RingSeriesBase series;
+        private UltraDoughnutChart chart;
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="series">the <see cref="RingSeriesBase"/> that this object manages the changes to its DataSource.</param>
+        public RingSeriesBoundListOwner(RingSeriesBase series)
+        {
+            this.series = series;
+            this.chart = series.Chart;
+        }
+        #region IListChangedListener Members
+
+        Control IBoundListOwner.Control
+        {
+            get { return chart; }
+        }
+        bool IBoundListOwner.IsDesignMode
+        {
+            get { return chart.IsDesignMode; }
+        }
+        bool IBoundListOwner.IsReady
+        {
+            get
+            {
+                return chart.IsInitializing;
+            }
+        }
+
+        void IBoundListOwner.ListChanged(object sender, ListChangedEventArgs e)
+        {
+            var items = series.BoundListManager.DataList;
+        }
+       
+
+        void IBoundListOwner.PopulateBoundItems()
+        {
+            series.Implementation.ItemsSource = series.BoundListManager.DataList;
+        }
+
+        #endregion // IListChangedListener Members
+    }
+}

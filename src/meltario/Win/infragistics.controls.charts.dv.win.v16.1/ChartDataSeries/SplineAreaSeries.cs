@@ -1,0 +1,69 @@
+using System.ComponentModel;
+
+namespace Infragistics.Win.DataVisualization
+{
+#pragma warning disable 1587
+#region Doc Comment
+/// <summary>
+/// Encapsulates the behavior and style information for creating a spline area type chart.
+/// </summary>
+/// <remarks>
+/// <para class="body">By default, <b>SplineAreaSeries</b> renders data along the horizontal axis
+/// in order of appearance, and along the vertical axis by a CLR <b>double</b> related to an appropriate scale.
+/// Each position along that horizontal axis is considered a separate category, and multiple data points may fall
+/// into a category.
+/// However, SplineAreaSeries also supports creating two-way range charts, but flipping which axis expects
+/// CLR <b>double</b> and which expects members from its categories, in order to create vertical
+/// alignment bars, ranges of stock volumes and data ranges.  This drawing style is supported by properties
+/// specific to the SplineAreaSeries.
+/// </para>
+/// </remarks>
+/// <seealso cref="Infragistics.Win.DataVisualization.UltraDataChart" />
+#endregion // Doc Comment
+	#pragma warning restore 1587
+[Browsable(true)]
+public class SplineAreaSeries : SplineSeriesBase
+{
+	#region Constructor
+	/// <summary>
+	///  Constructor.
+	/// </summary>
+	public SplineAreaSeries() : this(new Infragistics.Controls.Charts.SplineAreaSeries())
+	{
+
+	}
+
+	/// <summary>
+	/// Constructor.
+	/// </summary>
+	/// <param name="SplineAreaSeriesImpl"></param>
+	internal SplineAreaSeries(Infragistics.Controls.Charts.SplineAreaSeries SplineAreaSeriesImpl) : base(SplineAreaSeriesImpl)
+	{
+		_SplineAreaSeriesImplementation = SplineAreaSeriesImpl;
+
+	}
+	#endregion //Constructor
+
+	#region Implementation
+
+	private Infragistics.Controls.Charts.SplineAreaSeries _SplineAreaSeriesImplementation;
+
+	internal Infragistics.Controls.Charts.SplineAreaSeries Implementation
+	{
+		get
+		{
+			return _SplineAreaSeriesImplementation;
+		}
+	}
+	#endregion // Implementation
+
+	#region Public Methods
+	/// <summary>
+	/// Resets the property settings of the SplineAreaSeries object.
+	/// </summary>
+	public void Reset()
+	{
+	}
+	#endregion // Reset
+}
+}
