@@ -1,0 +1,21 @@
+namespace Infragistics.Portable.Graphics.Media
+{
+    /// <summary>
+    /// A 2D transformation of points.
+    /// </summary>
+    public abstract class Transform
+    {
+        /// <summary>
+        /// Gets the matrix of the transformation.
+        /// </summary>
+        public abstract Matrix Value { get; }
+
+        /// <summary>
+        /// Returns the transformed point.
+        /// </summary>
+        public Point TransformPoint(Point point)
+        {
+            return this.Value.Transform(point);
+        }
+    }
+}
