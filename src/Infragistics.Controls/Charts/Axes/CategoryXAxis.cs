@@ -1,0 +1,9 @@
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// A horizontal category axis.
+    /// </summary>
+    internal class CategoryXAxis : CategoryAxisBase
+    {
+    }
+}

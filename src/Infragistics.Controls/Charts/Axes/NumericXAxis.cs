@@ -1,0 +1,9 @@
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// A horizontal numeric axis.
+    /// </summary>
+    internal class NumericXAxis : StraightNumericAxisBase
+    {
+    }
+}
