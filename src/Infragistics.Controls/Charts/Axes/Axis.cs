@@ -745,12 +745,7 @@ namespace Infragistics.Controls.Charts
                 TextBlock block = new TextBlock { Text = label.Text, Fill = brush };
                 block.CanvasLeft = center.X - width / 2;
                 block.CanvasTop = center.Y - height / 2;
-                if (settings.Angle != 0)
-                {
-                    block.RenderTransform = new RotateTransform { Angle = settings.Angle, CenterX = width / 2, CenterY = height / 2 };
-                }
-
-                context.RenderTextBlock(block);
+                RenderText(context, block, settings.Angle, center);
                 data.Labels.Add(new AxisLabelVisualData
                 {
                     LabelValue = label.Text,
@@ -799,18 +794,30 @@ namespace Infragistics.Controls.Charts
             TextBlock block = new TextBlock { Text = this.Title, Fill = brush };
             block.CanvasLeft = center.X - width / 2;
             block.CanvasTop = center.Y - height / 2;
-            if (this.TitleAngle != 0)
-            {
-                block.RenderTransform = new RotateTransform { Angle = this.TitleAngle, CenterX = width / 2, CenterY = height / 2 };
-            }
-
-            context.RenderTextBlock(block);
+            RenderText(context, block, this.TitleAngle, center);
             data.Title = new ChartTitleVisualData
             {
                 Viewport = new Rect(center.X - box.Width / 2, center.Y - box.Height / 2, box.Width, box.Height),
                 TextPlotArea = new Rect(center.X - box.Width / 2, center.Y - box.Height / 2, box.Width, box.Height),
                 Appearance = new LabelAppearanceData { Text = this.Title, TextColor = brush.Color, FontFamily = font.FontFamily, FontSize = font.FontSize, FontStyle = font.FontStyle, FontWeight = font.FontWeight }
             };
+        }
+
+        /// <summary>
+        /// Draws a text block turned by an angle about a centre.
+        /// </summary>
+        internal static void RenderText(RenderingContext context, TextBlock block, double angle, Point center)
+        {
+            if (angle == 0)
+            {
+                context.RenderTextBlock(block);
+                return;
+            }
+
+            context.Save();
+            context.ApplyTransform(new RotateTransform { Angle = angle, CenterX = center.X, CenterY = center.Y });
+            context.RenderTextBlock(block);
+            context.Restore();
         }
 
         /// <summary>

@@ -167,15 +167,14 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         public void ClearLayers()
         {
-            Rect rect = this.ContainerRect;
-            if (rect.IsEmpty)
+            if (this.Container == null)
             {
                 return;
             }
 
             foreach (RenderingContext context in new[] { this.BackgroundContext, this.GridBehindContext, this.SeriesContext, this.GridFrontContext, this.AxisContext, this.OverlayContext })
             {
-                context.ClearRectangle(rect.Left, rect.Top, rect.Width, rect.Height);
+                context.Clear();
             }
         }
 

@@ -378,7 +378,7 @@ namespace Infragistics.Win.DataVisualization
 		}
 		set
 		{
-			this._ScatterBaseImplementation.TrendLineType = (Infragistics.Controls.Charts.TrendLineType)value;
+			this._ScatterBaseImplementation.TrendLineType = value;
 		}
 	}
 

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using Infragistics.Portable;
+using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Graphics.Shapes;
+using TrendLineType = Infragistics.Win.DataVisualization.TrendLineType;
+
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// Base of the category series with one value per item, read from ValueMemberPath, that may
+    /// draw a trend line.
+    /// </summary>
+    internal abstract class AnchoredCategorySeries : CategorySeries
+    {
+        public static readonly DependencyProperty ValueMemberPathProperty = Register("ValueMemberPath", typeof(string), null);
+        public static readonly DependencyProperty UnknownValuePlottingProperty = Register("UnknownValuePlotting", typeof(UnknownValuePlotting), UnknownValuePlotting.DontPlot);
+        public static readonly DependencyProperty TrendLineTypeProperty = Register("TrendLineType", typeof(TrendLineType), TrendLineType.None);
+        public static readonly DependencyProperty TrendLineBrushProperty = Register("TrendLineBrush", typeof(Brush), null);
+        public static readonly DependencyProperty TrendLineThicknessProperty = Register("TrendLineThickness", typeof(double), 1.5);
+        public static readonly DependencyProperty TrendLinePeriodProperty = Register("TrendLinePeriod", typeof(int), 7);
+        public static readonly DependencyProperty TrendLineZIndexProperty = Register("TrendLineZIndex", typeof(int), 1001);
+
+        /// <summary>Gets or sets the member path of the values.</summary>
+        public string ValueMemberPath { get { return (string)this.GetValue(ValueMemberPathProperty); } set { this.SetValue(ValueMemberPathProperty, value); } }
+
+        /// <summary>Gets or sets how unknown values are plotted.</summary>
+        public UnknownValuePlotting UnknownValuePlotting { get { return (UnknownValuePlotting)this.GetValue(UnknownValuePlottingProperty); } set { this.SetValue(UnknownValuePlottingProperty, value); } }
+
+        /// <summary>Gets or sets the trend line drawn over the values.</summary>
+        public TrendLineType TrendLineType { get { return (TrendLineType)this.GetValue(TrendLineTypeProperty); } set { this.SetValue(TrendLineTypeProperty, value); } }
+
+        /// <summary>Gets or sets the brush of the trend line; null uses the series' brush.</summary>
+        public Brush TrendLineBrush { get { return (Brush)this.GetValue(TrendLineBrushProperty); } set { this.SetValue(TrendLineBrushProperty, value); } }
+
+        /// <summary>Gets or sets the thickness of the trend line.</summary>
+        public double TrendLineThickness { get { return (double)this.GetValue(TrendLineThicknessProperty); } set { this.SetValue(TrendLineThicknessProperty, value); } }
+
+        /// <summary>Gets or sets the period of the moving-average trend lines.</summary>
+        public int TrendLinePeriod { get { return (int)this.GetValue(TrendLinePeriodProperty); } set { this.SetValue(TrendLinePeriodProperty, value); } }
+
+        /// <summary>Gets or sets the drawing order of the trend line.</summary>
+        public int TrendLineZIndex { get { return (int)this.GetValue(TrendLineZIndexProperty); } set { this.SetValue(TrendLineZIndexProperty, value); } }
+
+        /// <summary>Gets the brush of the trend line in use.</summary>
+        public Brush ActualTrendLineBrush
+        {
+            get { return this.TrendLineBrush ?? this.ActualBrush; }
+        }
+
+        /// <summary>Gets the values of the items.</summary>
+        internal double[] Values
+        {
+            get { return this.Data.GetValues(this.ValueMemberPath); }
+        }
+
+        /// <inheritdoc />
+        internal override double GetItemValue(int index)
+        {
+            double[] values = this.Values;
+            return index >= 0 && index < values.Length ? values[index] : double.NaN;
+        }
+
+        /// <inheritdoc />
+        internal override AxisRange GetRange(Axis axis)
+        {
+            return axis == this.ValueAxis ? RangeOf(this.Values) : null;
+        }
+
+        /// <summary>
+        /// Gets the pixels of the items' values, in runs of known values: one run when unknown values
+        /// are interpolated, a new run after each unknown value otherwise.
+        /// </summary>
+        internal List<List<Point>> GetValueRuns(double[] values, out List<List<int>> indices)
+        {
+            List<List<Point>> runs = new List<List<Point>>();
+            indices = new List<List<int>>();
+            List<Point> run = null;
+            List<int> runIndices = null;
+            ScalerParams categoryParams = this.CategoryAxis.GetScalerParams();
+            ScalerParams valueParams = this.ValueAxis.GetScalerParams();
+            bool vertical = this.CategoryAxis.IsVertical;
+            for (int i = 0; i < values.Length; i++)
+            {
+                double pixel = this.ValueAxis.GetScaledValue(values[i], valueParams);
+                if (double.IsNaN(values[i]) || double.IsNaN(pixel) || double.IsInfinity(pixel))
+                {
+                    if (this.UnknownValuePlotting == UnknownValuePlotting.DontPlot)
+                    {
+                        run = null;
+                    }
+
+                    continue;
+                }
+
+                if (run == null)
+                {
+                    run = new List<Point>();
+                    runIndices = new List<int>();
+                    runs.Add(run);
+                    indices.Add(runIndices);
+                }
+
+                double category = this.CategoryPixel(i, categoryParams);
+                run.Add(vertical ? new Point(pixel, category) : new Point(category, pixel));
+                runIndices.Add(i);
+            }
+
+            return runs;
+        }
+
+        /// <summary>
+        /// Gets the pixel of the value axis' reference value, clamped to the plot area.
+        /// </summary>
+        internal double GetReferencePixel()
+        {
+            NumericAxisBase axis = this.ValueAxis;
+            ScalerParams p = axis.GetScalerParams();
+            double reference = axis.ActualIsLogarithmic ? axis.ActualMinimumValue : axis.ReferenceValue;
+            double pixel = axis.GetScaledValue(reference, p);
+            Rect viewport = p.ViewportRect;
+            return axis.IsVertical ? Math.Max(viewport.Top, Math.Min(viewport.Bottom, pixel)) : Math.Max(viewport.Left, Math.Min(viewport.Right, pixel));
+        }
+
+        /// <summary>
+        /// Draws the markers of the items whose value is known.
+        /// </summary>
+        internal void DrawMarkers(RenderingContext context, double[] values)
+        {
+            MarkerType type = this.ActualMarkerType;
+            if (type == MarkerType.None)
+            {
+                return;
+            }
+
+            ScalerParams categoryParams = this.CategoryAxis.GetScalerParams();
+            ScalerParams valueParams = this.ValueAxis.GetScalerParams();
+            Rect viewport = categoryParams.ViewportRect;
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (double.IsNaN(values[i]))
+                {
+                    continue;
+                }
+
+                double category = this.CategoryPixel(i, categoryParams);
+                double value = this.ValueAxis.GetScaledValue(values[i], valueParams);
+                Point center = this.CategoryAxis.IsVertical ? new Point(value, category) : new Point(category, value);
+                if (center.X < viewport.Left - 1 || center.X > viewport.Right + 1 || center.Y < viewport.Top - 1 || center.Y > viewport.Bottom + 1)
+                {
+                    continue;
+                }
+
+                this.DrawMarker(context, i, center, type, this.ActualMarkerBrush, this.ActualMarkerOutline);
+            }
+        }
+
+        /// <summary>
+        /// Makes a path of the runs of points: open lines, or areas closed down to a baseline.
+        /// </summary>
+        internal static PathGeometry RunsGeometry(IList<List<Point>> runs, bool closeToBaseline, double baseline, bool vertical)
+        {
+            PathGeometry geometry = new PathGeometry();
+            foreach (List<Point> run in runs)
+            {
+                if (run.Count == 0)
+                {
+                    continue;
+                }
+
+                PathFigure figure = new PathFigure { IsClosed = closeToBaseline, IsFilled = closeToBaseline };
+                if (closeToBaseline)
+                {
+                    figure.StartPoint = vertical ? new Point(baseline, run[0].Y) : new Point(run[0].X, baseline);
+                    foreach (Point point in run)
+                    {
+                        figure.Segments.Add(new LineSegment { Point = point });
+                    }
+
+                    Point last = run[run.Count - 1];
+                    figure.Segments.Add(new LineSegment { Point = vertical ? new Point(baseline, last.Y) : new Point(last.X, baseline) });
+                }
+                else
+                {
+                    figure.StartPoint = run[0];
+                    for (int i = 1; i < run.Count; i++)
+                    {
+                        figure.Segments.Add(new LineSegment { Point = run[i] });
+                    }
+                }
+
+                geometry.Figures.Add(figure);
+            }
+
+            return geometry;
+        }
+
+        /// <summary>
+        /// Drops the points of a run that a straight line through their neighbours passes within Resolution pixels of.
+        /// </summary>
+        internal List<Point> Flatten(List<Point> run)
+        {
+            if (run.Count < 3 || this.Resolution <= 0)
+            {
+                return run;
+            }
+
+            List<int> indices = new List<int>();
+            for (int i = 0; i < run.Count; i++)
+            {
+                indices.Add(i);
+            }
+
+            List<int> kept = Flattener.Flatten(new List<int>(), indices, i => run[i].X, i => run[i].Y, 0, run.Count - 1, this.Resolution);
+            return kept.ConvertAll(i => run[i]);
+        }
+    }
+}

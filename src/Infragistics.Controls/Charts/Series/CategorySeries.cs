@@ -1,0 +1,385 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Infragistics.Portable;
+using Infragistics.Portable.Components.UI;
+
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// Base of the series whose items stand in the slots of a category axis and whose values are
+    /// measured on a numeric axis.
+    /// </summary>
+    internal abstract class CategorySeries : MarkerSeries
+    {
+        public static readonly DependencyProperty IsCustomCategoryStyleAllowedProperty = Register("IsCustomCategoryStyleAllowed", typeof(bool), false);
+        public static readonly DependencyProperty IsCustomCategoryMarkerStyleAllowedProperty = Register("IsCustomCategoryMarkerStyleAllowed", typeof(bool), false);
+        public static readonly DependencyProperty UseHighMarkerFidelityProperty = Register("UseHighMarkerFidelity", typeof(bool), false);
+        public static readonly DependencyProperty TransitionInModeProperty = Register("TransitionInMode", typeof(CategoryTransitionInMode), CategoryTransitionInMode.Auto);
+        public static readonly DependencyProperty IsTransitionInEnabledProperty = Register("IsTransitionInEnabled", typeof(bool), false);
+
+        /// <summary>Occurs as each slot is drawn, when IsCustomCategoryStyleAllowed.</summary>
+        public event AssigningCategoryStyleEventHandler AssigningCategoryStyle;
+
+        /// <summary>Occurs as each marker is drawn, when IsCustomCategoryMarkerStyleAllowed.</summary>
+        public event AssigningCategoryMarkerStyleEventHandler AssigningCategoryMarkerStyle;
+
+        /// <summary>Gets or sets whether AssigningCategoryStyle is raised.</summary>
+        public bool IsCustomCategoryStyleAllowed { get { return (bool)this.GetValue(IsCustomCategoryStyleAllowedProperty); } set { this.SetValue(IsCustomCategoryStyleAllowedProperty, value); } }
+
+        /// <summary>Gets or sets whether AssigningCategoryMarkerStyle is raised.</summary>
+        public bool IsCustomCategoryMarkerStyleAllowed { get { return (bool)this.GetValue(IsCustomCategoryMarkerStyleAllowedProperty); } set { this.SetValue(IsCustomCategoryMarkerStyleAllowedProperty, value); } }
+
+        /// <summary>Gets or sets whether every item gets a marker, however close the items stand.</summary>
+        public bool UseHighMarkerFidelity { get { return (bool)this.GetValue(UseHighMarkerFidelityProperty); } set { this.SetValue(UseHighMarkerFidelityProperty, value); } }
+
+        /// <summary>Gets or sets how the series enters.</summary>
+        public CategoryTransitionInMode TransitionInMode { get { return (CategoryTransitionInMode)this.GetValue(TransitionInModeProperty); } set { this.SetValue(TransitionInModeProperty, value); } }
+
+        /// <summary>Gets or sets whether the series animates in.</summary>
+        public bool IsTransitionInEnabled { get { return (bool)this.GetValue(IsTransitionInEnabledProperty); } set { this.SetValue(IsTransitionInEnabledProperty, value); } }
+
+        /// <inheritdoc />
+        public override bool IsCategory { get { return true; } }
+
+        /// <summary>Gets the category axis of the series.</summary>
+        internal abstract CategoryAxisBase CategoryAxis { get; }
+
+        /// <summary>Gets the value axis of the series.</summary>
+        internal abstract NumericAxisBase ValueAxis { get; }
+
+        /// <inheritdoc />
+        internal override IEnumerable<Axis> GetAxes()
+        {
+            return new Axis[] { this.CategoryAxis, this.ValueAxis };
+        }
+
+        /// <inheritdoc />
+        internal override bool IsReadyToRender()
+        {
+            return base.IsReadyToRender() && this.CategoryAxis != null && this.ValueAxis != null;
+        }
+
+        internal bool HasAssigningCategoryStyle
+        {
+            get { return this.IsCustomCategoryStyleAllowed && this.AssigningCategoryStyle != null; }
+        }
+
+        internal bool HasAssigningCategoryMarkerStyle
+        {
+            get { return this.IsCustomCategoryMarkerStyleAllowed && this.AssigningCategoryMarkerStyle != null; }
+        }
+
+        /// <summary>Raises AssigningCategoryStyle.</summary>
+        internal void RaiseAssigningCategoryStyle(AssigningCategoryStyleEventArgs args)
+        {
+            if (this.AssigningCategoryStyle != null)
+            {
+                this.AssigningCategoryStyle(this, args);
+            }
+        }
+
+        /// <summary>Raises AssigningCategoryMarkerStyle.</summary>
+        internal void RaiseAssigningCategoryMarkerStyle(AssigningCategoryMarkerStyleEventArgs args)
+        {
+            if (this.AssigningCategoryMarkerStyle != null)
+            {
+                this.AssigningCategoryMarkerStyle(this, args);
+            }
+        }
+
+        #region Placement
+
+        /// <summary>
+        /// Gets the pixel along the category axis of an item's centre.
+        /// </summary>
+        internal double CategoryPixel(double index, ScalerParams p)
+        {
+            return this.CategoryAxis.GetScaledValue(index, p) + this.GetOffsetValue();
+        }
+
+        /// <summary>
+        /// Gets the column-like series that share this series' category axis, in chart order.
+        /// </summary>
+        internal IList<CategorySeries> Cluster
+        {
+            get
+            {
+                if (this.SeriesViewer == null)
+                {
+                    return new CategorySeries[] { this };
+                }
+
+                return this.SeriesViewer.Series.OfType<CategorySeries>()
+                    .Where(s => s.CategoryAxis == this.CategoryAxis && s.PreferredCategoryMode != CategoryMode.Mode0 && s.Visibility == Visibility.Visible)
+                    .ToList();
+            }
+        }
+
+        /// <summary>
+        /// Gets the width in pixels of the series' column in a slot; 0 for series that are not column-like.
+        /// </summary>
+        public double GetCategoryWidth()
+        {
+            CategoryAxisBase axis = this.CategoryAxis;
+            if (axis == null || this.PreferredCategoryMode == CategoryMode.Mode0)
+            {
+                return 0;
+            }
+
+            int count = Math.Max(1, this.Cluster.Count);
+            double gap = Math.Max(0, Math.Min(1, axis.Gap));
+            double overlap = Math.Max(-1, Math.Min(1, axis.Overlap));
+            double room = axis.GetSlotWidth(axis.GetScalerParams()) * (1 - gap);
+            return room / (count - (count - 1) * overlap);
+        }
+
+        /// <summary>
+        /// Gets the offset in pixels of the series' column centre from its slot's centre.
+        /// </summary>
+        public double GetOffsetValue()
+        {
+            CategoryAxisBase axis = this.CategoryAxis;
+            if (axis == null || this.PreferredCategoryMode == CategoryMode.Mode0)
+            {
+                return 0;
+            }
+
+            IList<CategorySeries> cluster = this.Cluster;
+            int position = Math.Max(0, cluster.IndexOf(this));
+            double width = this.GetCategoryWidth();
+            double overlap = Math.Max(-1, Math.Min(1, axis.Overlap));
+            double room = width * (cluster.Count - (cluster.Count - 1) * overlap);
+            double offset = -room / 2 + width / 2 + position * width * (1 - overlap);
+            return axis.IsVertical != axis.IsInverted ? -offset : offset;
+        }
+
+        /// <summary>
+        /// Gets the width in pixels of one item's slot.
+        /// </summary>
+        public override double GetItemSpan()
+        {
+            return this.CategoryAxis != null ? this.CategoryAxis.GetSlotWidth(this.CategoryAxis.GetScalerParams()) : 0;
+        }
+
+        /// <summary>
+        /// Gets the items from one index to another.
+        /// </summary>
+        public object[] GetCategoryItems(int startIndex, int endIndex)
+        {
+            List<object> items = new List<object>();
+            for (int i = Math.Max(0, startIndex); i <= endIndex && i < this.ItemCount; i++)
+            {
+                items.Add(this.Data[i]);
+            }
+
+            return items.ToArray();
+        }
+
+        /// <inheritdoc />
+        public override double GetExactItemIndex(Point world)
+        {
+            CategoryAxisBase axis = this.CategoryAxis;
+            if (axis == null || this.ItemCount == 0 || world == null)
+            {
+                return double.NaN;
+            }
+
+            return axis.UnitToIndex(axis.WorldToUnit(world));
+        }
+
+        /// <inheritdoc />
+        public override int GetPreviousOrExactIndex(Point world, bool skipUnknowns)
+        {
+            double exact = this.GetExactItemIndex(world);
+            if (double.IsNaN(exact))
+            {
+                return -1;
+            }
+
+            int index = Math.Min(this.ItemCount - 1, (int)Math.Floor(exact + 1e-9));
+            while (skipUnknowns && index >= 0 && double.IsNaN(this.GetItemValue(index)))
+            {
+                index--;
+            }
+
+            return index;
+        }
+
+        /// <inheritdoc />
+        public override int GetNextOrExactIndex(Point world, bool skipUnknowns)
+        {
+            double exact = this.GetExactItemIndex(world);
+            if (double.IsNaN(exact))
+            {
+                return -1;
+            }
+
+            int index = Math.Max(0, (int)Math.Ceiling(exact - 1e-9));
+            while (skipUnknowns && index < this.ItemCount && double.IsNaN(this.GetItemValue(index)))
+            {
+                index++;
+            }
+
+            return index < this.ItemCount ? index : -1;
+        }
+
+        /// <summary>
+        /// Gets the value of an item that look-ups and hit-tests use.
+        /// </summary>
+        internal abstract double GetItemValue(int index);
+
+        /// <inheritdoc />
+        public override double GetSeriesValue(Point world, bool useInterpolation, bool skipUnknowns)
+        {
+            double exact = this.GetExactItemIndex(world);
+            if (double.IsNaN(exact))
+            {
+                return double.NaN;
+            }
+
+            exact = Math.Max(0, Math.Min(this.ItemCount - 1, exact));
+            if (!useInterpolation)
+            {
+                int index = (int)Math.Round(exact);
+                double value = this.GetItemValue(index);
+                if (double.IsNaN(value) && skipUnknowns)
+                {
+                    int previous = this.GetPreviousOrExactIndex(world, true);
+                    int next = this.GetNextOrExactIndex(world, true);
+                    int nearest = previous < 0 ? next : next < 0 ? previous : (exact - previous <= next - exact ? previous : next);
+                    value = nearest >= 0 ? this.GetItemValue(nearest) : double.NaN;
+                }
+
+                return value;
+            }
+
+            int before = this.GetPreviousOrExactIndex(world, skipUnknowns);
+            int after = this.GetNextOrExactIndex(world, skipUnknowns);
+            if (before < 0 || after < 0)
+            {
+                return before >= 0 ? this.GetItemValue(before) : after >= 0 ? this.GetItemValue(after) : double.NaN;
+            }
+
+            if (before == after)
+            {
+                return this.GetItemValue(before);
+            }
+
+            double t = (exact - before) / (after - before);
+            return this.GetItemValue(before) + t * (this.GetItemValue(after) - this.GetItemValue(before));
+        }
+
+        /// <inheritdoc />
+        public override Point GetSeriesValuePosition(Point world, bool useInterpolation, bool skipUnknowns)
+        {
+            double value = this.GetSeriesValue(world, useInterpolation, skipUnknowns);
+            double exact = this.GetExactItemIndex(world);
+            if (double.IsNaN(value) || double.IsNaN(exact))
+            {
+                return new Point(double.NaN, double.NaN);
+            }
+
+            double index = useInterpolation ? Math.Max(0, Math.Min(this.ItemCount - 1, exact)) : Math.Round(Math.Max(0, Math.Min(this.ItemCount - 1, exact)));
+            return this.ItemPoint(index, value);
+        }
+
+        /// <summary>
+        /// Gets the pixel of a value at an item position.
+        /// </summary>
+        internal Point ItemPoint(double index, double value)
+        {
+            double category = this.CategoryPixel(index, this.CategoryAxis.GetScalerParams());
+            double valuePixel = this.ValueAxis.GetScaledValue(value, this.ValueAxis.GetScalerParams());
+            return this.CategoryAxis.IsVertical ? new Point(valuePixel, category) : new Point(category, valuePixel);
+        }
+
+        /// <inheritdoc />
+        public override Rect GetSeriesValueMarkerBoundingBox(Point world)
+        {
+            Point center = this.GetSeriesValuePosition(world, false, true);
+            if (double.IsNaN(center.X) || double.IsNaN(center.Y))
+            {
+                return Rect.Empty;
+            }
+
+            double half = MarkerGeometry.Size / 2;
+            return new Rect(center.X - half, center.Y - half, MarkerGeometry.Size, MarkerGeometry.Size);
+        }
+
+        /// <summary>
+        /// Moves the chart's window so that an item of the series is shown.
+        /// </summary>
+        public override bool ScrollIntoView(object item)
+        {
+            int index = this.Data.Items.IndexOf(item);
+            CategoryAxisBase axis = this.CategoryAxis;
+            if (index < 0 || axis == null || this.SeriesViewer == null)
+            {
+                return false;
+            }
+
+            double unit = axis.IndexToUnit(index);
+            if (axis.IsInverted)
+            {
+                unit = 1 - unit;
+            }
+
+            Rect window = this.SeriesViewer.WindowRect;
+            if (axis.IsVertical)
+            {
+                double y = 1 - unit;
+                if (y < window.Top || y > window.Bottom)
+                {
+                    this.SeriesViewer.WindowRect = new Rect(window.Left, Math.Max(0, Math.Min(1 - window.Height, y - window.Height / 2)), window.Width, window.Height);
+                }
+            }
+            else if (unit < window.Left || unit > window.Right)
+            {
+                this.SeriesViewer.WindowRect = new Rect(Math.Max(0, Math.Min(1 - window.Width, unit - window.Width / 2)), window.Top, window.Width, window.Height);
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Hit-tests the markers, then the item nearest the pixel along the category axis.
+        /// </summary>
+        internal override object HitTestItem(Point pixel)
+        {
+            object marker = base.HitTestItem(pixel);
+            if (marker != null || this.CategoryAxis == null || this.ValueAxis == null)
+            {
+                return marker;
+            }
+
+            int index = this.GetItemIndex(this.ToWorldPosition(pixel));
+            return index >= 0 && this.HitTestIndex(index, pixel) ? this.Data[index] : null;
+        }
+
+        /// <summary>
+        /// Gets whether the shape of an item covers a pixel: within reach of its value point by default.
+        /// </summary>
+        internal virtual bool HitTestIndex(int index, Point pixel)
+        {
+            double value = this.GetItemValue(index);
+            if (double.IsNaN(value))
+            {
+                return false;
+            }
+
+            Point point = this.ItemPoint(index, value);
+            return Math.Abs(point.X - pixel.X) <= HitTolerance + this.Thickness && Math.Abs(point.Y - pixel.Y) <= HitTolerance + this.Thickness;
+        }
+
+        #endregion Placement
+
+        /// <summary>
+        /// Draws again after the items of the category axis changed.
+        /// </summary>
+        internal override void OnAxisItemsChanged()
+        {
+            this.RenderSeries(false);
+        }
+    }
+}

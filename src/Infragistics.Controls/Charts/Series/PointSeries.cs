@@ -1,0 +1,22 @@
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// A category series drawn as a marker at each value.
+    /// </summary>
+    internal class PointSeries : HorizontalAnchoredCategorySeries
+    {
+        /// <summary>
+        /// Creates the series with automatic markers.
+        /// </summary>
+        public PointSeries()
+        {
+            this.MarkerType = MarkerType.Automatic;
+        }
+
+        /// <inheritdoc />
+        internal override void RenderSeriesOverride(RenderingContext context)
+        {
+            this.DrawMarkers(context, this.Values);
+        }
+    }
+}
