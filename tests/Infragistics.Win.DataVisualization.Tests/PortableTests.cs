@@ -11,6 +11,10 @@ using Xunit;
 
 namespace Infragistics.Win.DataVisualization.Tests
 {
+    // The wrapper Brush and Point of the enclosing namespace would hide the portable ones.
+    using Brush = Infragistics.Portable.Graphics.Media.Brush;
+    using Point = Infragistics.Portable.Point;
+
     public class PortableTests
     {
         [Fact]

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.DataVisualization.Design;
+using Xunit;
+using PortableBrush = Infragistics.Portable.Graphics.Media.Brush;
+using PortableGradient = Infragistics.Portable.Graphics.Media.LinearGradientBrush;
+
+namespace Infragistics.Win.DataVisualization.Tests
+{
+    public class GlueTests
+    {
+        private class Owner : IBoundListOwner
+        {
+            public Control Control { get; set; }
+            public bool IsReady { get { return true; } }
+            public bool IsDesignMode { get; set; }
+            public int Populated;
+            public List<ListChangedType> Changes = new List<ListChangedType>();
+            public void ListChanged(object sender, ListChangedEventArgs e) { this.Changes.Add(e.ListChangedType); }
+            public void PopulateBoundItems() { this.Populated++; }
+        }
+
+        [Fact]
+        public void BoundListManagerGivesTheDataSetTableByDataMemberAndReportsAddedRows()
+        {
+            DataSet set = new DataSet();
+            DataTable table = set.Tables.Add("Sales");
+            table.Columns.Add("Value", typeof(double));
+            table.Rows.Add(1.0);
+            table.Rows.Add(2.0);
+            Owner owner = new Owner() { Control = new Control() { BindingContext = new BindingContext() } };
+            BoundListManager manager = new BoundListManager(owner);
+
+            manager.SetDataBindingHelper(set, "Sales", false);
+            Assert.Equal(1, owner.Populated);
+            Assert.Equal(2.0, ((DataRowView)manager.DataList[1])["Value"]);
+
+            table.Rows.Add(3.0);
+            Assert.Contains(ListChangedType.ItemAdded, owner.Changes);
+            Assert.Equal(3, manager.DataList.Count);
+
+            manager.SetDataBindingHelper(set, "Sales", false);
+            Assert.Equal(1, owner.Populated);
+            manager.Dispose();
+            owner.Changes.Clear();
+            table.Rows.Add(4.0);
+            Assert.Empty(owner.Changes);
+        }
+
+        [Fact]
+        public void AMissingDataMemberIsAnErrorOnlyOutsideTheDesigner()
+        {
+            DataSet set = new DataSet();
+            set.Tables.Add("Sales");
+            Assert.Throws<ArgumentException>(() => new BoundListManager(new Owner()).SetDataBindingHelper(set, "Nope", false));
+            BoundListManager manager = new BoundListManager(new Owner() { IsDesignMode = true });
+            manager.SetDataBindingHelper(set, "Nope", false);
+            Assert.Null(manager.DataList);
+        }
+
+        [Fact]
+        public void GradientBrushSurvivesTheEngineBrush()
+        {
+            Brush brush = new Brush(new[] { Color.Red, Color.FromArgb(128, 0, 0, 255), Color.Lime }, new[] { 0, 0.25, 1 }, new Point(0, 0), new Point(1, 1));
+            PortableGradient portable = Assert.IsType<PortableGradient>(Brush.ToBrush(brush));
+            Assert.Equal(3, portable.GradientStops.Length);
+            Assert.Equal(0.25, portable.GradientStops[1].Offset);
+            Assert.Equal(128, portable.GradientStops[1].Color.A);
+            Assert.Equal(brush, Brush.FromBrush(portable));
+
+            Assert.Equal(new Brush(Color.Red), Brush.FromBrush(new PortableBrush() { Fill = "#FF0000" }));
+            Assert.NotEqual(new Brush(Color.Red), Brush.FromBrush(Brush.ToBrush(new Brush(Color.Red, Color.Blue, 90))));
+        }
+
+        [Fact]
+        public void BrushConverterTextRoundTrips()
+        {
+            BrushConverter converter = new BrushConverter();
+            Assert.Equal(new Brush(Color.Red), converter.ConvertFromInvariantString("Red"));
+            Assert.Equal("#FF0000", converter.ConvertToInvariantString(converter.ConvertFromInvariantString("#FF0000")));
+            Assert.Equal("#80FF0000", converter.ConvertToInvariantString(new Brush(Color.FromArgb(128, 255, 0, 0))));
+
+            Brush gradient = (Brush)converter.ConvertFromInvariantString("Red, #0000FF @ 90");
+            Assert.Equal(new Brush(Color.Red, Color.Blue, 90), gradient);
+            string text = converter.ConvertToInvariantString(gradient);
+            Assert.Equal(gradient, converter.ConvertFromInvariantString(text));
+            Assert.Null(converter.ConvertFromInvariantString(""));
+            Assert.Throws<FormatException>(() => converter.ConvertFromInvariantString("Red 0, Blue 1 @ 1 2"));
+        }
+
+        [Fact]
+        public void APIConvertersRewriteOnePartOfACssFont()
+        {
+            string font = "italic bold 14px 'Segoe UI'";
+            Assert.Equal("italic bold 20px Segoe UI", APIConverters.SetFontSize(font, 20));
+            Assert.Equal("italic bold 14px Arial", APIConverters.SetFontFamily(font, "Arial"));
+            Assert.Equal("14px Segoe UI", APIConverters.SetFontStyle(font, FontStyle.Regular));
+            Assert.Equal(FontStyle.Bold | FontStyle.Italic, APIConverters.GetFontStyle(font));
+            Assert.Equal(12, APIConverters.GetFontSize(null));
+            Assert.Equal("Verdana", APIConverters.GetFontFamily(null));
+            Assert.Equal("bold 12px Verdana", APIConverters.SetFontStyle(null, FontStyle.Bold));
+        }
+
+        [Fact]
+        public void BrushCollectionMadeDuringInitializationPassesItsBrushesOnSync()
+        {
+            Infragistics.BrushCollection target = new Infragistics.BrushCollection();
+            target.Add(new PortableBrush() { Fill = "Red" });
+            BrushCollection brushes = new BrushCollection(target, false);
+            Assert.Equal(new Brush(Color.Red), brushes[0]);
+
+            brushes.Clear();
+            brushes.Add(new Brush(Color.Blue));
+            Assert.Equal("Red", target[0].Fill);
+            brushes.SyncCachedBrushes();
+            brushes.Add(new Brush(Color.Lime));
+            Assert.Equal(new[] { "#FF0000FF", "#FF00FF00" }, new[] { target[0].Fill, target[1].Fill });
+            Assert.True(BrushCollection.IsSameAs(brushes, brushes.CloneInternal()));
+        }
+    }
+}
