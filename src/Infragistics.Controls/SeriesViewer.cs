@@ -11,6 +11,7 @@ using Infragistics.Portable.Components.UI.Controls;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.Input;
+using Infragistics.Portable.VisualData;
 
 namespace Infragistics.Controls
 {

@@ -92,10 +92,10 @@ namespace Infragistics.Win.DataVisualization
         /// </summary>
         public override void UpdatePosition(double x, double y)
         {
-            Point point = new Point((int)x, (int)y);
-            Rectangle area = Screen.FromPoint(point).WorkingArea;
+            System.Drawing.Point point = new System.Drawing.Point((int)x, (int)y);
+            System.Drawing.Rectangle area = Screen.FromPoint(point).WorkingArea;
             Size size = this.Window.Size;
-            this.Window.Location = new Point(
+            this.Window.Location = new System.Drawing.Point(
                 Math.Max(area.Left, Math.Min(point.X, area.Right - size.Width)), Math.Max(area.Top, Math.Min(point.Y, area.Bottom - size.Height)));
         }
 

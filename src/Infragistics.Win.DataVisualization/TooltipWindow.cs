@@ -43,7 +43,7 @@ namespace Infragistics.Win.DataVisualization
         public void Fit()
         {
             Size size = this.Column.PreferredSize;
-            this.Column.Location = new Point(this.Padding.Left, this.Padding.Top);
+            this.Column.Location = new System.Drawing.Point(this.Padding.Left, this.Padding.Top);
             this.ClientSize = new Size(
                 System.Math.Max(1, size.Width + this.Padding.Horizontal), System.Math.Max(1, size.Height + this.Padding.Vertical));
         }

@@ -126,11 +126,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         public BrushCollection GetDefaultBrushes()
         {
-            BrushCollection brushes, outlines;
-            Brush fontBrush;
-            FontInfo font;
-            PieChartViewManager.GetDefaultBrushes(this.View != null ? this.View.Container : null, null, out brushes, out outlines, out fontBrush, out font);
-            return brushes;
+            return Palette("#77B5C5", "#C0C0C0", "#81AE7A", "#FAA958", "#A77DBF");
         }
 
         /// <summary>
@@ -138,11 +134,18 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         public BrushCollection GetDefaultOutlines()
         {
-            BrushCollection brushes, outlines;
-            Brush fontBrush;
-            FontInfo font;
-            PieChartViewManager.GetDefaultBrushes(this.View != null ? this.View.Container : null, null, out brushes, out outlines, out fontBrush, out font);
-            return outlines;
+            return Palette("#3D7D8D", "#8F8F8F", "#608F58", "#F77E11", "#7D58A2");
+        }
+
+        private static BrushCollection Palette(params string[] colors)
+        {
+            BrushCollection palette = new BrushCollection();
+            foreach (string color in colors)
+            {
+                palette.Add(new Brush { Fill = color });
+            }
+
+            return palette;
         }
 
         /// <summary>

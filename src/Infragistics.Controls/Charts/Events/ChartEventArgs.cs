@@ -187,3 +187,77 @@ namespace Infragistics.Controls.Charts
         public object Item { get; private set; }
     }
 }
+
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// Event arguments of a mouse event over an item of a legend.
+    /// </summary>
+    internal class ChartLegendMouseEventArgs : ChartMouseEventArgs
+    {
+        /// <summary>
+        /// Creates the arguments of a legend mouse event.
+        /// </summary>
+        public ChartLegendMouseEventArgs(object item, Series series, SeriesViewer chart, Point position, object legendItem)
+            : base(item, series, chart, position)
+        {
+            this.LegendItem = legendItem;
+        }
+
+        /// <summary>Gets the legend item under the mouse.</summary>
+        public object LegendItem { get; private set; }
+    }
+
+    /// <summary>
+    /// Event arguments of a mouse button event over an item of a legend.
+    /// </summary>
+    internal class DataChartLegendMouseButtonEventArgs : ChartLegendMouseEventArgs
+    {
+        /// <summary>
+        /// Creates the arguments of a legend mouse button event.
+        /// </summary>
+        public DataChartLegendMouseButtonEventArgs(object item, Series series, SeriesViewer chart, Point position, object legendItem)
+            : base(item, series, chart, position, legendItem)
+        {
+        }
+
+        /// <summary>Gets or sets whether the event was handled.</summary>
+        public bool Handled { get; set; }
+    }
+
+    /// <summary>
+    /// Event arguments of a change of the range of an axis of a chart.
+    /// </summary>
+    internal class ChartAxisRangeChangedEventArgs : AxisRangeChangedEventArgs
+    {
+        /// <summary>
+        /// Creates the arguments of a range change of an axis.
+        /// </summary>
+        public ChartAxisRangeChangedEventArgs(Axis axis, double oldMinimumValue, double minimumValue, double oldMaximumValue, double maximumValue)
+            : base(oldMinimumValue, minimumValue, oldMaximumValue, maximumValue)
+        {
+            this.Axis = axis;
+        }
+
+        /// <summary>Gets the axis.</summary>
+        public Axis Axis { get; private set; }
+    }
+
+    /// <summary>
+    /// The rectangles an axis is drawn for: plot area, window, effective viewport and content viewport.
+    /// </summary>
+    internal class AxisRenderingParametersBase
+    {
+        /// <summary>Gets or sets the plot area in pixels.</summary>
+        public Rect ViewportRect { get; set; }
+
+        /// <summary>Gets or sets the window shown.</summary>
+        public Rect WindowRect { get; set; }
+
+        /// <summary>Gets or sets the viewport the values are spread over.</summary>
+        public Rect EffectiveViewportRect { get; set; }
+
+        /// <summary>Gets or sets the content viewport.</summary>
+        public Rect ContentViewport { get; set; }
+    }
+}
