@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using Infragistics.Controls.Charts;
 using System.Collections.Generic;
-using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Components.UI;
 using System.Drawing;
 

@@ -17,7 +17,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Raised after a property changes.
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged;
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// The brush that fills the element.
@@ -102,7 +102,7 @@ namespace Infragistics.Win.DataVisualization
             if (!Equals(field, value))
             {
                 field = value;
-                PropertyChangedEventHandler handler = this.PropertyChanged;
+                System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
                 if (handler != null)
                 {
                     handler(this, new PropertyChangedEventArgs(name));

@@ -1,6 +1,4 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.Charts.RuntimeEvents;
-using Infragistics.Controls.Charts.Util;
 using System.Windows;
 
 namespace Infragistics.Win.DataVisualization

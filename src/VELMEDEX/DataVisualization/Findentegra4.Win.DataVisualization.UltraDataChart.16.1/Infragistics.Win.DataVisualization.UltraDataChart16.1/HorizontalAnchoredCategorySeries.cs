@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Infragistics.Controls.Charts;
-using Infragistics.Windows.DataVisualization;
-using Infragistics.Windows.DataVisualization.Annotations;
 
 namespace Infragistics.Win.DataVisualization
 {

@@ -1,7 +1,4 @@
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.Charts.Util;
-using Infragistics.Windows.DataVisualization;
-using Infragistics.Windows.DataVisualization.Annotations;
 
 namespace Infragistics.Win.DataVisualization
 {
