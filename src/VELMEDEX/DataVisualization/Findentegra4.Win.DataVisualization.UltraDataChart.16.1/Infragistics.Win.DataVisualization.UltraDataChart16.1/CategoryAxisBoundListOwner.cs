@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.ComponentModel;
-using Infragistics.Shared;
 
 namespace Infragistics.Win.DataVisualization
 {

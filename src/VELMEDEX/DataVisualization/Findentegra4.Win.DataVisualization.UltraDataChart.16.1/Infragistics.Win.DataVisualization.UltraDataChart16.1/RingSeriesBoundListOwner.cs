@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.ComponentModel;
-using Infragistics.Shared;
 
 namespace Infragistics.Win.DataVisualization
 {
@@ -31,7 +30,7 @@ namespace Infragistics.Win.DataVisualization
         {
             get
             {
-                return chart.IsInitializing;
+                return !chart.IsInitializing;
             }
         }
 
