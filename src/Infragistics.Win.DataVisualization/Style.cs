@@ -7,7 +7,7 @@ namespace Infragistics.Win.DataVisualization
     /// The look of a chart element: fill, outline, outline thickness and opacity; NaN numbers and null brushes leave the element's own values.
     /// </summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
-    public class Style : INotifyPropertyChanged
+    public class Style
     {
         private Brush fill;
         private Brush stroke;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -88,6 +89,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Equal(new Brush(Color.Red, Color.Blue, 90), gradient);
             string text = converter.ConvertToInvariantString(gradient);
             Assert.Equal(gradient, converter.ConvertFromInvariantString(text));
+            Assert.Equal(gradient, ((InstanceDescriptor)converter.ConvertTo(gradient, typeof(InstanceDescriptor))).Invoke());
             Assert.Null(converter.ConvertFromInvariantString(""));
             Assert.Throws<FormatException>(() => converter.ConvertFromInvariantString("Red 0, Blue 1 @ 1 2"));
         }
