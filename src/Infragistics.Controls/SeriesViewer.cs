@@ -961,6 +961,16 @@ namespace Infragistics.Controls
         }
 
         /// <summary>
+        /// Gets the marker fill of the series at an index.
+        /// </summary>
+        public abstract Brush GetMarkerBrushByIndex(int index);
+
+        /// <summary>
+        /// Gets the marker outline of the series at an index.
+        /// </summary>
+        public abstract Brush GetMarkerOutlineByIndex(int index);
+
+        /// <summary>
         /// Hides the tooltip of the chart.
         /// </summary>
         public virtual void HideToolTip()

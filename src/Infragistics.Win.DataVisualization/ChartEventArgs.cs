@@ -3,9 +3,6 @@ using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization
 {
-    /// <summary>Handles a change of a property.</summary>
-    public delegate void PropertyChangedEventHandler(object sender, PropertyChangedEventArgs e);
-
     /// <summary>Handles a change of a property with its old and new values.</summary>
     public delegate void PropertyUpdatedEventHandler(object sender, PropertyUpdatedEventArgs e);
 

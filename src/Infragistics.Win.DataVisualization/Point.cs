@@ -92,7 +92,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Converts from the engine's point; null gives <see cref="Empty"/>.
         /// </summary>
-        public static explicit operator Point(Infragistics.Portable.Point p)
+        public static implicit operator Point(Infragistics.Portable.Point p)
         {
             return p == null ? Empty : new Point(p.X, p.Y);
         }

@@ -113,7 +113,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Converts from the engine's rectangle; <see cref="Rect.Empty"/> gives <see cref="Empty"/>.
         /// </summary>
-        public static explicit operator Rectangle(Rect r)
+        public static implicit operator Rectangle(Rect r)
         {
             return r.IsEmpty ? Empty : new Rectangle(r.X, r.Y, r.Width, r.Height);
         }

@@ -151,7 +151,7 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Gets the marker fill of the series at an index.
         /// </summary>
-        public Brush GetMarkerBrushByIndex(int index)
+        public override Brush GetMarkerBrushByIndex(int index)
         {
             return PaletteBrush(this.MarkerBrushes, index);
         }
@@ -159,7 +159,7 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Gets the marker outline of the series at an index.
         /// </summary>
-        public Brush GetMarkerOutlineByIndex(int index)
+        public override Brush GetMarkerOutlineByIndex(int index)
         {
             return PaletteBrush(this.MarkerOutlines, index);
         }

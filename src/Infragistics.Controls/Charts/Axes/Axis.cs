@@ -208,6 +208,22 @@ namespace Infragistics.Controls.Charts
         public abstract double GetUnscaledValue(double scaledValue, ScalerParams p);
 
         /// <summary>
+        /// Maps a value to a pixel for a given window and viewport.
+        /// </summary>
+        public double GetScaledValue(double unscaledValue, Rect windowRect, Rect viewportRect)
+        {
+            return this.GetScaledValue(unscaledValue, new ScalerParams(windowRect, viewportRect, this.IsInverted));
+        }
+
+        /// <summary>
+        /// Maps a pixel to a value for a given window and viewport.
+        /// </summary>
+        public double GetUnscaledValue(double scaledValue, Rect windowRect, Rect viewportRect)
+        {
+            return this.GetUnscaledValue(scaledValue, new ScalerParams(windowRect, viewportRect, this.IsInverted));
+        }
+
+        /// <summary>
         /// Maps values to pixels in place.
         /// </summary>
         public void GetScaledValueList(IList<double> unscaledValues, int startIndex, int count, ScalerParams p)

@@ -53,8 +53,6 @@ namespace Infragistics.Controls.Charts
         internal const double HitTolerance = 5;
 
         private readonly SeriesDataSource data = new SeriesDataSource();
-        private readonly List<KeyValuePair<string, Shape>> renderedShapes = new List<KeyValuePair<string, Shape>>();
-        private readonly MarkerVisualDataList renderedMarkers = new MarkerVisualDataList();
         private SeriesViewer seriesViewer;
         private LegendBase actualLegend;
 
@@ -64,6 +62,18 @@ namespace Infragistics.Controls.Charts
         protected Series()
         {
             this.data.Changed += (o, e) => this.OnDataChanged();
+            this.View = this.CreateView();
+        }
+
+        /// <summary>Gets the view of the series, which keeps what it last drew.</summary>
+        public SeriesView View { get; private set; }
+
+        /// <summary>
+        /// Creates the view of the series.
+        /// </summary>
+        internal virtual SeriesView CreateView()
+        {
+            return new SeriesView(this);
         }
 
         /// <summary>Occurs when the series asks to be drawn again.</summary>
@@ -451,8 +461,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal void RenderSeriesInto(RenderingContext context)
         {
-            this.renderedShapes.Clear();
-            this.renderedMarkers.Clear();
+            this.View.Clear();
             if (this.Visibility != Visibility.Visible || this.seriesViewer == null || this.seriesViewer.ViewportRect.IsEmpty || !this.IsReadyToRender())
             {
                 return;
@@ -484,7 +493,7 @@ namespace Infragistics.Controls.Charts
                 shape.Opacity = this.Opacity;
             }
 
-            this.renderedShapes.Add(new KeyValuePair<string, Shape>(tag, shape));
+            this.View.Shapes.Add(new KeyValuePair<string, Shape>(tag, shape));
             Path path = shape as Path;
             if (path != null)
             {
@@ -533,7 +542,7 @@ namespace Infragistics.Controls.Charts
 
             Path marker = new Path { Data = geometry, Fill = fill, Stroke = outline, StrokeThickness = 1, Opacity = this.Opacity };
             context.RenderPath(marker);
-            this.renderedMarkers.Add(new MarkerVisualData
+            this.View.Markers.Add(new MarkerVisualData
             {
                 X = center.X,
                 Y = center.Y,
@@ -550,7 +559,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal IList<KeyValuePair<string, Shape>> RenderedShapes
         {
-            get { return this.renderedShapes; }
+            get { return this.View.Shapes; }
         }
 
         /// <summary>
@@ -558,7 +567,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal MarkerVisualDataList RenderedMarkers
         {
-            get { return this.renderedMarkers; }
+            get { return this.View.Markers; }
         }
 
         /// <summary>
@@ -573,7 +582,7 @@ namespace Infragistics.Controls.Charts
                 Viewport = this.GetEffectiveViewport(),
                 Opacity = this.Opacity
             };
-            foreach (KeyValuePair<string, Shape> pair in this.renderedShapes)
+            foreach (KeyValuePair<string, Shape> pair in this.View.Shapes)
             {
                 PrimitiveVisualData primitive = ToVisualData(pair.Key, pair.Value);
                 if (primitive != null)
@@ -582,7 +591,7 @@ namespace Infragistics.Controls.Charts
                 }
             }
 
-            visualData.MarkerShapes.AddRange(this.renderedMarkers);
+            visualData.MarkerShapes.AddRange(this.View.Markers);
             return visualData;
         }
 
@@ -815,7 +824,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal virtual object HitTestItem(Point pixel)
         {
-            foreach (MarkerVisualData marker in this.renderedMarkers)
+            foreach (MarkerVisualData marker in this.View.Markers)
             {
                 if (Math.Abs(marker.X - pixel.X) <= MarkerGeometry.Size / 2 + 1 && Math.Abs(marker.Y - pixel.Y) <= MarkerGeometry.Size / 2 + 1)
                 {

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Linq;
-using Infragistics.Win.DataVisualization.Primitives;
 using Infragistics.Controls.Charts;
 
 namespace Infragistics.Win.DataVisualization

@@ -1,0 +1,29 @@
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// The view of an annotation layer.
+    /// </summary>
+    internal class AnnotationLayerView : SeriesView
+    {
+        /// <summary>
+        /// Creates the view of a layer.
+        /// </summary>
+        public AnnotationLayerView(AnnotationLayer model)
+            : base(model)
+        {
+        }
+
+        /// <summary>
+        /// Removes the layer's annotations from the chart now.
+        /// </summary>
+        public void ClearImmediately()
+        {
+            this.Clear();
+            if (this.Model.SeriesViewer != null)
+            {
+                this.Model.SeriesViewer.InvalidateChart();
+                this.Model.SeriesViewer.Flush();
+            }
+        }
+    }
+}
