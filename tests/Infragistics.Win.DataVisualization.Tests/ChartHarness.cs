@@ -1,0 +1,47 @@
+using System.Windows.Forms;
+using Infragistics.Controls.Charts;
+
+namespace Infragistics.Win.DataVisualization.Tests
+{
+    /// <summary>
+    /// Joins an engine data chart to a WinForms container and wrapper collections the way
+    /// UltraDataChart does, behind its licence check.
+    /// </summary>
+    internal sealed class ChartHarness
+    {
+        public ChartHarness(int width = 400, int height = 300)
+        {
+            this.Control = new Control { Width = width, Height = height };
+            this.Chart = new XamDataChart();
+            this.Proxy = new GDIComponentProxy(this.Control);
+            this.Proxy.OnResize(width, height);
+            this.Chart.ProvideContainer(this.Proxy);
+            this.Axes = new AxesCollection(this.Chart);
+            this.Series = new SeriesCollection(this.Chart);
+        }
+
+        public Control Control { get; private set; }
+
+        public XamDataChart Chart { get; private set; }
+
+        public GDIComponentProxy Proxy { get; private set; }
+
+        public AxesCollection Axes { get; private set; }
+
+        public SeriesCollection Series { get; private set; }
+
+        public Infragistics.Portable.Charts.VisualData.ChartVisualData Export()
+        {
+            this.Chart.Flush();
+            return this.Chart.ExportVisualData();
+        }
+    }
+
+    /// <summary>An item of test data.</summary>
+    public class Item
+    {
+        public string Label { get; set; }
+
+        public double Value { get; set; }
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using Infragistics.Portable.Charts.VisualData;
+using Infragistics.Portable.VisualData;
+using Xunit;
+using PPoint = Infragistics.Portable.Point;
+
+namespace Infragistics.Win.DataVisualization.Tests
+{
+    public class DataChartCoreTests
+    {
+        private static List<Item> Items(params double[] values)
+        {
+            return values.Select((v, i) => new Item { Label = "L" + i, Value = v }).ToList();
+        }
+
+        [Fact]
+        public void TheChartRefusesItsLicence()
+        {
+            Assert.Throws<LicenseException>(() => new UltraDataChart());
+        }
+
+        [Fact]
+        public void AreaSeriesExportsItsShapesWhereTheAxesPlaceTheValues()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Item> data = Items(1, 2, 4, double.NaN, 3);
+            CategoryXAxis x = new CategoryXAxis { DataSource = data, Label = "Label" };
+            NumericYAxis y = new NumericYAxis { MinimumValue = 0, MaximumValue = 4 };
+            h.Axes.Add(x);
+            h.Axes.Add(y);
+            AreaSeries area = new AreaSeries { DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y };
+            h.Series.Add(area);
+            ChartVisualData data0 = h.Export();
+
+            SeriesVisualData series = data0.Series.Single();
+            PathVisualData line = (PathVisualData)series.Shapes.ContainingTag("line").Single();
+            List<List<PPoint>> figures = new List<List<PPoint>>();
+            line.GetPointsOverride(figures, new GetPointsSettings());
+            Assert.Equal(2, figures.Count);
+            double baseline = data0.PlotArea.Bottom;
+            PPoint one = figures[0][0], two = figures[0][1], four = figures[0][2];
+            Assert.Equal(2 * (baseline - one.Y), baseline - two.Y, 3);
+            Assert.Equal(4 * (baseline - one.Y), baseline - four.Y, 3);
+            Assert.True(two.X > one.X && four.X > two.X);
+
+            AxisVisualData xAxis = data0.Axes.Single(a => a.Type == "CategoryXAxis");
+            Assert.Equal(new[] { "L0", "L1", "L2", "L3", "L4" }, xAxis.Labels.Select(l => (string)l.LabelValue));
+        }
+
+        [Fact]
+        public void BarSeriesDrawsBarsFromTheReferenceValueOnAVerticalCategoryAxis()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Item> data = Items(5, 10, 20);
+            CategoryYAxis y = new CategoryYAxis { DataSource = data, Label = "Label" };
+            NumericXAxis x = new NumericXAxis();
+            h.Axes.Add(x);
+            h.Axes.Add(y);
+            BarSeries bar = new BarSeries { DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y };
+            h.Series.Add(bar);
+            ChartVisualData visual = h.Export();
+
+            RectangleVisualData[] bars = visual.Series.Single().Shapes.OfType<RectangleVisualData>().ToArray();
+            Assert.Equal(3, bars.Length);
+            Assert.Equal(2 * bars[0].Width, bars[1].Width, 3);
+            Assert.Equal(2 * bars[1].Width, bars[2].Width, 3);
+            Assert.True(bars[0].Y > bars[2].Y);
+            Assert.Equal(0, x.ActualMinimumValue);
+        }
+
+        [Fact]
+        public void ALogarithmicAxisPlacesPowersOfTheBaseAtEqualSteps()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Item> data = Items(10, 100, 1000);
+            CategoryXAxis x = new CategoryXAxis { DataSource = data };
+            NumericYAxis y = new NumericYAxis { IsLogarithmic = true };
+            h.Axes.Add(x);
+            h.Axes.Add(y);
+            h.Series.Add(new PointSeries { DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y });
+            h.Export();
+
+            double p10 = y.ScaleValue(10), p100 = y.ScaleValue(100), p1000 = y.ScaleValue(1000);
+            Assert.Equal(p10 - p100, p100 - p1000, 3);
+            Assert.True(p10 > p1000);
+        }
+
+        [Fact]
+        public void LookUpsAtAPointReturnThatPointsItemAndValue()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Item> data = Items(3, 7, 5);
+            CategoryXAxis x = new CategoryXAxis { DataSource = data };
+            NumericYAxis y = new NumericYAxis();
+            h.Axes.Add(x);
+            h.Axes.Add(y);
+            PointSeries points = new PointSeries { DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y };
+            h.Series.Add(points);
+            ChartVisualData visual = h.Export();
+
+            MarkerVisualData marker = visual.Series.Single().MarkerShapes.Single(m => m.Index == 1);
+            PPoint pixel = new PPoint(marker.X, marker.Y);
+            Assert.Same(data[1], points.GetItemFromSeriesPixel(pixel));
+            Assert.Equal(7, points.GetSeriesValueFromSeriesPixel(pixel, false, false));
+            Point world = points.ToWorldPosition(pixel);
+            Point back = points.FromWorldPosition(world);
+            Assert.Equal(marker.X, back.X, 6);
+            Assert.Equal(marker.Y, back.Y, 6);
+        }
+    }
+}
