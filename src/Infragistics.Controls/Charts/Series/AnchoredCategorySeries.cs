@@ -157,6 +157,41 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
+        /// Draws the series' trend line over its values, if it has one.
+        /// </summary>
+        internal void DrawTrendLine(RenderingContext context)
+        {
+            if (this.TrendLineType == TrendLineType.None)
+            {
+                return;
+            }
+
+            double[] values = this.Values;
+            double[] indices = new double[values.Length];
+            for (int i = 0; i < indices.Length; i++)
+            {
+                indices[i] = i;
+            }
+
+            List<Point> points = new List<Point>();
+            foreach (KeyValuePair<double, double> point in TrendLineCalculator.Compute(this.TrendLineType, indices, values, this.TrendLinePeriod, Math.Max(2, values.Length * 4)))
+            {
+                points.Add(this.ItemPoint(point.Key, point.Value));
+            }
+
+            if (points.Count > 1)
+            {
+                Path path = new Path
+                {
+                    Data = RunsGeometry(new List<List<Point>> { points }, false, 0, false),
+                    Stroke = this.ActualTrendLineBrush,
+                    StrokeThickness = this.TrendLineThickness
+                };
+                this.DrawShape(context, path, "trendLine");
+            }
+        }
+
+        /// <summary>
         /// Makes a path of the runs of points: open lines, or areas closed down to a baseline.
         /// </summary>
         internal static PathGeometry RunsGeometry(IList<List<Point>> runs, bool closeToBaseline, double baseline, bool vertical)

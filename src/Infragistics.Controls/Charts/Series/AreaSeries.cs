@@ -43,6 +43,7 @@ namespace Infragistics.Controls.Charts
             Path line = new Path { Data = RunsGeometry(runs, false, baseline, false), Stroke = this.ActualOutline, StrokeThickness = this.Thickness };
             this.DrawShape(context, line, "line");
             this.DrawMarkers(context, values);
+            this.DrawTrendLine(context);
         }
 
         /// <summary>

@@ -84,6 +84,7 @@ namespace Infragistics.Controls.Charts
             }
 
             this.DrawMarkers(context, this.Values);
+            this.DrawTrendLine(context);
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace Infragistics.Controls.Charts
         internal override void RenderSeriesOverride(RenderingContext context)
         {
             this.DrawMarkers(context, this.Values);
+            this.DrawTrendLine(context);
         }
     }
 }
