@@ -78,6 +78,8 @@ namespace Infragistics.Controls
         private Series hoverSeries;
         private object hoverItem;
         private SyncLink actualSyncLink;
+        private readonly HighlightingManager highlighting;
+        private readonly DragInteraction drag;
 
         /// <summary>
         /// Creates the chart with its view and series collection.
@@ -89,6 +91,8 @@ namespace Infragistics.Controls
             this.Series.CollectionResetting += this.OnSeriesCollectionResetting;
             this.SyncSettings = new SyncSettings();
             this.View = this.CreateView();
+            this.highlighting = new HighlightingManager(this);
+            this.drag = new DragInteraction(this);
         }
 
         #region Events
@@ -335,6 +339,12 @@ namespace Infragistics.Controls
             get { return false; }
         }
 
+        /// <summary>Gets the highlights of the series' items.</summary>
+        internal HighlightingManager Highlighting
+        {
+            get { return this.highlighting; }
+        }
+
         /// <summary>Gets whether a drag moves the crosshair.</summary>
         public bool DragCrosshairActivated { get; protected set; }
 
@@ -363,6 +373,7 @@ namespace Infragistics.Controls
         /// </summary>
         public void Flush()
         {
+            this.highlighting.Update();
             this.View.Flush();
         }
 
@@ -517,6 +528,21 @@ namespace Infragistics.Controls
             background.Width = this.viewportRect.Width;
             background.Height = this.viewportRect.Height;
             this.View.BackgroundContext.RenderRectangle(background);
+        }
+
+        /// <summary>
+        /// Renders the overlay layer again (titles, crosshair, zoom preview) without the rest.
+        /// </summary>
+        internal void RenderOverlayLayer()
+        {
+            if (this.View.ContainerRect.IsEmpty)
+            {
+                return;
+            }
+
+            this.View.OverlayContext.Clear();
+            this.RenderTitles();
+            this.RenderOverlays();
         }
 
         /// <summary>
@@ -727,6 +753,10 @@ namespace Infragistics.Controls
                     }
 
                     break;
+                case "CrosshairPoint":
+                case "PreviewRect":
+                    this.View.QueueOverlayRender();
+                    return;
             }
 
             this.InvalidateChart();
@@ -883,12 +913,12 @@ namespace Infragistics.Controls
             for (int i = this.Series.Count - 1; i >= 0; i--)
             {
                 Series series = this.Series[i];
-                if (series.Visibility != Visibility.Visible)
+                if (series.Visibility != Visibility.Visible || series.IsAnnotationLayer)
                 {
                     continue;
                 }
 
-                object hit = series.HitTestItem(point);
+                object hit = this.HitTestSeries(series, point);
                 if (hit != null)
                 {
                     item = hit;
@@ -897,6 +927,27 @@ namespace Infragistics.Controls
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Hit-tests a series as its HitTestMode says, or else the chart's ContentHitTestMode: by computation,
+        /// by the shapes drawn (ColorEncoded), or both in either order (Mixed favours the shapes).
+        /// </summary>
+        internal object HitTestSeries(Series series, Point point)
+        {
+            ChartHitTestMode mode = series.HitTestMode == SeriesHitTestMode.Computational ? ChartHitTestMode.Computational
+                : series.HitTestMode == SeriesHitTestMode.ColorEncoded ? ChartHitTestMode.ColorEncoded : this.ActualContentHitTestMode;
+            switch (mode)
+            {
+                case ChartHitTestMode.ColorEncoded:
+                    return series.HitTestShapes(point);
+                case ChartHitTestMode.Mixed:
+                    return series.HitTestShapes(point) ?? series.HitTestItem(point);
+                case ChartHitTestMode.MixedFavoringComputational:
+                    return series.HitTestItem(point) ?? series.HitTestShapes(point);
+                default:
+                    return series.HitTestItem(point);
+            }
         }
 
         internal virtual void OnMouseOver(Point point)
@@ -923,10 +974,59 @@ namespace Infragistics.Controls
                 this.SeriesMouseMove(this, new ChartMouseEventArgs(item, series, this, point));
             }
 
-            if (this.SeriesCursorMouseMove != null && this.viewportRect.Contains(point))
+            bool inside = this.viewportRect.Contains(point);
+            Point world = inside ? this.PixelToWorld(point) : null;
+            if (this.CrosshairVisibility == Visibility.Visible)
             {
-                this.SeriesCursorMouseMove(this, new ChartCursorEventArgs(this, series, item));
+                this.CrosshairPoint = world ?? new Point(double.NaN, double.NaN);
             }
+
+            foreach (Series other in this.Series.Where(s => inside && !s.IsAnnotationLayer && s.Visibility == Visibility.Visible).ToList())
+            {
+                if (this.SeriesCursorMouseMove != null)
+                {
+                    this.SeriesCursorMouseMove(this, new ChartCursorEventArgs(this, other, other.GetItem(world)));
+                }
+            }
+
+            this.highlighting.Hover(series, item);
+            this.ShowToolTip(series, item, point);
+            foreach (AnnotationLayer layer in this.Series.OfType<AnnotationLayer>().ToList())
+            {
+                layer.OnPointerMoved(inside ? point : null);
+            }
+        }
+
+        /// <summary>
+        /// Shows the default tooltip of the item under the mouse in the tooltip container, or hides it when the
+        /// series shows none or a layer disables the default tooltips.
+        /// </summary>
+        private void ShowToolTip(Series series, object item, Point point)
+        {
+            CompositeCustomContent container = this.GetToolTipContainer();
+            if (container == null)
+            {
+                return;
+            }
+
+            if (series == null || !series.ShowDefaultTooltip || this.Series.Any(s => s.IsDefaultTooltipBehaviorDisabled))
+            {
+                container.EnsureHidden();
+                return;
+            }
+
+            double value = series.GetSeriesValue(this.PixelToWorld(point), false, true);
+            Point offsets = this.GetContainerOffsets();
+            KeyValuePair<CustomContent, object> content = new KeyValuePair<CustomContent, object>(series.ToolTipContent, series.GetToolTipContext(item, value));
+            TooltipPresenter.Show(container, new[] { content }, offsets.X + point.X + 12, offsets.Y + point.Y + 12);
+        }
+
+        /// <summary>
+        /// Gets the container of the chart's tooltips; null when it has none.
+        /// </summary>
+        internal virtual CompositeCustomContent GetToolTipContainer()
+        {
+            return null;
         }
 
         internal virtual void OnMouseLeave(Point point)
@@ -938,20 +1038,49 @@ namespace Infragistics.Controls
 
             this.hoverSeries = null;
             this.hoverItem = null;
+            if (this.CrosshairVisibility == Visibility.Visible)
+            {
+                this.CrosshairPoint = new Point(double.NaN, double.NaN);
+            }
+
+            this.highlighting.Hover(null, null);
+            this.HideToolTip();
+            foreach (AnnotationLayer layer in this.Series.OfType<AnnotationLayer>().ToList())
+            {
+                layer.OnPointerMoved(null);
+            }
         }
 
         internal virtual void OnMouseDown(Point point)
         {
             object item;
             Series series = this.HitTest(point, out item);
+            DataChartMouseButtonEventArgs args = new DataChartMouseButtonEventArgs(item, series, this, point);
             if (series != null && this.SeriesMouseLeftButtonDown != null)
             {
-                this.SeriesMouseLeftButtonDown(this, new DataChartMouseButtonEventArgs(item, series, this, point));
+                this.SeriesMouseLeftButtonDown(this, args);
             }
+
+            if (!args.Handled)
+            {
+                this.HideToolTip();
+                this.drag.Begin(point, this.View.EventProxy != null ? this.View.EventProxy.ModifierKeys : ModifierKeys.None);
+            }
+        }
+
+        internal virtual void OnMouseDrag(Point point)
+        {
+            this.drag.Move(point);
+        }
+
+        internal virtual void OnMouseWheel(Point point, double notches)
+        {
+            this.drag.Wheel(point, notches);
         }
 
         internal virtual void OnMouseUp(Point point)
         {
+            this.drag.End(point);
             object item;
             Series series = this.HitTest(point, out item);
             if (series != null && this.SeriesMouseLeftButtonUp != null)
@@ -975,6 +1104,11 @@ namespace Infragistics.Controls
         /// </summary>
         public virtual void HideToolTip()
         {
+            CompositeCustomContent container = this.GetToolTipContainer();
+            if (container != null)
+            {
+                container.EnsureHidden();
+            }
         }
 
         #endregion Mouse

@@ -124,4 +124,15 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>Both, computation first.</summary>
         MixedFavoringComputational
     }
+
+    /// <summary>Where a highlight is in its transition.</summary>
+    public enum HighlightingState
+    {
+        /// <summary>Fully shown, not moving.</summary>
+        Static,
+        /// <summary>Growing towards fully shown.</summary>
+        Inward,
+        /// <summary>Fading away.</summary>
+        Outward
+    }
 }

@@ -36,18 +36,22 @@ namespace Infragistics.Win.DataVisualization
     /// </summary>
     internal class ChartTooltipContent : Infragistics.CustomContent
     {
+        private Label label;
+
         /// <summary>Gets or sets the handler that may replace the content.</summary>
         internal ChartTooltipContentHandler GetContent { get; set; }
 
         /// <summary>
-        /// Makes the content for a data context.
+        /// Shows a data context: the label (kept from one update to the next) takes the series' title and the
+        /// item's label, then the handler may replace it.
         /// </summary>
         public override void UpdateContent(object context, Infragistics.CustomContentUpdateInfo info)
         {
             base.UpdateContent(context, info);
             DataContext data = context as DataContext;
             Infragistics.Controls.Charts.Series engineSeries = data != null ? data.Series as Infragistics.Controls.Charts.Series : null;
-            Label label = new Label { AutoSize = true };
+            Label label = this.label = this.label ?? new Label { AutoSize = true };
+            label.Text = string.Empty;
             if (data != null)
             {
                 string title = engineSeries != null && engineSeries.Title != null ? Convert.ToString(engineSeries.Title, CultureInfo.CurrentCulture) + ": " : string.Empty;

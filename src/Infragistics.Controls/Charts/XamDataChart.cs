@@ -194,6 +194,12 @@ namespace Infragistics.Controls.Charts
             return this.IsSquare;
         }
 
+        /// <inheritdoc />
+        internal override CompositeCustomContent GetToolTipContainer()
+        {
+            return this.ToolTipContainer as CompositeCustomContent;
+        }
+
         #endregion Zoom
 
         #region Layout and rendering

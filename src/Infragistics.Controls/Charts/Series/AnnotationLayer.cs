@@ -1,3 +1,5 @@
+using Infragistics.Portable;
+
 namespace Infragistics.Controls.Charts
 {
     /// <summary>
@@ -22,5 +24,23 @@ namespace Infragistics.Controls.Charts
         {
             return new AnnotationLayerView(this);
         }
+
+        /// <summary>
+        /// Gets that a layer draws without items of its own.
+        /// </summary>
+        internal override bool IsReadyToRender()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Follows the mouse over the chart: a pixel of the plot area, or null when it left.
+        /// </summary>
+        internal abstract void OnPointerMoved(Point pixel);
+
+        /// <summary>
+        /// Takes the layer's annotations away until the mouse moves again.
+        /// </summary>
+        internal abstract void HideAnnotations();
     }
 }

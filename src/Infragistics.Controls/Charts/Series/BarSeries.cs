@@ -80,7 +80,7 @@ namespace Infragistics.Controls.Charts
                 rectangle.CanvasTop = bar.Top;
                 rectangle.Width = bar.Width;
                 rectangle.Height = bar.Height;
-                this.DrawShape(context, rectangle, "bar" + i);
+                this.DrawShape(context, rectangle, "bar" + i, i);
             }
 
             this.DrawMarkers(context, this.Values);

@@ -55,6 +55,7 @@ namespace Infragistics.Controls.Charts
         private readonly SeriesDataSource data = new SeriesDataSource();
         private SeriesViewer seriesViewer;
         private LegendBase actualLegend;
+        private CustomContent defaultToolTipContent;
 
         /// <summary>
         /// Creates the series.
@@ -484,16 +485,19 @@ namespace Infragistics.Controls.Charts
         internal abstract void RenderSeriesOverride(RenderingContext context);
 
         /// <summary>
-        /// Draws a shape of the series and keeps it, under a tag, for export and hit-testing.
+        /// Draws a shape of the series (of one item, or -1 for the whole series) and keeps it, under a tag,
+        /// for export and hit-testing; a highlighted shape is drawn brighter and thicker.
         /// </summary>
-        internal void DrawShape(RenderingContext context, Shape shape, string tag)
+        internal void DrawShape(RenderingContext context, Shape shape, string tag, int index = -1)
         {
             if (shape.Opacity == 1)
             {
                 shape.Opacity = this.Opacity;
             }
 
+            HighlightingManager.Apply(shape, this.HighlightProgress(index, false));
             this.View.Shapes.Add(new KeyValuePair<string, Shape>(tag, shape));
+            this.View.ShapeItems.Add(index);
             Path path = shape as Path;
             if (path != null)
             {
@@ -534,13 +538,16 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal void DrawMarker(RenderingContext context, int index, Point center, MarkerType type, Brush fill, Brush outline)
         {
-            Geometry geometry = MarkerGeometry.Create(type, center, MarkerGeometry.Size / 2);
+            double highlight = this.HighlightProgress(index, true);
+            double size = MarkerGeometry.Size * (1 + 0.4 * highlight);
+            Geometry geometry = MarkerGeometry.Create(type, center, size / 2);
             if (geometry == null)
             {
                 return;
             }
 
             Path marker = new Path { Data = geometry, Fill = fill, Stroke = outline, StrokeThickness = 1, Opacity = this.Opacity };
+            HighlightingManager.Apply(marker, highlight);
             context.RenderPath(marker);
             this.View.Markers.Add(new MarkerVisualData
             {
@@ -550,8 +557,16 @@ namespace Infragistics.Controls.Charts
                 MarkerType = type.ToString(),
                 MarkerAppearance = PrimitiveAppearanceData.FromShape(marker),
                 Visibility = Visibility.Visible,
-                Bounds = new Rect(center.X - MarkerGeometry.Size / 2, center.Y - MarkerGeometry.Size / 2, MarkerGeometry.Size, MarkerGeometry.Size)
+                Bounds = new Rect(center.X - size / 2, center.Y - size / 2, size, size)
             });
+        }
+
+        /// <summary>
+        /// Gets how strongly the chart highlights a shape (-1 for the whole series) or marker of the series.
+        /// </summary>
+        private double HighlightProgress(int index, bool marker)
+        {
+            return this.seriesViewer != null ? this.seriesViewer.Highlighting.ProgressOf(this, index, marker) : 0;
         }
 
         /// <summary>
@@ -833,6 +848,57 @@ namespace Infragistics.Controls.Charts
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Gets the item whose drawn marker or shape covers a pixel (the nearest item for a shape of the
+        /// whole series); null when nothing the series drew is there.
+        /// </summary>
+        internal object HitTestShapes(Point pixel)
+        {
+            foreach (MarkerVisualData marker in this.View.Markers)
+            {
+                Rect bounds = marker.Bounds;
+                if (new Rect(bounds.X - 1, bounds.Y - 1, bounds.Width + 2, bounds.Height + 2).Contains(pixel))
+                {
+                    return this.data[marker.Index];
+                }
+            }
+
+            for (int i = this.View.Shapes.Count - 1; i >= 0; i--)
+            {
+                if (ShapeHitTest.Hits(this.View.Shapes[i].Value, pixel, HitTolerance))
+                {
+                    int index = this.View.ShapeItems[i];
+                    return index >= 0 && index < this.ItemCount ? this.data[index] : this.GetItem(this.ToWorldPosition(pixel));
+                }
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Gets the content the series' default tooltip shows: its ToolTip when that is a content, else its own default one.
+        /// </summary>
+        internal CustomContent ToolTipContent
+        {
+            get { return this.ToolTip as CustomContent ?? (this.defaultToolTipContent = this.defaultToolTipContent ?? new Infragistics.Win.DataVisualization.ChartTooltipContent()); }
+        }
+
+        /// <summary>
+        /// Makes what a tooltip shows of an item: the series, the item, its value as label and the series' brushes.
+        /// </summary>
+        internal DataContext GetToolTipContext(object item, double value)
+        {
+            return new DataContext
+            {
+                Series = this,
+                Item = item,
+                ItemLabel = double.IsNaN(value) ? null : (object)value,
+                ItemBrush = this.ActualBrush,
+                Outline = this.ActualOutline,
+                Thickness = this.Thickness
+            };
         }
 
         /// <summary>

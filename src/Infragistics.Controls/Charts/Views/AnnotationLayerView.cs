@@ -14,10 +14,11 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// Removes the layer's annotations from the chart now.
+        /// Removes the layer's annotations from the chart now, until the mouse moves again.
         /// </summary>
         public void ClearImmediately()
         {
+            ((AnnotationLayer)this.Model).HideAnnotations();
             this.Clear();
             if (this.Model.SeriesViewer != null)
             {

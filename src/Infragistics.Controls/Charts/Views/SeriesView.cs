@@ -11,6 +11,7 @@ namespace Infragistics.Controls.Charts
     {
         private readonly List<KeyValuePair<string, Shape>> shapes = new List<KeyValuePair<string, Shape>>();
         private readonly MarkerVisualDataList markers = new MarkerVisualDataList();
+        private readonly List<int> shapeItems = new List<int>();
 
         /// <summary>
         /// Creates the view of a series.
@@ -29,6 +30,12 @@ namespace Infragistics.Controls.Charts
             get { return this.shapes; }
         }
 
+        /// <summary>Gets the item index of each shape last drawn; -1 for a shape of the whole series.</summary>
+        internal List<int> ShapeItems
+        {
+            get { return this.shapeItems; }
+        }
+
         /// <summary>Gets the markers last drawn.</summary>
         internal MarkerVisualDataList Markers
         {
@@ -41,6 +48,7 @@ namespace Infragistics.Controls.Charts
         internal virtual void Clear()
         {
             this.shapes.Clear();
+            this.shapeItems.Clear();
             this.markers.Clear();
         }
     }

@@ -10,6 +10,7 @@ namespace Infragistics.Controls.Charts
     internal class SeriesViewerView
     {
         private bool renderPending;
+        private bool overlayPending;
 
         /// <summary>
         /// Creates the view of a chart.
@@ -102,6 +103,8 @@ namespace Infragistics.Controls.Charts
                 this.EventProxy.OnMouseLeave -= this.OnMouseLeave;
                 this.EventProxy.OnMouseDown -= this.OnMouseDown;
                 this.EventProxy.OnMouseUp -= this.OnMouseUp;
+                this.EventProxy.OnMouseDrag -= this.OnMouseDrag;
+                this.EventProxy.OnMouseWheel -= this.OnMouseWheel;
                 this.EventProxy.Destroy();
                 this.EventProxy = null;
             }
@@ -131,6 +134,8 @@ namespace Infragistics.Controls.Charts
                 this.EventProxy.OnMouseLeave += this.OnMouseLeave;
                 this.EventProxy.OnMouseDown += this.OnMouseDown;
                 this.EventProxy.OnMouseUp += this.OnMouseUp;
+                this.EventProxy.OnMouseDrag += this.OnMouseDrag;
+                this.EventProxy.OnMouseWheel += this.OnMouseWheel;
             }
 
             this.Model.OnContainerProvided();
@@ -149,6 +154,27 @@ namespace Infragistics.Controls.Charts
 
             this.renderPending = true;
             this.Container.MakePending(this.RenderPending);
+        }
+
+        /// <summary>
+        /// Queues the rendering of the overlay layer alone, unless the whole chart is queued.
+        /// </summary>
+        public void QueueOverlayRender()
+        {
+            if (this.Container == null || this.renderPending || this.overlayPending)
+            {
+                return;
+            }
+
+            this.overlayPending = true;
+            this.Container.MakePending(() =>
+            {
+                if (this.overlayPending)
+                {
+                    this.overlayPending = false;
+                    this.Model.RenderOverlayLayer();
+                }
+            });
         }
 
         /// <summary>
@@ -186,6 +212,7 @@ namespace Infragistics.Controls.Charts
             }
 
             this.renderPending = false;
+            this.overlayPending = false;
             this.Model.RenderChart();
         }
 
@@ -218,6 +245,16 @@ namespace Infragistics.Controls.Charts
         private void OnMouseUp(Point point)
         {
             this.Model.OnMouseUp(point);
+        }
+
+        private void OnMouseDrag(Point point)
+        {
+            this.Model.OnMouseDrag(point);
+        }
+
+        private void OnMouseWheel(Point point, double notches)
+        {
+            this.Model.OnMouseWheel(point, notches);
         }
     }
 }
