@@ -124,7 +124,7 @@ namespace Infragistics.Controls
         /// <summary>Occurs when the left button is released over a series.</summary>
         public event DataChartMouseButtonEventHandler SeriesMouseLeftButtonUp;
 
-        /// <summary>Occurs when the cursor moves over the chart.</summary>
+        /// <summary>Occurs for each series when the cursor moves over the plot area, with the series' item nearest it.</summary>
         public event DataChartCursorEventHandler SeriesCursorMouseMove;
 
         #endregion Events
@@ -981,12 +981,9 @@ namespace Infragistics.Controls
                 this.CrosshairPoint = world ?? new Point(double.NaN, double.NaN);
             }
 
-            foreach (Series other in this.Series.Where(s => inside && !s.IsAnnotationLayer && s.Visibility == Visibility.Visible).ToList())
+            foreach (Series other in this.Series.Where(s => inside && this.SeriesCursorMouseMove != null && !s.IsAnnotationLayer && s.Visibility == Visibility.Visible).ToList())
             {
-                if (this.SeriesCursorMouseMove != null)
-                {
-                    this.SeriesCursorMouseMove(this, new ChartCursorEventArgs(this, other, other.GetItem(world)));
-                }
+                this.SeriesCursorMouseMove(this, new ChartCursorEventArgs(this, other, other.GetItem(world)));
             }
 
             this.highlighting.Hover(series, item);

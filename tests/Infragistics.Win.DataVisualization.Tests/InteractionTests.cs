@@ -12,6 +12,9 @@ using Xunit;
 using PPoint = Infragistics.Portable.Point;
 using PRect = Infragistics.Portable.Rect;
 
+// libgdiplus and Mono's WinForms are not safe to use from several threads at once: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Infragistics.Win.DataVisualization.Tests
 {
     public class InteractionTests
@@ -246,6 +249,60 @@ namespace Infragistics.Win.DataVisualization.Tests
             Thread.Sleep(80);
             Assert.Equal(10, Marker(h.Export(), 2).Bounds.Width, 3);
             Assert.Empty(h.Chart.Highlighting.Infos);
+        }
+
+        [Fact]
+        public void ASquareChartZoomsWithTheWindowsAspectAndNoNarrowerThanTheMinimumWidth()
+        {
+            ChartHarness h = new ChartHarness();
+            this.AddPoints(h);
+            h.Chart.HorizontalZoomable = h.Chart.VerticalZoomable = h.Chart.IsSquare = true;
+            PRect plot = h.Export().PlotArea;
+            Drag(h, At(plot, 0.2, 0.6), At(plot, 0.6, 0.5));
+            AssertRect(new PRect(0.2, 0.2, 0.4, 0.4), h.Chart.WindowRect);
+
+            h.Chart.ResetZoom();
+            h.Chart.WindowRectMinWidth = 0.3;
+            plot = h.Export().PlotArea;
+            Drag(h, At(plot, 0.2, 0.2), At(plot, 0.3, 0.3));
+            AssertRect(new PRect(0.1, 0.1, 0.3, 0.3), h.Chart.WindowRect);
+        }
+
+        [Fact]
+        public void ColorEncodedHitTestingFindsTheFilledAreaWhereComputationFindsNoItem()
+        {
+            ChartHarness h = new ChartHarness();
+            CategoryXAxis x = new CategoryXAxis { DataSource = this.data };
+            NumericYAxis y = new NumericYAxis { MinimumValue = 0, MaximumValue = 4 };
+            h.Axes.Add(x);
+            h.Axes.Add(y);
+            h.Series.Add(new AreaSeries { DataSource = this.data, ValueMemberPath = "Value", XAxis = x, YAxis = y });
+            List<object> entered = new List<object>();
+            h.Chart.SeriesMouseEnter += (s, e) => entered.Add(e.Item);
+            PPoint inside = At(h.Export().PlotArea, 0.1, 1 - (1.3 / 4));
+            Mouse(h.Control, "MouseMove", MouseButtons.None, inside.X, inside.Y);
+            Assert.Empty(entered);
+
+            h.Chart.ContentHitTestMode = Infragistics.Controls.Charts.ChartHitTestMode.ColorEncoded;
+            h.Export();
+            Mouse(h.Control, "MouseMove", MouseButtons.None, inside.X + 1, inside.Y);
+            Assert.Same(this.data[0], entered.Single());
+        }
+
+        [Fact]
+        public void ScrollIntoViewShowsTheItemWhichSimulateHoverThenFinds()
+        {
+            ChartHarness h = new ChartHarness();
+            PointSeries points = this.AddPoints(h);
+            h.Chart.WindowRect = new PRect(0, 0, 0.25, 1);
+            List<object> entered = new List<object>();
+            h.Chart.SeriesMouseEnter += (s, e) => entered.Add(e.Item);
+            Assert.True(points.ScrollIntoView(this.data[4]));
+            MarkerVisualData marker = Marker(h.Export(), 4);
+            points.SimulateHover(new Point(marker.X, marker.Y));
+
+            AssertRect(new PRect(0.75, 0, 0.25, 1), h.Chart.WindowRect);
+            Assert.Same(this.data[4], entered.Single());
         }
     }
 }

@@ -121,10 +121,15 @@ namespace Infragistics.Controls.Charts
         /// <summary>Gets or sets how the series is hit-tested.</summary>
         public SeriesHitTestMode HitTestMode { get { return (SeriesHitTestMode)this.GetValue(HitTestModeProperty); } set { this.SetValue(HitTestModeProperty, value); } }
 
-        /// <summary>Gets how the series is hit-tested: computational unless set otherwise.</summary>
+        /// <summary>Gets how the series is hit-tested: as set, else as the chart's content (by the shapes drawn when it favours them).</summary>
         public SeriesHitTestMode ActualHitTestMode
         {
-            get { return this.HitTestMode == SeriesHitTestMode.Auto ? SeriesHitTestMode.Computational : this.HitTestMode; }
+            get
+            {
+                ChartHitTestMode chart = this.seriesViewer != null ? this.seriesViewer.ActualContentHitTestMode : ChartHitTestMode.Computational;
+                return this.HitTestMode != SeriesHitTestMode.Auto ? this.HitTestMode
+                    : chart == ChartHitTestMode.ColorEncoded || chart == ChartHitTestMode.Mixed ? SeriesHitTestMode.ColorEncoded : SeriesHitTestMode.Computational;
+            }
         }
 
         /// <summary>Gets or sets whether the data may hold functions.</summary>
