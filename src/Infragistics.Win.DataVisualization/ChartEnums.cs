@@ -124,4 +124,22 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>Both, computation first.</summary>
         MixedFavoringComputational
     }
+
+    /// <summary>How a category spline meets its end points.</summary>
+    public enum SplineType
+    {
+        /// <summary>No curvature at the ends.</summary>
+        Natural,
+        /// <summary>Flat at the ends.</summary>
+        Clamped
+    }
+
+    /// <summary>How a date-time category axis spaces its items.</summary>
+    public enum TimeAxisDisplayType
+    {
+        /// <summary>By date: items stand at distances in proportion to their dates.</summary>
+        Continuous,
+        /// <summary>In equal slots, in order of date.</summary>
+        Discrete
+    }
 }

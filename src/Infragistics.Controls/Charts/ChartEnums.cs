@@ -99,4 +99,21 @@ namespace Infragistics.Controls.Charts
         Hexagram
     }
 
+    /// <summary>How a category spline meets its end points.</summary>
+    internal enum SplineType
+    {
+        /// <summary>No curvature at the ends.</summary>
+        Natural,
+        /// <summary>Flat at the ends.</summary>
+        Clamped
+    }
+
+    /// <summary>How a date-time category axis spaces its items.</summary>
+    internal enum TimeAxisDisplayType
+    {
+        /// <summary>By date: items stand at distances in proportion to their dates.</summary>
+        Continuous,
+        /// <summary>In equal slots, in order of date.</summary>
+        Discrete
+    }
 }

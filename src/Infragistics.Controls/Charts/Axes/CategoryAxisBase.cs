@@ -139,7 +139,7 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Maps an item index to its unit position along the axis.
         /// </summary>
-        internal double IndexToUnit(double index)
+        internal virtual double IndexToUnit(double index)
         {
             int count = this.ItemsCount;
             if (this.CategoryMode == CategoryMode.Mode0)
@@ -153,7 +153,7 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Maps a unit position along the axis to a (fractional) item index.
         /// </summary>
-        internal double UnitToIndex(double unit)
+        internal virtual double UnitToIndex(double unit)
         {
             int count = this.ItemsCount;
             if (this.CategoryMode == CategoryMode.Mode0)
@@ -162,6 +162,14 @@ namespace Infragistics.Controls.Charts
             }
 
             return unit * count - 0.5;
+        }
+
+        /// <summary>
+        /// Gets the order in which a series of that many items is drawn; null for the items' own order.
+        /// </summary>
+        internal virtual IList<int> GetItemOrder(int count)
+        {
+            return null;
         }
 
         /// <inheritdoc />
@@ -232,7 +240,7 @@ namespace Infragistics.Controls.Charts
                 index = Math.Max(0, Math.Min(count - 1, Math.Round(index)));
             }
 
-            double center = this.GetScaledValue(index, p);
+            double center = this.UnitToPixel(this.IndexToUnit(index), p);
             double width = count == 1 && !double.IsNaN(singularWidth) && singularWidth > 0 ? singularWidth : this.GetSlotWidth(p);
             return isVertical
                 ? new Rect(viewport.Left, center - width / 2, viewport.Width, width)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
@@ -81,8 +82,10 @@ namespace Infragistics.Controls.Charts
             ScalerParams categoryParams = this.CategoryAxis.GetScalerParams();
             ScalerParams valueParams = this.ValueAxis.GetScalerParams();
             bool vertical = this.CategoryAxis.IsVertical;
-            for (int i = 0; i < values.Length; i++)
+            IList<int> order = this.CategoryAxis.GetItemOrder(values.Length);
+            for (int k = 0; k < (order != null ? order.Count : values.Length); k++)
             {
+                int i = order != null ? order[k] : k;
                 double pixel = this.ValueAxis.GetScaledValue(values[i], valueParams);
                 if (double.IsNaN(values[i]) || double.IsNaN(pixel) || double.IsInfinity(pixel))
                 {
@@ -147,36 +150,52 @@ namespace Infragistics.Controls.Charts
                 double category = this.CategoryPixel(i, categoryParams);
                 double value = this.ValueAxis.GetScaledValue(values[i], valueParams);
                 Point center = this.CategoryAxis.IsVertical ? new Point(value, category) : new Point(category, value);
-                if (center.X < viewport.Left - 1 || center.X > viewport.Right + 1 || center.Y < viewport.Top - 1 || center.Y > viewport.Bottom + 1)
+                if (center.X < viewport.Left - 1 || center.X > viewport.Right + 1 || center.Y < viewport.Top - 1 || center.Y > viewport.Bottom + 1 || double.IsNaN(center.X + center.Y))
                 {
                     continue;
                 }
 
-                this.DrawMarker(context, i, center, type, this.ActualMarkerBrush, this.ActualMarkerOutline);
+                this.DrawCategoryMarker(context, i, center, type);
             }
         }
 
         /// <summary>
-        /// Draws the series' trend line over its values, if it has one.
+        /// Draws the series' trend line over its values, if it has one: the items stand at x = 1, 2, ...
+        /// on a plain category axis, at distances in proportion to their dates on a date axis.
         /// </summary>
         internal void DrawTrendLine(RenderingContext context)
         {
-            if (this.TrendLineType == TrendLineType.None)
+            double[] values = this.Values;
+            if (this.TrendLineType == TrendLineType.None || values.Length == 0)
             {
                 return;
             }
 
-            double[] values = this.Values;
-            double[] indices = new double[values.Length];
-            for (int i = 0; i < indices.Length; i++)
+            CategoryAxisBase axis = this.CategoryAxis;
+            double[] units = new double[values.Length];
+            for (int i = 0; i < units.Length; i++)
             {
-                indices[i] = i;
+                units[i] = axis.IndexToUnit(i);
             }
 
-            List<Point> points = new List<Point>();
-            foreach (KeyValuePair<double, double> point in TrendLineCalculator.Compute(this.TrendLineType, indices, values, this.TrendLinePeriod, Math.Max(2, values.Length * 4)))
+            int[] order = Enumerable.Range(0, values.Length).Where(i => !double.IsNaN(units[i])).OrderBy(i => units[i]).ToArray();
+            if (order.Length == 0)
             {
-                points.Add(this.ItemPoint(point.Key, point.Value));
+                return;
+            }
+
+            double first = units[order[0]], last = units[order[order.Length - 1]];
+            double step = last > first ? (last - first) / Math.Max(1, order.Length - 1) : 1;
+            double[] x = order.Select(i => 1 + (units[i] - first) / step).ToArray();
+            double[] y = order.Select(i => values[i]).ToArray();
+            ScalerParams categoryParams = axis.GetScalerParams();
+            ScalerParams valueParams = this.ValueAxis.GetScalerParams();
+            List<Point> points = new List<Point>();
+            foreach (KeyValuePair<double, double> point in TrendLineCalculator.Compute(this.TrendLineType, x, y, this.TrendLinePeriod, Math.Max(2, values.Length * 4)))
+            {
+                double category = axis.UnitToPixel(first + (point.Key - 1) * step, categoryParams) + this.GetOffsetValue();
+                double value = this.ValueAxis.GetScaledValue(point.Value, valueParams);
+                points.Add(axis.IsVertical ? new Point(value, category) : new Point(category, value));
             }
 
             if (points.Count > 1)
@@ -189,6 +208,130 @@ namespace Infragistics.Controls.Charts
                 };
                 this.DrawShape(context, path, "trendLine");
             }
+        }
+
+        /// <summary>
+        /// Makes the open figure of a line through a run of item points: straight, without the points
+        /// Flatten drops unless slots are restyled (each pair of neighbours then needs its own segments).
+        /// </summary>
+        internal virtual PathFigure LineFigure(List<Point> run)
+        {
+            return RunsGeometry(new List<List<Point>> { this.HasAssigningCategoryStyle ? run : this.Flatten(run) }, false, 0, false).Figures[0];
+        }
+
+        /// <summary>
+        /// Makes the closed figure of the area between a line figure from one point to another and a baseline.
+        /// </summary>
+        internal static PathFigure AreaFigure(PathFigure line, Point first, Point last, double baseline, bool vertical)
+        {
+            PathFigure area = new PathFigure { IsClosed = true, IsFilled = true, StartPoint = vertical ? new Point(baseline, first.Y) : new Point(first.X, baseline) };
+            area.Segments.Add(new LineSegment { Point = first });
+            foreach (PathSegment segment in line.Segments)
+            {
+                area.Segments.Add(segment);
+            }
+
+            area.Segments.Add(new LineSegment { Point = vertical ? new Point(baseline, last.Y) : new Point(last.X, baseline) });
+            return area;
+        }
+
+        /// <summary>
+        /// Draws the values as a line through the items (in the series' brush), or as an area down to the
+        /// reference value with its outline, from the figures of LineFigure. When AssigningCategoryStyle
+        /// restyles slots, each pair of neighbouring items gets its own shapes.
+        /// </summary>
+        internal void DrawLineShapes(RenderingContext context, bool area)
+        {
+            List<List<int>> indices;
+            List<List<Point>> runs = this.GetValueRuns(this.Values, out indices);
+            bool vertical = this.CategoryAxis.IsVertical;
+            double baseline = area ? this.GetReferencePixel() : 0;
+            PathGeometry fills = new PathGeometry(), lines = new PathGeometry();
+            for (int r = 0; r < runs.Count; r++)
+            {
+                List<Point> run = runs[r];
+                PathFigure figure = this.LineFigure(run);
+                if (!this.HasAssigningCategoryStyle)
+                {
+                    lines.Figures.Add(figure);
+                    if (area)
+                    {
+                        fills.Figures.Add(AreaFigure(figure, run[0], run[run.Count - 1], baseline, vertical));
+                    }
+
+                    continue;
+                }
+
+                int perPair = run.Count > 1 ? figure.Segments.Count / (run.Count - 1) : 0;
+                for (int k = 0; k + 1 < run.Count; k++)
+                {
+                    PathFigure part = new PathFigure { StartPoint = run[k] };
+                    for (int s = 0; s < perPair; s++)
+                    {
+                        part.Segments.Add(figure.Segments[k * perPair + s]);
+                    }
+
+                    Path fill = area ? this.AreaPath(new PathGeometry { Figures = { AreaFigure(part, run[k], run[k + 1], baseline, vertical) } }) : null;
+                    Path line = this.LinePath(new PathGeometry { Figures = { part } }, area);
+                    this.RestyleSlot(indices[r][k], indices[r][k + 1], fill, line);
+                    if (fill != null)
+                    {
+                        this.DrawShape(context, fill, "area" + indices[r][k]);
+                    }
+
+                    this.DrawShape(context, line, "line" + indices[r][k]);
+                }
+            }
+
+            if (!this.HasAssigningCategoryStyle)
+            {
+                if (area)
+                {
+                    this.DrawShape(context, this.AreaPath(fills), "area");
+                }
+
+                this.DrawShape(context, this.LinePath(lines, area), "line");
+            }
+        }
+
+        private Path AreaPath(PathGeometry geometry)
+        {
+            return new Path { Data = geometry, Fill = this.ActualBrush, Opacity = this.ActualAreaFillOpacity * this.Opacity };
+        }
+
+        private Path LinePath(PathGeometry geometry, bool area)
+        {
+            return new Path { Data = geometry, Stroke = area ? this.ActualOutline : this.ActualBrush, StrokeThickness = this.Thickness };
+        }
+
+        /// <summary>
+        /// Widens a range of values on the value axis to the reference value that areas and columns start from.
+        /// </summary>
+        internal AxisRange WithReference(Axis axis, AxisRange range)
+        {
+            if (range == null || axis != this.ValueAxis || this.ValueAxis.IsLogarithmic)
+            {
+                return range;
+            }
+
+            double reference = this.ValueAxis.ReferenceValue;
+            return new AxisRange(Math.Min(range.Minimum, reference), Math.Max(range.Maximum, reference));
+        }
+
+        /// <summary>
+        /// Gets whether a pixel lies between an item's value and the reference value, along the value axis.
+        /// </summary>
+        internal bool HitTestToReference(int index, Point pixel)
+        {
+            double value = this.GetItemValue(index);
+            if (double.IsNaN(value))
+            {
+                return false;
+            }
+
+            Point end = this.ItemPoint(index, value);
+            double at = this.ValueAxis.IsVertical ? end.Y : end.X, to = this.GetReferencePixel(), p = this.ValueAxis.IsVertical ? pixel.Y : pixel.X;
+            return p >= Math.Min(at, to) - HitTolerance && p <= Math.Max(at, to) + HitTolerance;
         }
 
         /// <summary>

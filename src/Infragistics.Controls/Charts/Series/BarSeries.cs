@@ -80,6 +80,7 @@ namespace Infragistics.Controls.Charts
                 rectangle.CanvasTop = bar.Top;
                 rectangle.Width = bar.Width;
                 rectangle.Height = bar.Height;
+                this.RestyleSlot(i, i, rectangle, rectangle);
                 this.DrawShape(context, rectangle, "bar" + i);
             }
 

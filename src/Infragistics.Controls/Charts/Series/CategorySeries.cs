@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Shapes;
 
 namespace Infragistics.Controls.Charts
 {
@@ -88,6 +89,64 @@ namespace Infragistics.Controls.Charts
             }
         }
 
+        /// <summary>
+        /// Raises AssigningCategoryStyle for the items from one index to another, and applies the style
+        /// the handler leaves: the fill to the filled shape, stroke and thickness to the outlined one,
+        /// the opacity to both.
+        /// </summary>
+        internal void RestyleSlot(int startIndex, int endIndex, Shape fillShape, Shape strokeShape)
+        {
+            if (!this.HasAssigningCategoryStyle)
+            {
+                return;
+            }
+
+            Style style = new Style
+            {
+                Fill = fillShape != null ? fillShape.Fill : null,
+                Stroke = strokeShape != null ? strokeShape.Stroke : null,
+                StrokeThickness = strokeShape != null ? strokeShape.StrokeThickness : double.NaN,
+                Opacity = this.Opacity
+            };
+            this.RaiseAssigningCategoryStyle(new AssigningCategoryStyleEventArgs { Item = this.Data[startIndex], StartIndex = startIndex, EndIndex = endIndex, SlotBrush = this.ActualBrush, SlotStyle = style });
+            if (fillShape != null)
+            {
+                fillShape.Fill = style.Fill;
+            }
+
+            if (strokeShape != null)
+            {
+                strokeShape.Stroke = style.Stroke;
+                strokeShape.StrokeThickness = double.IsNaN(style.StrokeThickness) ? strokeShape.StrokeThickness : style.StrokeThickness;
+            }
+
+            if (!double.IsNaN(style.Opacity) && style.Opacity != this.Opacity)
+            {
+                foreach (Shape shape in new[] { fillShape, strokeShape })
+                {
+                    if (shape != null)
+                    {
+                        shape.Opacity = style.Opacity;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Draws the marker of an item in the series' marker brushes, or in those an
+        /// AssigningCategoryMarkerStyle handler gives.
+        /// </summary>
+        internal void DrawCategoryMarker(RenderingContext context, int index, Point center, MarkerType type)
+        {
+            Marker marker = new Marker { Brush = this.ActualMarkerBrush, Outline = this.ActualMarkerOutline };
+            if (this.HasAssigningCategoryMarkerStyle)
+            {
+                this.RaiseAssigningCategoryMarkerStyle(new AssigningCategoryMarkerStyleEventArgs { Item = this.Data[index], StartIndex = index, EndIndex = index, SlotBrush = this.ActualBrush, Marker = marker });
+            }
+
+            this.DrawMarker(context, index, center, type, marker.Brush, marker.Outline);
+        }
+
         #region Placement
 
         /// <summary>
@@ -95,7 +154,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal double CategoryPixel(double index, ScalerParams p)
         {
-            return this.CategoryAxis.GetScaledValue(index, p) + this.GetOffsetValue();
+            return this.CategoryAxis.UnitToPixel(this.CategoryAxis.IndexToUnit(index), p) + this.GetOffsetValue();
         }
 
         /// <summary>

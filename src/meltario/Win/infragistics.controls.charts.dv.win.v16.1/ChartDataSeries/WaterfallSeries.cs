@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.Charts.Util;
 using Infragistics.Win.DataVisualization;
 using Infragistics.Win.DataVisualization.Design;
 

@@ -1,0 +1,32 @@
+using Infragistics.Portable;
+
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// A category series drawn as the area between a smooth curve through its values and the reference value.
+    /// </summary>
+    internal class SplineAreaSeries : SplineSeriesBase
+    {
+        /// <summary>
+        /// Includes the reference value, which the area is filled down to.
+        /// </summary>
+        internal override AxisRange GetRange(Axis axis)
+        {
+            return this.WithReference(axis, base.GetRange(axis));
+        }
+
+        /// <inheritdoc />
+        internal override void RenderSeriesOverride(RenderingContext context)
+        {
+            this.DrawLineShapes(context, true);
+            this.DrawMarkers(context, this.Values);
+            this.DrawTrendLine(context);
+        }
+
+        /// <inheritdoc />
+        internal override bool HitTestIndex(int index, Point pixel)
+        {
+            return this.HitTestToReference(index, pixel);
+        }
+    }
+}
