@@ -17,7 +17,7 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>
         /// Raised after a property changes.
         /// </summary>
-        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// The brush that fills the element.
@@ -102,7 +102,7 @@ namespace Infragistics.Win.DataVisualization
             if (!Equals(field, value))
             {
                 field = value;
-                System.ComponentModel.PropertyChangedEventHandler handler = this.PropertyChanged;
+                PropertyChangedEventHandler handler = this.PropertyChanged;
                 if (handler != null)
                 {
                     handler(this, new PropertyChangedEventArgs(name));

@@ -183,6 +183,7 @@ namespace Infragistics.Controls.Charts
             {
                 if (this.EventProxy != null)
                     this.EventProxy.Destroy();
+                if (_container != null) _container.SizeChanged -= container_SizeChanged;
 
                 BackgroundContext = null;
                 MainContext = null;

@@ -11,10 +11,7 @@ using System.Linq.Expressions;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Components.Data;
 
-using Infragistics.Portable.Core.Util;
-using Infragistics.Portable.Core;
 using System.Collections.Specialized;
-using Infragistics.Controls.Charts.Util;
 using Infragistics.Portable.Charts.VisualData;
 
 namespace Infragistics.Controls.Charts

@@ -6,7 +6,7 @@ namespace Infragistics.Win.DataVisualization
     internal class RingSeriesBoundListOwner : IBoundListOwner
     {
         private RingSeriesBase series;
-        private UltraDoughnutChart chart;
+        private UltraDoughnutChart chart { get { return series.Chart; } }
         /// <summary>
         /// Constructor
         /// </summary>
@@ -14,7 +14,6 @@ namespace Infragistics.Win.DataVisualization
         public RingSeriesBoundListOwner(RingSeriesBase series)
         {
             this.series = series;
-            this.chart = series.Chart;
         }
         #region IListChangedListener Members
 
@@ -24,13 +23,13 @@ namespace Infragistics.Win.DataVisualization
         }
         bool IBoundListOwner.IsDesignMode
         {
-            get { return chart.IsDesignMode; }
+            get { return chart != null && chart.IsDesignMode; }
         }
         bool IBoundListOwner.IsReady
         {
             get
             {
-                return !chart.IsInitializing;
+                return chart == null || !chart.IsInitializing;
             }
         }
 

@@ -1,0 +1,176 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Controls.Charts;
+using Infragistics.Portable.Charts.VisualData;
+using Xunit;
+
+namespace Infragistics.Win.DataVisualization.Tests
+{
+    using RingSeries = Infragistics.Controls.Charts.RingSeries;
+    using RingSeriesBase = Infragistics.Controls.Charts.RingSeriesBase;
+
+    public class DoughnutTests
+    {
+        /// <summary>A control whose mouse events a test raises as a user would.</summary>
+        private class MouseControl : Control
+        {
+            public void Tap(double x, double y)
+            {
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, (int)x, (int)y, 0);
+                this.OnMouseDown(e);
+                this.OnMouseUp(e);
+            }
+        }
+
+        private static XamDoughnutChart Chart(Control control, params RingSeriesBase[] series)
+        {
+            XamDoughnutChart chart = new XamDoughnutChart();
+            GDIComponentProxy proxy = new GDIComponentProxy(control);
+            proxy.OnResize(control.Width, control.Height);
+            chart.ProvideContainer(proxy);
+            foreach (RingSeriesBase item in series)
+            {
+                chart.Series.Add(item);
+            }
+
+            chart.Flush();
+            return chart;
+        }
+
+        private static RingSeries Ring(params double[] values)
+        {
+            return new RingSeries()
+            {
+                ItemsSource = values.Select((v, i) => new Item() { Label = "L" + i, Value = v }).ToList(),
+                ValueMemberPath = "Value",
+                LabelMemberPath = "Label"
+            };
+        }
+
+        private static List<SliceVisualData> Slices(DoughnutChartVisualData data, int series)
+        {
+            return data.Series[series].Rings[0].Arcs[0].Slices;
+        }
+
+        [Fact]
+        public void TheDoughnutRefusesItsLicence()
+        {
+            Assert.Throws<LicenseException>(() => new UltraDoughnutChart());
+        }
+
+        [Fact]
+        public void TwoRingsExportSlicesSizedByValueWithTheirLabels()
+        {
+            XamDoughnutChart chart = Chart(new Control() { Width = 400, Height = 400 }, Ring(1, 2, 3), Ring(5, 15));
+            DoughnutChartVisualData data = chart.ExportVisualData();
+
+            Assert.Equal(new[] { 60.0, 120, 180 }, Slices(data, 0).Select(s => Math.Round(s.EndAngle - s.StartAngle, 6)));
+            Assert.Equal(new[] { 90.0, 270 }, Slices(data, 1).Select(s => Math.Round(s.EndAngle - s.StartAngle, 6)));
+            Assert.Equal(new[] { "L0", "L1", "L2" }, Slices(data, 0).Select(s => s.LabelVisualData.LabelValue));
+            Assert.True(Slices(data, 1)[0].Radius > Slices(data, 0)[0].Radius);
+            Assert.True(data.HoleRadius > 0 && data.HoleRadius < Slices(data, 0)[0].Radius);
+            Assert.Equal(new Infragistics.Portable.Point(200, 200), Slices(data, 0)[0].Origin);
+        }
+
+        [Fact]
+        public void ValuesUnderTheThresholdBecomeOneOthersSlice()
+        {
+            XamDoughnutChart chart = Chart(new Control() { Width = 300, Height = 300 }, Ring(50, 1, 40, 2));
+            List<SliceVisualData> slices = Slices(chart.ExportVisualData(), 0);
+
+            Assert.Equal(3, slices.Count);
+            Assert.Equal("Others", slices[2].LabelVisualData.LabelValue);
+            Assert.Equal(3.0 / 93 * 360, slices[2].EndAngle - slices[2].StartAngle, 6);
+            Assert.Equal(360, slices[2].EndAngle, 6);
+        }
+
+        [Fact]
+        public void AClickInASliceRaisesSliceClickAndTogglesItsSelectionOnce()
+        {
+            MouseControl control = new MouseControl() { Width = 400, Height = 400 };
+            XamDoughnutChart chart = Chart(control, Ring(1, 1, 1, 1));
+            List<int> clicked = new List<int>();
+            chart.SliceClick += (o, e) => clicked.Add(e.Index);
+            SliceVisualData slice = Slices(chart.ExportVisualData(), 0)[1];
+            double radius = (slice.Radius + chart.GetHoleRadius()) / 2, angle = (slice.StartAngle + slice.EndAngle) / 2 * Math.PI / 180;
+            double x = 200 + radius * Math.Cos(angle), y = 200 + radius * Math.Sin(angle);
+
+            control.Tap(x, y);
+            Assert.Equal(new[] { 1 }, clicked);
+            Assert.True(Slices(chart.ExportVisualData(), 0)[1].IsSelected);
+            Assert.Single(chart.SelectedSlices);
+
+            control.Tap(x, y);
+            Assert.Equal(new[] { 1, 1 }, clicked);
+            Assert.False(Slices(chart.ExportVisualData(), 0)[1].IsSelected);
+            Assert.Empty(chart.SelectedSlices);
+        }
+
+        [Fact]
+        public void ARingSeriesOnADataTableFillsAndFollowsAnAddedRow()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Label", typeof(string));
+            table.Columns.Add("Value", typeof(double));
+            table.Rows.Add("A", 1.0);
+            table.Rows.Add("B", 3.0);
+            Infragistics.Win.DataVisualization.RingSeries series = new Infragistics.Win.DataVisualization.RingSeries() { ValueMemberPath = "Value", LabelMemberPath = "Label" };
+            series.DataSource = table;
+            XamDoughnutChart chart = Chart(new Control() { Width = 300, Height = 300 }, series.Implementation);
+            Assert.Equal(new[] { 90.0, 270 }, Slices(chart.ExportVisualData(), 0).Select(s => Math.Round(s.EndAngle - s.StartAngle, 6)));
+
+            table.Rows.Add("C", 4.0);
+            chart.Flush();
+            List<SliceVisualData> slices = Slices(chart.ExportVisualData(), 0);
+            Assert.Equal(new[] { "A", "B", "C" }, slices.Select(s => s.LabelVisualData.LabelValue));
+            Assert.Equal(180, slices[2].EndAngle - slices[2].StartAngle, 6);
+        }
+
+        [Fact]
+        public void ARemovedSeriesIsErasedAndTheRestFollowsAResize()
+        {
+            Control control = new Control() { Width = 200, Height = 200 };
+            RingSeries first = Ring(1, 1), second = Ring(2, 2);
+            XamDoughnutChart chart = Chart(control, first, second);
+            GDIComponentProxy proxy = (GDIComponentProxy)first.View.AttachedRings[0].GetContainer();
+            chart.Series.Remove(second);
+            proxy.OnResize(300, 300);
+            chart.Flush();
+
+            Assert.Equal(new Infragistics.Portable.Point(150, 150), Slices(chart.ExportVisualData(), 0)[0].Origin);
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(300, 300))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    g.Clear(System.Drawing.Color.White);
+                    proxy.Render(g);
+                }
+
+                Assert.NotEqual(System.Drawing.Color.White.ToArgb(), bitmap.GetPixel(150, 250).ToArgb());
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), bitmap.GetPixel(15, 100).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void APieOverAListExportsItsSlicesAndOutsideLabelsDoNotOverlap()
+        {
+            PieChartBase pie = new PieChartBase() { Width = 400, Height = 300, ValueMemberPath = "Value", LabelMemberPath = "Label" };
+            pie.Implementation.LabelsPosition = Infragistics.Controls.Charts.LabelsPosition.OutsideEnd;
+            pie.DataSource = new[] { 10.0, 2, 2, 2, 2, 20 }.Select((v, i) => new Item() { Label = "Item " + i, Value = v }).ToList();
+            PieChartVisualData data = pie.ExportVisualData();
+
+            Assert.Equal(6, data.Slices.Count);
+            Assert.Equal(360.0 * 20 / 38, data.Slices[5].EndAngle - data.Slices[5].StartAngle, 6);
+            Assert.Equal("Item 0", data.Slices[0].Label);
+            foreach (PieSliceVisualData slice in data.Slices)
+            {
+                Assert.NotNull(slice.LeaderLinePath);
+                Assert.All(data.Slices.Where(o => o != slice), o => Assert.False(o.LabelBounds.IntersectsWith(slice.LabelBounds)));
+            }
+        }
+    }
+}
