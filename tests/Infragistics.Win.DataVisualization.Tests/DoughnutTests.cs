@@ -24,6 +24,16 @@ namespace Infragistics.Win.DataVisualization.Tests
                 this.OnMouseDown(e);
                 this.OnMouseUp(e);
             }
+
+            public void Hover(double x, double y)
+            {
+                this.OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, (int)x, (int)y, 0));
+            }
+
+            public void Leave()
+            {
+                this.OnMouseLeave(EventArgs.Empty);
+            }
         }
 
         private static XamDoughnutChart Chart(Control control, params RingSeriesBase[] series)
@@ -49,6 +59,14 @@ namespace Infragistics.Win.DataVisualization.Tests
                 ValueMemberPath = "Value",
                 LabelMemberPath = "Label"
             };
+        }
+
+        /// <summary>Gets a point halfway across the ring of the only series, at an angle in degrees.</summary>
+        private static Infragistics.Portable.Point Inside(XamDoughnutChart chart, double degrees)
+        {
+            SliceVisualData slice = Slices(chart.ExportVisualData(), 0)[0];
+            double radius = (slice.Radius + chart.GetHoleRadius()) / 2, angle = degrees * Math.PI / 180;
+            return new Infragistics.Portable.Point(slice.Origin.X + radius * Math.Cos(angle), slice.Origin.Y + radius * Math.Sin(angle));
         }
 
         private static List<SliceVisualData> Slices(DoughnutChartVisualData data, int series)
@@ -95,19 +113,48 @@ namespace Infragistics.Win.DataVisualization.Tests
             XamDoughnutChart chart = Chart(control, Ring(1, 1, 1, 1));
             List<int> clicked = new List<int>();
             chart.SliceClick += (o, e) => clicked.Add(e.Index);
-            SliceVisualData slice = Slices(chart.ExportVisualData(), 0)[1];
-            double radius = (slice.Radius + chart.GetHoleRadius()) / 2, angle = (slice.StartAngle + slice.EndAngle) / 2 * Math.PI / 180;
-            double x = 200 + radius * Math.Cos(angle), y = 200 + radius * Math.Sin(angle);
+            Infragistics.Portable.Point p = Inside(chart, 135);
 
-            control.Tap(x, y);
+            control.Tap(p.X, p.Y);
             Assert.Equal(new[] { 1 }, clicked);
             Assert.True(Slices(chart.ExportVisualData(), 0)[1].IsSelected);
             Assert.Single(chart.SelectedSlices);
 
-            control.Tap(x, y);
+            control.Tap(p.X, p.Y);
             Assert.Equal(new[] { 1, 1 }, clicked);
             Assert.False(Slices(chart.ExportVisualData(), 0)[1].IsSelected);
             Assert.Empty(chart.SelectedSlices);
+        }
+
+        [Fact]
+        public void HoveringASliceShowsItsTooltipAndLeavingHidesIt()
+        {
+            MouseControl control = new MouseControl() { Width = 400, Height = 400 };
+            RingSeries series = Ring(1, 3);
+            XamDoughnutChart chart = Chart(control, series);
+            CompositeTooltipProxy tooltip = new CompositeTooltipProxy(control);
+            DoughnutChartTooltipContent content = new DoughnutChartTooltipContent() { CurrentContent = new DefaultTooltipControl() };
+            tooltip.AddChildContent(content);
+            series.ToolTip = tooltip;
+            Infragistics.Portable.Point p = Inside(chart, 180);
+
+            control.Hover(p.X, p.Y);
+            Assert.True(tooltip.IsOpen);
+            Assert.StartsWith("L1 (75", ((Control)content.NativeContent).Text);
+            control.Leave();
+            Assert.False(tooltip.IsOpen);
+            tooltip.Destroy();
+        }
+
+        [Fact]
+        public void TheWrapperFormatLabelGivesTheLabelsOfTheSlicesAndOfTheOthersSlice()
+        {
+            Infragistics.Win.DataVisualization.RingSeries series = new Infragistics.Win.DataVisualization.RingSeries() { ValueMemberPath = "Value", LabelMemberPath = "Label" };
+            series.DataSource = new[] { 50.0, 1 }.Select(v => new Item() { Label = "V" + v, Value = v }).ToList();
+            series.FormatLabel += (o, e) => e.Label = (e.IsOthersSlice ? "+" : "") + e.Label + "!";
+            XamDoughnutChart chart = Chart(new Control() { Width = 300, Height = 300 }, series.Implementation);
+
+            Assert.Equal(new[] { "V50!", "+Others!" }, Slices(chart.ExportVisualData(), 0).Select(s => s.LabelVisualData.LabelValue));
         }
 
         [Fact]

@@ -554,8 +554,9 @@ namespace Infragistics.Controls.Charts
             {
                 Slice slice = label.Slice;
                 double w = label.Bounds.Width, h = label.Bounds.Height, middle = (inner > 0 ? (inner + radius) / 2 : radius * 0.6);
-                double sweep = (slice.EndAngle - slice.StartAngle) * Math.PI / 180;
-                bool fits = w < radius - inner && h < middle * sweep;
+                double sweep = (slice.EndAngle - slice.StartAngle) * Math.PI / 180, angle = (slice.StartAngle + slice.EndAngle) / 2 * Math.PI / 180;
+                double cos = Math.Abs(Math.Cos(angle)), sin = Math.Abs(Math.Sin(angle));
+                bool fits = w * cos + h * sin < radius - inner && w * sin + h * cos < middle * sweep;
                 if (this.LabelsPosition == LabelsPosition.OutsideEnd || (this.LabelsPosition == LabelsPosition.BestFit && !fits))
                 {
                     outside.Add(label);
@@ -731,6 +732,11 @@ namespace Infragistics.Controls.Charts
 
         private void Swap(ref IndexCollection field, IndexCollection value)
         {
+            if (field == value && value != null)
+            {
+                return;
+            }
+
             if (field != null)
             {
                 field.CollectionChanged -= this.OnCollectionChanged;
