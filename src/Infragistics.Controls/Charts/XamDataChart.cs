@@ -229,16 +229,18 @@ namespace Infragistics.Controls.Charts
 
         private void SetAxisLength(Axis axis, Rect area)
         {
+            double side = Math.Min(area.Width, area.Height);
+            double length = axis.IsAngular ? Math.PI * side * 0.75 : axis.IsRadial ? side : axis.IsVertical ? area.Height : area.Width;
             NumericAxisBase numeric = axis as NumericAxisBase;
             if (numeric != null)
             {
-                numeric.PixelLength = axis.IsVertical ? area.Height : area.Width;
+                numeric.PixelLength = length;
             }
 
             CategoryAxisBase category = axis as CategoryAxisBase;
             if (category != null)
             {
-                category.PixelLength = axis.IsVertical ? area.Height : area.Width;
+                category.PixelLength = length;
             }
         }
 

@@ -837,6 +837,14 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
+        /// Keeps the visual data of what an axis that draws itself its own way (a polar axis) drew.
+        /// </summary>
+        internal void KeepVisualData(AxisVisualData data)
+        {
+            this.lastVisualData = data;
+        }
+
+        /// <summary>
         /// Exports what the axis last drew.
         /// </summary>
         public AxisVisualData ExportVisualData()

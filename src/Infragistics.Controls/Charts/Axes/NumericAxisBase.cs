@@ -151,6 +151,11 @@ namespace Infragistics.Controls.Charts
 
         private double VisibleUnits(bool start)
         {
+            if (this.IsAngular || this.IsRadial)
+            {
+                return start ? 0 : 1;
+            }
+
             Rect window = this.SeriesViewer != null ? this.SeriesViewer.ActualWindowRect : new Rect(0, 0, 1, 1);
             double a = this.IsVertical ? 1 - window.Bottom : window.Left;
             double b = this.IsVertical ? 1 - window.Top : window.Right;

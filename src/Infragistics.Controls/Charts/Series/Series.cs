@@ -530,11 +530,11 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// Draws a marker of an item centred on a point and keeps it for export.
+        /// Draws a marker of an item centred on a point, of a size in pixels, and keeps it for export.
         /// </summary>
-        internal void DrawMarker(RenderingContext context, int index, Point center, MarkerType type, Brush fill, Brush outline)
+        internal void DrawMarker(RenderingContext context, int index, Point center, MarkerType type, Brush fill, Brush outline, double size = MarkerGeometry.Size)
         {
-            Geometry geometry = MarkerGeometry.Create(type, center, MarkerGeometry.Size / 2);
+            Geometry geometry = MarkerGeometry.Create(type, center, size / 2);
             if (geometry == null)
             {
                 return;
@@ -550,7 +550,7 @@ namespace Infragistics.Controls.Charts
                 MarkerType = type.ToString(),
                 MarkerAppearance = PrimitiveAppearanceData.FromShape(marker),
                 Visibility = Visibility.Visible,
-                Bounds = new Rect(center.X - MarkerGeometry.Size / 2, center.Y - MarkerGeometry.Size / 2, MarkerGeometry.Size, MarkerGeometry.Size)
+                Bounds = new Rect(center.X - size / 2, center.Y - size / 2, size, size)
             });
         }
 

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Design;
-using System.Windows.Media;
 
 namespace Infragistics.Win.DataVisualization
 {

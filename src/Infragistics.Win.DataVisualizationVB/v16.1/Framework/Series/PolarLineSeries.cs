@@ -1,4 +1,5 @@
 using Infragistics;
+using Infragistics.Controls.Charts;
 using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization

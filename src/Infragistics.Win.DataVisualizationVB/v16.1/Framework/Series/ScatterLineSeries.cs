@@ -1,5 +1,6 @@
 using System.Windows;
 using Infragistics;
+using Infragistics.Controls.Charts;
 using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization

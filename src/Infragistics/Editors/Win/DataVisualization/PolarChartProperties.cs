@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Infragistics.Controls.Charts.Primitives;
 using Infragistics.Controls.Charts;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 using System.Drawing.Design;

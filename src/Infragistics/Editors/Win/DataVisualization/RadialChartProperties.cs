@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.Charts.Primitives;
 using Infragistics.Portable;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 

@@ -1,0 +1,24 @@
+using Infragistics.Portable;
+
+namespace Infragistics.Controls.Charts
+{
+    /// <summary>
+    /// A scatter series drawn as a marker at each item's (x, y).
+    /// </summary>
+    internal class ScatterSeries : ScatterBase
+    {
+        /// <summary>
+        /// Creates the series with automatic markers, its only shapes.
+        /// </summary>
+        public ScatterSeries()
+        {
+            this.MarkerType = MarkerType.Automatic;
+        }
+
+        /// <inheritdoc />
+        internal override void RenderPoints(RenderingContext context, Point[] pixels)
+        {
+            this.DrawMarkers(context, pixels);
+        }
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Infragistics.Portable.Charts.VisualData;
+using Infragistics.Portable.VisualData;
+using Xunit;
+using Color = System.Drawing.Color;
+using PPoint = Infragistics.Portable.Point;
+using UnknownValuePlotting = Infragistics.Controls.Charts.UnknownValuePlotting;
+
+namespace Infragistics.Win.DataVisualization.Tests
+{
+    public class PolarTests
+    {
+        private static List<Spot> Spots(params double[] values)
+        {
+            List<Spot> spots = new List<Spot>();
+            for (int i = 0; i + 3 < values.Length + 1; i += 4)
+            {
+                spots.Add(new Spot { A = values[i], B = values[i + 1], Size = values[i + 2], Fill = values[i + 3], Name = "S" + i / 4 });
+            }
+
+            return spots;
+        }
+
+        private static ChartHarness XY(out NumericXAxis x, out NumericYAxis y)
+        {
+            ChartHarness h = new ChartHarness();
+            x = new NumericXAxis();
+            y = new NumericYAxis();
+            h.Axes.Add(x);
+            h.Axes.Add(y);
+            return h;
+        }
+
+        private static PPoint Center(ChartVisualData visual)
+        {
+            return new PPoint(visual.PlotArea.Left + visual.PlotArea.Width / 2, visual.PlotArea.Top + visual.PlotArea.Height / 2);
+        }
+
+        [Fact]
+        public void ScatterMarkersStandAtTheirXAndYPixels()
+        {
+            NumericXAxis x;
+            NumericYAxis y;
+            ChartHarness h = XY(out x, out y);
+            List<Spot> data = Spots(1, 10, 0, 0, 4, 30, 0, 0, 9, 20, 0, 0);
+            h.Series.Add(new ScatterSeries { DataSource = data, XMemberPath = "A", YMemberPath = "B", XAxis = x, YAxis = y });
+            MarkerVisualData[] markers = h.Export().Series.Single().MarkerShapes.OrderBy(m => m.Index).ToArray();
+
+            Assert.Equal(3, markers.Length);
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.Equal(x.ScaleValue(data[i].A), markers[i].X, 3);
+                Assert.Equal(y.ScaleValue(data[i].B), markers[i].Y, 3);
+            }
+        }
+
+        [Fact]
+        public void ScatterLinesBreakAtUnknownValuesUnlessInterpolatedAndMarkersStopAtTheMaximum()
+        {
+            NumericXAxis x;
+            NumericYAxis y;
+            ChartHarness h = XY(out x, out y);
+            List<Spot> data = Enumerable.Range(0, 40).Select(i => new Spot { A = i, B = i == 20 ? double.NaN : i % 7 }).ToList();
+            ScatterLineSeries line = new ScatterLineSeries { DataSource = data, XMemberPath = "A", YMemberPath = "B", XAxis = x, YAxis = y, MarkerType = MarkerType.Circle, MaximumMarkers = 10 };
+            h.Series.Add(line);
+            Func<int> figures = () =>
+            {
+                List<List<PPoint>> points = new List<List<PPoint>>();
+                ((PathVisualData)h.Export().Series.Single().Shapes.ContainingTag("line").Single()).GetPointsOverride(points, new GetPointsSettings());
+                return points.Count;
+            };
+
+            Assert.Equal(2, figures());
+            Assert.Equal(10, h.Export().Series.Single().MarkerShapes.Count);
+            line.UnknownValuePlotting = UnknownValuePlotting.LinearInterpolate;
+            Assert.Equal(1, figures());
+            line.MaximumMarkers = 0;
+            Assert.Empty(h.Export().Series.Single().MarkerShapes);
+        }
+
+        [Fact]
+        public void ABubbleTwiceAnothersRadiusValueIsDrawnLargerWithinTheScale()
+        {
+            NumericXAxis x;
+            NumericYAxis y;
+            ChartHarness h = XY(out x, out y);
+            List<Spot> data = Spots(1, 1, 3, 0, 2, 2, 6, 0, 3, 1, 4, 0);
+            SizeScale scale = new SizeScale { MinimumValue = 10, MaximumValue = 40 };
+            h.Series.Add(new BubbleSeries { DataSource = data, XMemberPath = "A", YMemberPath = "B", RadiusMemberPath = "Size", XAxis = x, YAxis = y, RadiusScale = scale });
+            double[] sizes = h.Export().Series.Single().MarkerShapes.OrderBy(m => m.Index).Select(m => m.Bounds.Width).ToArray();
+
+            Assert.True(sizes[1] > sizes[0]);
+            Assert.All(sizes, s => Assert.InRange(s, 10, 40));
+            Assert.Equal(new[] { 10.0, 40.0 }, new[] { sizes.Min(), sizes.Max() });
+            scale.IsLogarithmic = true;
+            double[] log = h.Export().Series.Single().MarkerShapes.OrderBy(m => m.Index).Select(m => m.Bounds.Width).ToArray();
+            Assert.Equal(10 + 30 * Math.Log(4.0 / 3) / Math.Log(2), log[2], 6);
+        }
+
+        [Fact]
+        public void ACustomPaletteBrushScalePicksOrInterpolatesTheBrushByValue()
+        {
+            NumericXAxis x;
+            NumericYAxis y;
+            ChartHarness h = XY(out x, out y);
+            CustomPaletteBrushScale scale = new CustomPaletteBrushScale();
+            scale.Brushes.Add(new Brush(Color.FromArgb(255, 0, 0)));
+            scale.Brushes.Add(new Brush(Color.FromArgb(0, 0, 255)));
+            h.Series.Add(new BubbleSeries { DataSource = Spots(1, 1, 1, 0, 2, 2, 1, 5, 3, 3, 1, 10), XMemberPath = "A", YMemberPath = "B", RadiusMemberPath = "Size", FillMemberPath = "Fill", XAxis = x, YAxis = y, FillScale = scale });
+            Func<string[]> fills = () => h.Export().Series.Single().MarkerShapes.OrderBy(m => m.Index).Select(m => m.MarkerAppearance.Fill).Select(c => c.R + "," + c.G + "," + c.B).ToArray();
+
+            Assert.Equal(new[] { "255,0,0", "0,0,255", "0,0,255" }, fills());
+            scale.BrushSelectionMode = BrushSelectionMode.Interpolate;
+            Assert.Equal(new[] { "255,0,0", "128,0,128", "0,0,255" }, fills());
+            Assert.Equal(Color.FromArgb(191, 0, 64), scale.GetBrush(1, 5).Color);
+        }
+
+        [Fact]
+        public void APolarPointAtAngle90AndRadiusRLiesRFromTheCentreAtTheAngleAxiss90()
+        {
+            ChartHarness h = new ChartHarness();
+            NumericAngleAxis angle = new NumericAngleAxis { MinimumValue = 0, MaximumValue = 360 };
+            NumericRadiusAxis radius = new NumericRadiusAxis();
+            h.Axes.Add(angle);
+            h.Axes.Add(radius);
+            List<Spot> data = Spots(0, 2, 0, 0, 90, 6, 0, 0, 200, 9, 0, 0);
+            PolarScatterSeries polar = new PolarScatterSeries { DataSource = data, AngleMemberPath = "A", RadiusMemberPath = "B", AngleAxis = angle, RadiusAxis = radius };
+            h.Series.Add(polar);
+            ChartVisualData visual = h.Export();
+            MarkerVisualData marker = visual.Series.Single().MarkerShapes.Single(m => m.Index == 1);
+            PPoint c = Center(visual);
+            Infragistics.Controls.Charts.NumericRadiusAxis r = radius.Implementation;
+
+            double expected = r.GetScaledValue(6, r.GetScalerParams()) - c.X;
+            Assert.True(expected > 0 && expected < Math.Min(visual.PlotArea.Width, visual.PlotArea.Height) * 0.375 + 1e-9);
+            Assert.Equal(expected, Math.Sqrt((marker.X - c.X) * (marker.X - c.X) + (marker.Y - c.Y) * (marker.Y - c.Y)), 6);
+            Assert.Equal(angle.GetScaledAngle(90), Math.Atan2(marker.Y - c.Y, marker.X - c.X), 6);
+            Assert.Equal(c.X, marker.X, 6);
+            Assert.Same(data[1], polar.GetItem(polar.Implementation.ToWorldPosition(new PPoint(marker.X + 2, marker.Y))));
+        }
+
+        [Fact]
+        public void ARadialColumnOfValueVReachesTheRadiusTheRadiusAxisGivesForV()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Item> data = new[] { 2.0, 5, 8, 4 }.Select((v, i) => new Item { Label = "L" + i, Value = v }).ToList();
+            CategoryAngleAxis angle = new CategoryAngleAxis { DataSource = data, Label = "Label" };
+            NumericRadiusAxis radius = new NumericRadiusAxis { MinimumValue = 0, MaximumValue = 10 };
+            h.Axes.Add(angle);
+            h.Axes.Add(radius);
+            RadialColumnSeries columns = new RadialColumnSeries { DataSource = data, ValueMemberPath = "Value", AngleAxis = angle, ValueAxis = radius };
+            h.Series.Add(columns);
+            ChartVisualData visual = h.Export();
+            PPoint c = Center(visual);
+            Infragistics.Controls.Charts.NumericRadiusAxis r = radius.Implementation;
+
+            PrimitiveVisualData[] shapes = visual.Series.Single().Shapes.ContainingTag("column").ToArray();
+            Assert.Equal(4, shapes.Length);
+            List<List<PPoint>> points = new List<List<PPoint>>();
+            ((PathVisualData)shapes[2]).GetPointsOverride(points, new GetPointsSettings());
+            double a = angle.GetScaledAngle(2);
+            double reach = points.SelectMany(f => f).Max(p => (p.X - c.X) * Math.Cos(a) + (p.Y - c.Y) * Math.Sin(a));
+            Assert.Equal(r.GetScaledValue(8, r.GetScalerParams()) - c.X, reach, 6);
+            Assert.Equal(90, columns.GetItemSpan(), 6);
+
+            PPoint inside = new PPoint(c.X + reach / 2 * Math.Cos(a), c.Y + reach / 2 * Math.Sin(a));
+            Assert.Same(data[2], columns.Implementation.GetItemFromSeriesPixel(inside));
+            Assert.Equal(8, columns.Implementation.GetSeriesValueFromSeriesPixel(inside, false, false));
+            Assert.Equal(new[] { "L0", "L1", "L2", "L3" }, visual.Axes.Single(x => x.Type == "CategoryAngleAxis").Labels.Select(l => (string)l.LabelValue));
+        }
+    }
+
+    /// <summary>An item of scatter, bubble and polar test data.</summary>
+    public class Spot
+    {
+        public string Name { get; set; }
+
+        public double A { get; set; }
+
+        public double B { get; set; }
+
+        public double Size { get; set; }
+
+        public double Fill { get; set; }
+    }
+}
