@@ -124,4 +124,13 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>Both, computation first.</summary>
         MixedFavoringComputational
     }
+
+    /// <summary>How a spline behaves at its ends.</summary>
+    public enum SplineType
+    {
+        /// <summary>No curvature at the ends.</summary>
+        Natural,
+        /// <summary>Flat at the ends.</summary>
+        Clamped
+    }
 }

@@ -99,4 +99,12 @@ namespace Infragistics.Controls.Charts
         Hexagram
     }
 
+    /// <summary>How a spline behaves at its ends.</summary>
+    internal enum SplineType
+    {
+        /// <summary>No curvature at the ends.</summary>
+        Natural,
+        /// <summary>Flat at the ends.</summary>
+        Clamped
+    }
 }

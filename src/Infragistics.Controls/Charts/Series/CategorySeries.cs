@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Graphics.Shapes;
 
 namespace Infragistics.Controls.Charts
 {
@@ -232,6 +234,14 @@ namespace Infragistics.Controls.Charts
         /// <inheritdoc />
         public override double GetSeriesValue(Point world, bool useInterpolation, bool skipUnknowns)
         {
+            return this.GetSeriesValue(world, useInterpolation, skipUnknowns, this.GetItemValue);
+        }
+
+        /// <summary>
+        /// Gets a value of the items at a world point, read by valueOf: the nearest item's or interpolated.
+        /// </summary>
+        internal double GetSeriesValue(Point world, bool useInterpolation, bool skipUnknowns, Func<int, double> valueOf)
+        {
             double exact = this.GetExactItemIndex(world);
             if (double.IsNaN(exact))
             {
@@ -242,13 +252,13 @@ namespace Infragistics.Controls.Charts
             if (!useInterpolation)
             {
                 int index = (int)Math.Round(exact);
-                double value = this.GetItemValue(index);
+                double value = valueOf(index);
                 if (double.IsNaN(value) && skipUnknowns)
                 {
                     int previous = this.GetPreviousOrExactIndex(world, true);
                     int next = this.GetNextOrExactIndex(world, true);
                     int nearest = previous < 0 ? next : next < 0 ? previous : (exact - previous <= next - exact ? previous : next);
-                    value = nearest >= 0 ? this.GetItemValue(nearest) : double.NaN;
+                    value = nearest >= 0 ? valueOf(nearest) : double.NaN;
                 }
 
                 return value;
@@ -258,22 +268,29 @@ namespace Infragistics.Controls.Charts
             int after = this.GetNextOrExactIndex(world, skipUnknowns);
             if (before < 0 || after < 0)
             {
-                return before >= 0 ? this.GetItemValue(before) : after >= 0 ? this.GetItemValue(after) : double.NaN;
+                return before >= 0 ? valueOf(before) : after >= 0 ? valueOf(after) : double.NaN;
             }
 
             if (before == after)
             {
-                return this.GetItemValue(before);
+                return valueOf(before);
             }
 
             double t = (exact - before) / (after - before);
-            return this.GetItemValue(before) + t * (this.GetItemValue(after) - this.GetItemValue(before));
+            return valueOf(before) + t * (valueOf(after) - valueOf(before));
         }
 
         /// <inheritdoc />
         public override Point GetSeriesValuePosition(Point world, bool useInterpolation, bool skipUnknowns)
         {
-            double value = this.GetSeriesValue(world, useInterpolation, skipUnknowns);
+            return this.GetValuePosition(world, useInterpolation, this.GetSeriesValue(world, useInterpolation, skipUnknowns));
+        }
+
+        /// <summary>
+        /// Gets the pixel of a value at the item position of a world point.
+        /// </summary>
+        internal Point GetValuePosition(Point world, bool useInterpolation, double value)
+        {
             double exact = this.GetExactItemIndex(world);
             if (double.IsNaN(value) || double.IsNaN(exact))
             {
@@ -292,6 +309,36 @@ namespace Infragistics.Controls.Charts
             double category = this.CategoryPixel(index, this.CategoryAxis.GetScalerParams());
             double valuePixel = this.ValueAxis.GetScaledValue(value, this.ValueAxis.GetScalerParams());
             return this.CategoryAxis.IsVertical ? new Point(valuePixel, category) : new Point(category, valuePixel);
+        }
+
+        /// <summary>
+        /// Gets the column of an item from one value to another, in pixels; empty when either is unknown.
+        /// </summary>
+        internal Rect ColumnRect(int index, double from, double to)
+        {
+            if (double.IsNaN(from) || double.IsNaN(to))
+            {
+                return Rect.Empty;
+            }
+
+            Point a = this.ItemPoint(index, from), b = this.ItemPoint(index, to);
+            double width = this.GetCategoryWidth();
+            return this.CategoryAxis.IsVertical
+                ? new Rect(Math.Min(a.X, b.X), a.Y - width / 2, Math.Abs(b.X - a.X), width)
+                : new Rect(a.X - width / 2, Math.Min(a.Y, b.Y), width, Math.Abs(b.Y - a.Y));
+        }
+
+        /// <summary>
+        /// Draws a column with rounded corners and keeps it under a tag.
+        /// </summary>
+        internal void DrawColumn(RenderingContext context, Rect rect, Brush fill, Brush outline, double thickness, double radiusX, double radiusY, double opacity, string tag)
+        {
+            Rectangle column = new Rectangle { Fill = fill, Stroke = outline, StrokeThickness = thickness, RadiusX = radiusX, RadiusY = radiusY, Opacity = opacity };
+            column.CanvasLeft = rect.Left;
+            column.CanvasTop = rect.Top;
+            column.Width = rect.Width;
+            column.Height = rect.Height;
+            this.DrawShape(context, column, tag);
         }
 
         /// <inheritdoc />

@@ -98,7 +98,7 @@ namespace Infragistics.Controls.Charts
         /// <summary>Gets the position of the fragment in its parent; -1 outside one.</summary>
         internal int FragmentIndex
         {
-            get { return this.ParentSeries != null ? this.ParentSeries.Series.IndexOf(this) : -1; }
+            get { return this.ParentSeries != null ? this.ParentSeries.ActualSeries.IndexOf(this) : -1; }
         }
 
         private int PaletteIndex
@@ -267,7 +267,7 @@ namespace Infragistics.Controls.Charts
             base.PropertyUpdatedOverride(sender, propertyName, oldValue, newValue);
             if (this.ParentSeries != null)
             {
-                if (propertyName == "ValueMemberPath")
+                if (propertyName == "ValueMemberPath" || propertyName == "Visibility")
                 {
                     this.ParentSeries.NotifyDataChanged();
                 }

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.Charts.RuntimeEvents;
-using Infragistics.Controls.Charts.Util;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design;
 using System.Windows;
 

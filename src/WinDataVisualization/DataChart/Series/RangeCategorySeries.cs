@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using Infragistics.Controls.Charts;
-using Infragistics.Controls.Charts.RuntimeEvents;
-using Infragistics.Controls.Charts.Util;
 using System.Windows;
 
 namespace Infragistics.Win.DataVisualization
