@@ -196,6 +196,29 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Same(data[2], item);
         }
 
+        [Theory]
+        [InlineData(typeof(LineFragment), false)]
+        [InlineData(typeof(SplineFragment), false)]
+        [InlineData(typeof(SplineAreaFragment), true)]
+        public void AFragmentSeriesOnItsOwnDrawsItsValues(Type type, bool filled)
+        {
+            ChartHarness h = new ChartHarness();
+            List<Parts> data = new List<Parts> { new Parts { A = 1 }, new Parts { A = 3 }, new Parts { A = 2 } };
+            CategoryXAxis x;
+            NumericYAxis y = AddAxes(h, data, out x);
+            HorizontalAnchoredCategorySeries fragment = (HorizontalAnchoredCategorySeries)Activator.CreateInstance(type);
+            fragment.DataSource = data;
+            fragment.ValueMemberPath = "A";
+            fragment.XAxis = x;
+            fragment.YAxis = y;
+            h.Series.Add(fragment);
+            SeriesVisualData series = h.Export().Series.Single();
+
+            Assert.Single(series.Shapes.ContainingTag("line"));
+            Assert.Equal(filled ? 1 : 0, series.Shapes.ContainingTag("area").Count);
+            Assert.Equal(filled ? 0 : 1, y.ActualMinimumValue, 6);
+        }
+
         /// <summary>Compares pixel positions to three decimals.</summary>
         private class Close : IEqualityComparer<double>
         {

@@ -1,4 +1,3 @@
-using System;
 using Infragistics.Portable;
 
 namespace Infragistics.Controls.Charts
@@ -19,22 +18,13 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal override AxisRange GetRange(Axis axis)
         {
-            AxisRange range = base.GetRange(axis);
-            if (range == null || axis != this.ValueAxis || this.ValueAxis.IsLogarithmic)
-            {
-                return range;
-            }
-
-            return new AxisRange(Math.Min(range.Minimum, this.ValueAxis.ReferenceValue), Math.Max(range.Maximum, this.ValueAxis.ReferenceValue));
+            return this.WithReference(axis, base.GetRange(axis));
         }
 
-        /// <summary>
-        /// Hits between the item's value and the reference value.
-        /// </summary>
+        /// <inheritdoc />
         internal override bool HitTestIndex(int index, Point pixel)
         {
-            Point top = this.ItemPoint(index, this.GetItemValue(index));
-            return !double.IsNaN(top.Y) && RangeCategorySeries.SpanCovers(top, new Point(top.X, this.GetReferencePixel()), pixel, false);
+            return this.HitTestToReference(index, pixel);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Infragistics.Controls.Charts
     /// </summary>
     internal abstract class SplineFragmentBase : SplineSeriesBase
     {
-        /// <summary>Gets whether the area under the spline is filled.</summary>
+        /// <summary>Gets whether the area down to the reference value is filled.</summary>
         internal virtual bool IsFilled
         {
             get { return false; }
@@ -14,7 +14,9 @@ namespace Infragistics.Controls.Charts
         /// <inheritdoc />
         internal override void RenderSeriesOverride(RenderingContext context)
         {
-            FragmentBase.RenderValues(this, context, this.IsFilled, true, this.SplineType == SplineType.Clamped);
+            this.DrawLineShapes(context, this.IsFilled);
+            this.DrawMarkers(context, this.Values);
+            this.DrawTrendLine(context);
         }
     }
 }
