@@ -1,5 +1,14 @@
 namespace Infragistics.Win.DataVisualization
 {
+    /// <summary>How a series plots an item whose value is unknown.</summary>
+    public enum UnknownValuePlotting
+    {
+        /// <summary>Join the known neighbours.</summary>
+        LinearInterpolate,
+        /// <summary>Leave a gap.</summary>
+        DontPlot
+    }
+
     /// <summary>How a series is hit-tested.</summary>
     public enum SeriesHitTestMode
     {

@@ -6,7 +6,7 @@ using Infragistics.Portable.VisualData;
 using Xunit;
 using Color = System.Drawing.Color;
 using PPoint = Infragistics.Portable.Point;
-using UnknownValuePlotting = Infragistics.Controls.Charts.UnknownValuePlotting;
+using UnknownValuePlotting = Infragistics.Win.DataVisualization.UnknownValuePlotting;
 
 namespace Infragistics.Win.DataVisualization.Tests
 {

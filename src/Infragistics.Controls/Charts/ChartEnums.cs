@@ -1,14 +1,5 @@
 namespace Infragistics.Controls.Charts
 {
-    /// <summary>How a series plots an item whose value is unknown.</summary>
-    public enum UnknownValuePlotting
-    {
-        /// <summary>Join the known neighbours.</summary>
-        LinearInterpolate,
-        /// <summary>Leave a gap.</summary>
-        DontPlot
-    }
-
     /// <summary>How a series is hit-tested.</summary>
     internal enum SeriesHitTestMode
     {

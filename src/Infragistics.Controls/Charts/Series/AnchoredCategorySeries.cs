@@ -6,6 +6,7 @@ using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using TrendLineType = Infragistics.Win.DataVisualization.TrendLineType;
+using UnknownValuePlotting = Infragistics.Win.DataVisualization.UnknownValuePlotting;
 
 namespace Infragistics.Controls.Charts
 {

@@ -1,6 +1,7 @@
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Shapes;
+using UnknownValuePlotting = Infragistics.Win.DataVisualization.UnknownValuePlotting;
 
 namespace Infragistics.Controls.Charts
 {

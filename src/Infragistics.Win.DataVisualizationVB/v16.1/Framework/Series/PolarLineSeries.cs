@@ -1,5 +1,4 @@
 using Infragistics;
-using Infragistics.Controls.Charts;
 using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization

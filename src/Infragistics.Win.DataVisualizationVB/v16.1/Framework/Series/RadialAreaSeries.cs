@@ -1,6 +1,5 @@
 using System.Windows;
 using Infragistics;
-using Infragistics.Controls.Charts;
 using System.ComponentModel;
 
 namespace Infragistics.Win.DataVisualization
