@@ -252,7 +252,14 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         public bool ScrollIntoView(object item)
         {
-            int index = this.data.Items.IndexOf(item);
+            return this.ScrollIndexIntoView(this.data.Items.IndexOf(item));
+        }
+
+        /// <summary>
+        /// Moves the window so that the item at an index is shown; false for no item.
+        /// </summary>
+        internal bool ScrollIndexIntoView(int index)
+        {
             if (index < 0 || this.SeriesViewer == null)
             {
                 return false;

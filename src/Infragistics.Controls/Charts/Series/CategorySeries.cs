@@ -417,34 +417,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         public override bool ScrollIntoView(object item)
         {
-            int index = this.Data.Items.IndexOf(item);
-            CategoryAxisBase axis = this.CategoryAxis;
-            if (index < 0 || axis == null || this.SeriesViewer == null)
-            {
-                return false;
-            }
-
-            double unit = axis.IndexToUnit(index);
-            if (axis.IsInverted)
-            {
-                unit = 1 - unit;
-            }
-
-            Rect window = this.SeriesViewer.WindowRect;
-            if (axis.IsVertical)
-            {
-                double y = 1 - unit;
-                if (y < window.Top || y > window.Bottom)
-                {
-                    this.SeriesViewer.WindowRect = new Rect(window.Left, Math.Max(0, Math.Min(1 - window.Height, y - window.Height / 2)), window.Width, window.Height);
-                }
-            }
-            else if (unit < window.Left || unit > window.Right)
-            {
-                this.SeriesViewer.WindowRect = new Rect(Math.Max(0, Math.Min(1 - window.Width, unit - window.Width / 2)), window.Top, window.Width, window.Height);
-            }
-
-            return true;
+            return this.CategoryAxis != null && this.CategoryAxis.ScrollIndexIntoView(this.Data.Items.IndexOf(item));
         }
 
         /// <summary>
