@@ -1,5 +1,14 @@
 namespace Infragistics.Win.DataVisualization
 {
+    /// <summary>How a series plots an item whose value is unknown.</summary>
+    public enum UnknownValuePlotting
+    {
+        /// <summary>Join the known neighbours.</summary>
+        LinearInterpolate,
+        /// <summary>Leave a gap.</summary>
+        DontPlot
+    }
+
     /// <summary>How a series is hit-tested.</summary>
     public enum SeriesHitTestMode
     {
@@ -123,6 +132,24 @@ namespace Infragistics.Win.DataVisualization
         Mixed,
         /// <summary>Both, computation first.</summary>
         MixedFavoringComputational
+    }
+
+    /// <summary>How a category spline meets its end points.</summary>
+    public enum SplineType
+    {
+        /// <summary>No curvature at the ends.</summary>
+        Natural,
+        /// <summary>Flat at the ends.</summary>
+        Clamped
+    }
+
+    /// <summary>How a date-time category axis spaces its items.</summary>
+    public enum TimeAxisDisplayType
+    {
+        /// <summary>By date: items stand at distances in proportion to their dates.</summary>
+        Continuous,
+        /// <summary>In equal slots, in order of date.</summary>
+        Discrete
     }
 
     /// <summary>Where a highlight is in its transition.</summary>

@@ -12,9 +12,6 @@ using Xunit;
 using PPoint = Infragistics.Portable.Point;
 using PRect = Infragistics.Portable.Rect;
 
-// libgdiplus and Mono's WinForms are not safe to use from several threads at once: tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Infragistics.Win.DataVisualization.Tests
 {
     public class InteractionTests

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Portable;
 using Infragistics.Portable.Components.UI;
+using Infragistics.Portable.Graphics.Media;
+using Infragistics.Portable.Graphics.Shapes;
 
 namespace Infragistics.Controls.Charts
 {
@@ -88,6 +90,64 @@ namespace Infragistics.Controls.Charts
             }
         }
 
+        /// <summary>
+        /// Raises AssigningCategoryStyle for the items from one index to another, and applies the style
+        /// the handler leaves: the fill to the filled shape, stroke and thickness to the outlined one,
+        /// the opacity to both.
+        /// </summary>
+        internal void RestyleSlot(int startIndex, int endIndex, Shape fillShape, Shape strokeShape)
+        {
+            if (!this.HasAssigningCategoryStyle)
+            {
+                return;
+            }
+
+            Style style = new Style
+            {
+                Fill = fillShape != null ? fillShape.Fill : null,
+                Stroke = strokeShape != null ? strokeShape.Stroke : null,
+                StrokeThickness = strokeShape != null ? strokeShape.StrokeThickness : double.NaN,
+                Opacity = this.Opacity
+            };
+            this.RaiseAssigningCategoryStyle(new AssigningCategoryStyleEventArgs { Item = this.Data[startIndex], StartIndex = startIndex, EndIndex = endIndex, SlotBrush = this.ActualBrush, SlotStyle = style });
+            if (fillShape != null)
+            {
+                fillShape.Fill = style.Fill;
+            }
+
+            if (strokeShape != null)
+            {
+                strokeShape.Stroke = style.Stroke;
+                strokeShape.StrokeThickness = double.IsNaN(style.StrokeThickness) ? strokeShape.StrokeThickness : style.StrokeThickness;
+            }
+
+            if (!double.IsNaN(style.Opacity) && style.Opacity != this.Opacity)
+            {
+                foreach (Shape shape in new[] { fillShape, strokeShape })
+                {
+                    if (shape != null)
+                    {
+                        shape.Opacity = style.Opacity;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Draws the marker of an item in the series' marker brushes, or in those an
+        /// AssigningCategoryMarkerStyle handler gives.
+        /// </summary>
+        internal void DrawCategoryMarker(RenderingContext context, int index, Point center, MarkerType type)
+        {
+            Marker marker = new Marker { Brush = this.ActualMarkerBrush, Outline = this.ActualMarkerOutline };
+            if (this.HasAssigningCategoryMarkerStyle)
+            {
+                this.RaiseAssigningCategoryMarkerStyle(new AssigningCategoryMarkerStyleEventArgs { Item = this.Data[index], StartIndex = index, EndIndex = index, SlotBrush = this.ActualBrush, Marker = marker });
+            }
+
+            this.DrawMarker(context, index, center, type, marker.Brush, marker.Outline);
+        }
+
         #region Placement
 
         /// <summary>
@@ -95,7 +155,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal double CategoryPixel(double index, ScalerParams p)
         {
-            return this.CategoryAxis.GetScaledValue(index, p) + this.GetOffsetValue();
+            return this.CategoryAxis.UnitToPixel(this.CategoryAxis.IndexToUnit(index), p) + this.GetOffsetValue();
         }
 
         /// <summary>
@@ -232,6 +292,14 @@ namespace Infragistics.Controls.Charts
         /// <inheritdoc />
         public override double GetSeriesValue(Point world, bool useInterpolation, bool skipUnknowns)
         {
+            return this.GetSeriesValue(world, useInterpolation, skipUnknowns, this.GetItemValue);
+        }
+
+        /// <summary>
+        /// Gets a value of the items at a world point, read by valueOf: the nearest item's or interpolated.
+        /// </summary>
+        internal double GetSeriesValue(Point world, bool useInterpolation, bool skipUnknowns, Func<int, double> valueOf)
+        {
             double exact = this.GetExactItemIndex(world);
             if (double.IsNaN(exact))
             {
@@ -242,13 +310,13 @@ namespace Infragistics.Controls.Charts
             if (!useInterpolation)
             {
                 int index = (int)Math.Round(exact);
-                double value = this.GetItemValue(index);
+                double value = valueOf(index);
                 if (double.IsNaN(value) && skipUnknowns)
                 {
                     int previous = this.GetPreviousOrExactIndex(world, true);
                     int next = this.GetNextOrExactIndex(world, true);
                     int nearest = previous < 0 ? next : next < 0 ? previous : (exact - previous <= next - exact ? previous : next);
-                    value = nearest >= 0 ? this.GetItemValue(nearest) : double.NaN;
+                    value = nearest >= 0 ? valueOf(nearest) : double.NaN;
                 }
 
                 return value;
@@ -258,22 +326,29 @@ namespace Infragistics.Controls.Charts
             int after = this.GetNextOrExactIndex(world, skipUnknowns);
             if (before < 0 || after < 0)
             {
-                return before >= 0 ? this.GetItemValue(before) : after >= 0 ? this.GetItemValue(after) : double.NaN;
+                return before >= 0 ? valueOf(before) : after >= 0 ? valueOf(after) : double.NaN;
             }
 
             if (before == after)
             {
-                return this.GetItemValue(before);
+                return valueOf(before);
             }
 
             double t = (exact - before) / (after - before);
-            return this.GetItemValue(before) + t * (this.GetItemValue(after) - this.GetItemValue(before));
+            return valueOf(before) + t * (valueOf(after) - valueOf(before));
         }
 
         /// <inheritdoc />
         public override Point GetSeriesValuePosition(Point world, bool useInterpolation, bool skipUnknowns)
         {
-            double value = this.GetSeriesValue(world, useInterpolation, skipUnknowns);
+            return this.GetValuePosition(world, useInterpolation, this.GetSeriesValue(world, useInterpolation, skipUnknowns));
+        }
+
+        /// <summary>
+        /// Gets the pixel of a value at the item position of a world point.
+        /// </summary>
+        internal Point GetValuePosition(Point world, bool useInterpolation, double value)
+        {
             double exact = this.GetExactItemIndex(world);
             if (double.IsNaN(value) || double.IsNaN(exact))
             {
@@ -294,6 +369,36 @@ namespace Infragistics.Controls.Charts
             return this.CategoryAxis.IsVertical ? new Point(valuePixel, category) : new Point(category, valuePixel);
         }
 
+        /// <summary>
+        /// Gets the column of an item from one value to another, in pixels; empty when either is unknown.
+        /// </summary>
+        internal Rect ColumnRect(int index, double from, double to)
+        {
+            if (double.IsNaN(from) || double.IsNaN(to))
+            {
+                return Rect.Empty;
+            }
+
+            Point a = this.ItemPoint(index, from), b = this.ItemPoint(index, to);
+            double width = this.GetCategoryWidth();
+            return this.CategoryAxis.IsVertical
+                ? new Rect(Math.Min(a.X, b.X), a.Y - width / 2, Math.Abs(b.X - a.X), width)
+                : new Rect(a.X - width / 2, Math.Min(a.Y, b.Y), width, Math.Abs(b.Y - a.Y));
+        }
+
+        /// <summary>
+        /// Draws a column with rounded corners and keeps it under a tag.
+        /// </summary>
+        internal void DrawColumn(RenderingContext context, Rect rect, Brush fill, Brush outline, double thickness, double radiusX, double radiusY, double opacity, string tag)
+        {
+            Rectangle column = new Rectangle { Fill = fill, Stroke = outline, StrokeThickness = thickness, RadiusX = radiusX, RadiusY = radiusY, Opacity = opacity };
+            column.CanvasLeft = rect.Left;
+            column.CanvasTop = rect.Top;
+            column.Width = rect.Width;
+            column.Height = rect.Height;
+            this.DrawShape(context, column, tag);
+        }
+
         /// <inheritdoc />
         public override Rect GetSeriesValueMarkerBoundingBox(Point world)
         {
@@ -312,34 +417,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         public override bool ScrollIntoView(object item)
         {
-            int index = this.Data.Items.IndexOf(item);
-            CategoryAxisBase axis = this.CategoryAxis;
-            if (index < 0 || axis == null || this.SeriesViewer == null)
-            {
-                return false;
-            }
-
-            double unit = axis.IndexToUnit(index);
-            if (axis.IsInverted)
-            {
-                unit = 1 - unit;
-            }
-
-            Rect window = this.SeriesViewer.WindowRect;
-            if (axis.IsVertical)
-            {
-                double y = 1 - unit;
-                if (y < window.Top || y > window.Bottom)
-                {
-                    this.SeriesViewer.WindowRect = new Rect(window.Left, Math.Max(0, Math.Min(1 - window.Height, y - window.Height / 2)), window.Width, window.Height);
-                }
-            }
-            else if (unit < window.Left || unit > window.Right)
-            {
-                this.SeriesViewer.WindowRect = new Rect(Math.Max(0, Math.Min(1 - window.Width, unit - window.Width / 2)), window.Top, window.Width, window.Height);
-            }
-
-            return true;
+            return this.CategoryAxis != null && this.CategoryAxis.ScrollIndexIntoView(this.Data.Items.IndexOf(item));
         }
 
         /// <summary>

@@ -539,12 +539,12 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// Draws a marker of an item centred on a point and keeps it for export.
+        /// Draws a marker of an item centred on a point, of a size in pixels, and keeps it for export.
         /// </summary>
-        internal void DrawMarker(RenderingContext context, int index, Point center, MarkerType type, Brush fill, Brush outline)
+        internal void DrawMarker(RenderingContext context, int index, Point center, MarkerType type, Brush fill, Brush outline, double size = MarkerGeometry.Size)
         {
             double highlight = this.HighlightProgress(index, true);
-            double size = MarkerGeometry.Size * (1 + 0.4 * highlight);
+            size *= 1 + (0.4 * highlight);
             Geometry geometry = MarkerGeometry.Create(type, center, size / 2);
             if (geometry == null)
             {
