@@ -325,6 +325,14 @@ namespace Infragistics.Controls.Charts
             {
                 this.RangeChanged(this, new AxisRangeChangedEventArgs(oldMinimum, minimum, oldMaximum, maximum));
             }
+
+            if (this.SeriesViewer != null && this.SeriesViewer.AnimateSeriesWhenAxisRangeChanges)
+            {
+                foreach (Series series in this.DirectSeries)
+                {
+                    series.StartDataTransition();
+                }
+            }
         }
 
         /// <summary>

@@ -115,19 +115,6 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// Gets the pixel of the value axis' reference value, clamped to the plot area.
-        /// </summary>
-        internal double GetReferencePixel()
-        {
-            NumericAxisBase axis = this.ValueAxis;
-            ScalerParams p = axis.GetScalerParams();
-            double reference = axis.ActualIsLogarithmic ? axis.ActualMinimumValue : axis.ReferenceValue;
-            double pixel = axis.GetScaledValue(reference, p);
-            Rect viewport = p.ViewportRect;
-            return axis.IsVertical ? Math.Max(viewport.Top, Math.Min(viewport.Bottom, pixel)) : Math.Max(viewport.Left, Math.Min(viewport.Right, pixel));
-        }
-
-        /// <summary>
         /// Draws the markers of the items whose value is known.
         /// </summary>
         internal void DrawMarkers(RenderingContext context, double[] values)

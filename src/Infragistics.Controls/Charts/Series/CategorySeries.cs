@@ -151,6 +151,19 @@ namespace Infragistics.Controls.Charts
         #region Placement
 
         /// <summary>
+        /// Gets the pixel of the value axis' reference value, clamped to the plot area.
+        /// </summary>
+        internal double GetReferencePixel()
+        {
+            NumericAxisBase axis = this.ValueAxis;
+            ScalerParams p = axis.GetScalerParams();
+            double reference = axis.ActualIsLogarithmic ? axis.ActualMinimumValue : axis.ReferenceValue;
+            double pixel = axis.GetScaledValue(reference, p);
+            Rect viewport = p.ViewportRect;
+            return axis.IsVertical ? Math.Max(viewport.Top, Math.Min(viewport.Bottom, pixel)) : Math.Max(viewport.Left, Math.Min(viewport.Right, pixel));
+        }
+
+        /// <summary>
         /// Gets the pixel along the category axis of an item's centre.
         /// </summary>
         internal double CategoryPixel(double index, ScalerParams p)
@@ -451,6 +464,102 @@ namespace Infragistics.Controls.Charts
         }
 
         #endregion Placement
+
+        /// <summary>
+        /// Makes the transition-in that TransitionInMode names, when IsTransitionInEnabled: each
+        /// point starts from zero, from an edge or axis end, or from the centre, and arrives as
+        /// TransitionInSpeedType paces it.
+        /// </summary>
+        internal override SeriesTransition CreateTransitionIn()
+        {
+            if (!this.IsTransitionInEnabled || this.CategoryAxis == null || this.ValueAxis == null)
+            {
+                return null;
+            }
+
+            Rect viewport = this.GetEffectiveViewport();
+            bool vertical = this.CategoryAxis.IsVertical;
+            double reference = this.GetReferencePixel();
+            double reach = vertical ? Math.Max(reference - viewport.Left, viewport.Right - reference) : Math.Max(reference - viewport.Top, viewport.Bottom - reference);
+            CategoryTransitionInMode mode = this.TransitionInMode;
+            bool categoryStartsLow = !this.CategoryAxis.IsInverted;
+            bool valueStartsLow = !this.ValueAxis.IsInverted;
+            switch (mode)
+            {
+                case CategoryTransitionInMode.Auto:
+                    mode = CategoryTransitionInMode.FromZero;
+                    break;
+                case CategoryTransitionInMode.SweepFromCategoryAxisMinimum:
+                case CategoryTransitionInMode.SweepFromCategoryAxisMaximum:
+                    bool fromMinimum = mode == CategoryTransitionInMode.SweepFromCategoryAxisMinimum;
+                    mode = vertical ? (fromMinimum == categoryStartsLow ? CategoryTransitionInMode.SweepFromBottom : CategoryTransitionInMode.SweepFromTop)
+                        : (fromMinimum == categoryStartsLow ? CategoryTransitionInMode.SweepFromLeft : CategoryTransitionInMode.SweepFromRight);
+                    break;
+                case CategoryTransitionInMode.SweepFromValueAxisMinimum:
+                case CategoryTransitionInMode.SweepFromValueAxisMaximum:
+                    bool fromValueMinimum = mode == CategoryTransitionInMode.SweepFromValueAxisMinimum;
+                    mode = vertical ? (fromValueMinimum == valueStartsLow ? CategoryTransitionInMode.SweepFromLeft : CategoryTransitionInMode.SweepFromRight)
+                        : (fromValueMinimum == valueStartsLow ? CategoryTransitionInMode.SweepFromBottom : CategoryTransitionInMode.SweepFromTop);
+                    break;
+                case CategoryTransitionInMode.AccordionFromCategoryAxisMinimum:
+                case CategoryTransitionInMode.AccordionFromCategoryAxisMaximum:
+                    bool accordionFromMinimum = mode == CategoryTransitionInMode.AccordionFromCategoryAxisMinimum;
+                    mode = vertical ? (accordionFromMinimum == categoryStartsLow ? CategoryTransitionInMode.AccordionFromBottom : CategoryTransitionInMode.AccordionFromTop)
+                        : (accordionFromMinimum == categoryStartsLow ? CategoryTransitionInMode.AccordionFromLeft : CategoryTransitionInMode.AccordionFromRight);
+                    break;
+                case CategoryTransitionInMode.AccordionFromValueAxisMinimum:
+                case CategoryTransitionInMode.AccordionFromValueAxisMaximum:
+                    bool accordionFromValueMinimum = mode == CategoryTransitionInMode.AccordionFromValueAxisMinimum;
+                    mode = vertical ? (accordionFromValueMinimum == valueStartsLow ? CategoryTransitionInMode.AccordionFromLeft : CategoryTransitionInMode.AccordionFromRight)
+                        : (accordionFromValueMinimum == valueStartsLow ? CategoryTransitionInMode.AccordionFromBottom : CategoryTransitionInMode.AccordionFromTop);
+                    break;
+            }
+
+            double cx = viewport.Left + viewport.Width / 2, cy = viewport.Top + viewport.Height / 2;
+            Func<Point, double, Point> start = (p, t) =>
+            {
+                switch (mode)
+                {
+                    case CategoryTransitionInMode.SweepFromLeft: return new Point(Math.Min(p.X, viewport.Left + viewport.Width * t), p.Y);
+                    case CategoryTransitionInMode.SweepFromRight: return new Point(Math.Max(p.X, viewport.Right - viewport.Width * t), p.Y);
+                    case CategoryTransitionInMode.SweepFromTop: return new Point(p.X, Math.Min(p.Y, viewport.Top + viewport.Height * t));
+                    case CategoryTransitionInMode.SweepFromBottom: return new Point(p.X, Math.Max(p.Y, viewport.Bottom - viewport.Height * t));
+                    case CategoryTransitionInMode.SweepFromCenter: return new Point(Math.Max(cx - viewport.Width * t / 2, Math.Min(cx + viewport.Width * t / 2, p.X)), p.Y);
+                    case CategoryTransitionInMode.AccordionFromLeft: return new Point(viewport.Left + (p.X - viewport.Left) * t, p.Y);
+                    case CategoryTransitionInMode.AccordionFromRight: return new Point(viewport.Right - (viewport.Right - p.X) * t, p.Y);
+                    case CategoryTransitionInMode.AccordionFromTop: return new Point(p.X, viewport.Top + (p.Y - viewport.Top) * t);
+                    case CategoryTransitionInMode.AccordionFromBottom: return new Point(p.X, viewport.Bottom - (viewport.Bottom - p.Y) * t);
+                    case CategoryTransitionInMode.Expand: return new Point(cx + (p.X - cx) * t, cy + (p.Y - cy) * t);
+                    default: return vertical ? new Point(reference + (p.X - reference) * t, p.Y) : new Point(p.X, reference + (p.Y - reference) * t);
+                }
+            };
+
+            TransitionInSpeedType speedType = this.TransitionInSpeedType;
+            Func<Point, double, double> speed = (p, t) =>
+            {
+                double lag;
+                switch (speedType)
+                {
+                    case TransitionInSpeedType.IndexScaled:
+                        lag = vertical ? (viewport.Bottom - p.Y) / viewport.Height : (p.X - viewport.Left) / viewport.Width;
+                        break;
+                    case TransitionInSpeedType.ValueScaled:
+                        double share = reach > 0 ? Math.Abs((vertical ? p.X : p.Y) - reference) / reach : 1;
+                        return Math.Min(1, t / Math.Max(0.05, share));
+                    case TransitionInSpeedType.Random:
+                        double noise = Math.Sin(p.X * 12.9898 + p.Y * 78.233) * 43758.5453;
+                        lag = noise - Math.Floor(noise);
+                        break;
+                    default:
+                        return t;
+                }
+
+                lag = Math.Max(0, Math.Min(1, lag));
+                return Math.Max(0, Math.Min(1, (t - lag / 2) * 2));
+            };
+
+            return new SeriesTransition(this.TransitionInDuration, this.TransitionInEasingFunction, start, speed);
+        }
 
         /// <summary>
         /// Draws again after the items of the category axis changed.

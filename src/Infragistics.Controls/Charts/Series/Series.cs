@@ -286,6 +286,8 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal virtual void OnSeriesViewerChanged(SeriesViewer oldViewer, SeriesViewer newViewer)
         {
+            this.Transition = null;
+            this.transitionInPlayed = false;
             this.UpdateAxisRegistration();
             this.UpdateLegend();
         }
@@ -360,6 +362,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal virtual void OnDataChanged()
         {
+            this.StartDataTransition();
             foreach (Axis axis in this.registeredAxes)
             {
                 axis.OnSeriesDataChanged();
@@ -410,6 +413,7 @@ namespace Infragistics.Controls.Charts
             switch (propertyName)
             {
                 case "ItemsSource":
+                    this.transitionInPlayed = false;
                     this.data.Source = (IEnumerable)newValue;
                     this.OnDataChanged();
                     return;
@@ -473,6 +477,16 @@ namespace Infragistics.Controls.Charts
                 return;
             }
 
+            if (!this.transitionInPlayed)
+            {
+                this.transitionInPlayed = true;
+                SeriesTransition transitionIn = this.CreateTransitionIn();
+                if (transitionIn != null)
+                {
+                    this.StartTransition(transitionIn);
+                }
+            }
+
             this.RenderSeriesOverride(context);
         }
 
@@ -501,6 +515,11 @@ namespace Infragistics.Controls.Charts
             }
 
             HighlightingManager.Apply(shape, this.HighlightProgress(index, false));
+            if (this.Transition != null)
+            {
+                this.Transition.Apply(shape, this.View.Shapes.Count);
+            }
+
             this.View.Shapes.Add(new KeyValuePair<string, Shape>(tag, shape));
             this.View.ShapeItems.Add(index);
             Path path = shape as Path;
@@ -545,6 +564,11 @@ namespace Infragistics.Controls.Charts
         {
             double highlight = this.HighlightProgress(index, true);
             size *= 1 + (0.4 * highlight);
+            if (this.Transition != null)
+            {
+                center = this.Transition.ApplyMarker(center, this.View.Markers.Count);
+            }
+
             Geometry geometry = MarkerGeometry.Create(type, center, size / 2);
             if (geometry == null)
             {
@@ -928,10 +952,105 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Plays the series' transition-in again: the series is drawn anew from its start.
         /// </summary>
-        public virtual void ReplayTransitionIn()
+        public void ReplayTransitionIn()
         {
+            SeriesTransition transition = this.seriesViewer != null && !this.seriesViewer.ViewportRect.IsEmpty ? this.CreateTransitionIn() : null;
+            this.transitionInPlayed = transition != null;
+            if (transition != null)
+            {
+                this.StartTransition(transition);
+            }
+
             this.RenderSeries(true);
         }
+
+        #region Transitions
+
+        private bool transitionInPlayed;
+
+        /// <summary>Gets the running animation of the series; null when none runs.</summary>
+        internal SeriesTransition Transition { get; private set; }
+
+        /// <summary>
+        /// Makes the series' transition-in; null for series that do not animate in.
+        /// </summary>
+        internal virtual SeriesTransition CreateTransitionIn()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Starts an animation, replacing a running one; the container's timer drives it.
+        /// </summary>
+        internal void StartTransition(SeriesTransition transition)
+        {
+            this.StopTransition();
+            this.Transition = transition;
+            if (transition != null && this.seriesViewer != null && this.seriesViewer.View.Container != null)
+            {
+                this.seriesViewer.View.Container.StartTimer(this.OnTransitionTick);
+            }
+        }
+
+        /// <summary>
+        /// Blends what the series last drew into what its data now gives, over TransitionDuration.
+        /// </summary>
+        internal void StartDataTransition()
+        {
+            if (this.TransitionDuration > 0 && this.View.Shapes.Count + this.View.Markers.Count > 0)
+            {
+                List<Shape> shapes = new List<Shape>();
+                foreach (KeyValuePair<string, Shape> pair in this.View.Shapes)
+                {
+                    shapes.Add(pair.Value);
+                }
+
+                this.StartTransition(new SeriesTransition(this.TransitionDuration, this.TransitionEasingFunction, shapes, this.View.Markers));
+            }
+        }
+
+        private void OnTransitionTick(double elapsed)
+        {
+            this.AdvanceTransition(elapsed);
+        }
+
+        /// <summary>
+        /// Moves the running animation to a time (milliseconds since its start) and draws that frame.
+        /// </summary>
+        internal void AdvanceTransition(double elapsed)
+        {
+            if (this.Transition == null)
+            {
+                return;
+            }
+
+            this.Transition.Elapsed = elapsed;
+            if (this.Transition.IsComplete)
+            {
+                this.StopTransition();
+            }
+
+            if (this.seriesViewer != null)
+            {
+                this.seriesViewer.InvalidateChart();
+                this.seriesViewer.View.Flush();
+            }
+        }
+
+        /// <summary>
+        /// Ends the running animation: the series shows its end state from the next frame.
+        /// </summary>
+        internal void StopTransition()
+        {
+            if (this.Transition != null && this.seriesViewer != null && this.seriesViewer.View.Container != null)
+            {
+                this.seriesViewer.View.Container.StopTimer(this.OnTransitionTick);
+            }
+
+            this.Transition = null;
+        }
+
+        #endregion Transitions
 
         /// <summary>
         /// Brings the default tooltip in step with ShowDefaultTooltip.
