@@ -3,20 +3,13 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Infragistics.Win;
-using Infragistics.Drawing;
 using System.Windows;
-using Infragistics.Controls.Charts.Util;
 using System.Security.Permissions;
 
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components.UI.Controls;
-using Infragistics.Portable.Components.UI.Controls.Charts;
-using Infragistics.Portable.Components.UI.Utilities;
-using Infragistics.Portable.Coloring;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Coloring.Palettes;
-using Infragistics.Serialization;
 using Infragistics.Controls.Charts;
 
 
@@ -32,7 +25,7 @@ namespace Infragistics.Win.DataVisualization
 	[UltraLicense("UltraScaleLegend")]
 	[System.ComponentModel.ToolboxItem(true)]
 	[System.ComponentModel.DefaultProperty("Series")]
-	[System.Drawing.ToolboxBitmap( typeof(Infragistics.Win.DataVisualization.UltraLegend), "ToolboxBitmaps.CLR4.UltraScaleLegend.png")]
+	[System.Drawing.ToolboxBitmap( typeof(Infragistics.Win.DataVisualization.UltraScaleLegend), "ToolboxBitmaps.CLR4.UltraScaleLegend.png")]
 	[LicenseProvider(typeof(Infragistics.Win.DataVisualization.UltraLicenseProvider))]
 	
 	public class UltraScaleLegend : LegendBase, IUltraLicensedComponent

@@ -3,22 +3,14 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Infragistics.Win;
-using Infragistics.Drawing;
 using System.Windows;
-using Infragistics.Controls.Charts.Util;
 
 
 using Infragistics.Portable.Components;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Components.UI.Controls;
-using Infragistics.Portable.Components.UI.Controls.Charts;
-using Infragistics.Portable.Components.UI.Utilities;
-using Infragistics.Portable.Coloring;
 using Infragistics.Portable.Graphics;
-using Infragistics.Portable.Coloring.Palettes;
-using Infragistics.Serialization;
 using Infragistics.Controls.Charts;
-using Infragistics.Utility;
 using Infragistics.Win.DataVisualization.UltraWinDataChart.Design; // Needed for AxisConverter.
 
 namespace Infragistics.Win.DataVisualization

@@ -188,6 +188,15 @@ namespace Infragistics.Controls.Charts
         /// <summary>Gets or sets the function that makes the content of a legend item.</summary>
         public Func<CustomContent> CreateLegendItemContent { get; set; }
 
+        /// <summary>Gets or sets the legend item content made for the series.</summary>
+        public CustomContent CurrentLegendItemContent { get; set; }
+
+        /// <summary>Makes the content of the legend item of one slice of the series' arcs.</summary>
+        public CustomContent GetDiscreteLegendItem(DataContext context)
+        {
+            return LegendBase.CreateItemContent(this.CreateLegendItemContent, context);
+        }
+
         /// <summary>Gets the indices of the selected slices.</summary>
         public IndexCollection SelectedSlices { get; private set; }
 

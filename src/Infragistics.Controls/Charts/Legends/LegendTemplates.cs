@@ -74,9 +74,16 @@ namespace Infragistics.Controls.Charts
             return item != null && item.ItemLabel != null ? Convert.ToString(item.ItemLabel, CultureInfo.CurrentCulture) : string.Empty;
         }
 
-        /// <summary>Draws a badge with a template, then the label after it.</summary>
+        /// <summary>Sizes a drawing surface to the measured item and clears it, draws a badge with a template, then the label after it.</summary>
         internal static void RenderLegendItem(DataTemplateRenderInfo info, DataTemplateRenderHandler badge)
         {
+            CustomRenderingContainer container = info.Context as CustomRenderingContainer;
+            if (container != null && !double.IsNaN(info.AvailableWidth) && !double.IsNaN(info.AvailableHeight))
+            {
+                container.SetSize((int)Math.Ceiling(info.AvailableWidth), (int)Math.Ceiling(info.AvailableHeight));
+                container.GetRenderingContext().Clear();
+            }
+
             badge(info);
             RenderingContext context = GetContext(info.Context);
             if (context != null)

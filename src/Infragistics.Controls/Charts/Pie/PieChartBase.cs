@@ -71,6 +71,7 @@ namespace Infragistics.Controls.Charts
         private readonly SeriesDataSource data = new SeriesDataSource();
         private IndexCollection selectedSlices;
         private IndexCollection explodedSlices;
+        private LegendBase shownLegend;
 
         /// <summary>
         /// Creates the chart and its view.
@@ -265,6 +266,7 @@ namespace Infragistics.Controls.Charts
             }
 
             this.View.OnContainerProvided(container);
+            this.UpdateLegend();
         }
 
         /// <summary>Draws now what waits to be drawn.</summary>
@@ -521,6 +523,7 @@ namespace Infragistics.Controls.Charts
 
             this.PlaceLabels(radius, inner);
             this.OnSlicesPrepared();
+            this.UpdateLegend();
         }
 
         private string GetLabelText(Slice slice, double value)
@@ -530,6 +533,73 @@ namespace Infragistics.Controls.Charts
             string text = member == null ? string.Empty : Convert.ToString(member, CultureInfo.CurrentCulture);
             return this.FormatLabel == null ? text : this.FormatLabel(this.CreateContext(slice, text));
         }
+
+        #region Legend
+
+        /// <summary>Gets or sets the function that makes the content of a legend item.</summary>
+        public Func<CustomContent> CreateLegendItemContent { get; set; }
+
+        /// <summary>Gets or sets the legend item content made for the chart.</summary>
+        public CustomContent CurrentLegendItemContent { get; set; }
+
+        /// <summary>Makes the content of the legend item of one slice.</summary>
+        public CustomContent GetDiscreteLegendItem(DataContext context)
+        {
+            return LegendBase.CreateItemContent(this.CreateLegendItemContent, context);
+        }
+
+        /// <summary>
+        /// Joins the legend while the chart is in a container (leaving the one it was in), else tells it the slices changed.
+        /// </summary>
+        internal void UpdateLegend()
+        {
+            LegendBase legend = this.View.Ready() ? this.Legend : null;
+            if (legend == this.shownLegend)
+            {
+                if (legend != null)
+                {
+                    legend.OnSeriesChanged();
+                }
+
+                return;
+            }
+
+            if (this.shownLegend != null)
+            {
+                this.shownLegend.RemoveOwner(this);
+            }
+
+            this.shownLegend = legend;
+            if (legend != null)
+            {
+                legend.AddOwner(this);
+            }
+        }
+
+        /// <summary>
+        /// Gets the legend items of the slices: their texts from LegendLabelMemberPath (else LabelMemberPath, else the value),
+        /// the others slice's from OthersCategoryText, then through FormatLegendLabel.
+        /// </summary>
+        internal List<DataContext> GetLegendContexts()
+        {
+            string path = !string.IsNullOrEmpty(this.LegendLabelMemberPath) ? this.LegendLabelMemberPath : !string.IsNullOrEmpty(this.LabelMemberPath) ? this.LabelMemberPath : this.ValueMemberPath;
+            List<DataContext> contexts = new List<DataContext>();
+            foreach (Slice slice in this.Slices.Active)
+            {
+                object member = slice.IsOthersSlice ? this.OthersCategoryText : this.data.GetMember(slice.DataContext, path);
+                PieSliceDataContext context = this.CreateContext(slice, member == null ? string.Empty : Convert.ToString(member, CultureInfo.CurrentCulture));
+                if (this.FormatLegendLabel != null)
+                {
+                    context.ItemLabel = this.FormatLegendLabel(context);
+                }
+
+                contexts.Add(context);
+            }
+
+            return contexts;
+        }
+
+        #endregion Legend
 
         /// <summary>Makes the data context of a slice.</summary>
         internal PieSliceDataContext CreateContext(Slice slice, object label)

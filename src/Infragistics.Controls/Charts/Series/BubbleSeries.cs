@@ -51,7 +51,13 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal double[] GetSizes()
         {
-            return (this.RadiusScale ?? this.defaultRadiusScale).GetSizes(this.Data.GetValues(this.RadiusMemberPath));
+            return this.ActualRadiusScale.GetSizes(this.Data.GetValues(this.RadiusMemberPath));
+        }
+
+        /// <summary>Gets the radius scale in use: RadiusScale, else one from 10 to 50 pixels.</summary>
+        internal SizeScale ActualRadiusScale
+        {
+            get { return this.RadiusScale ?? this.defaultRadiusScale; }
         }
 
         /// <summary>

@@ -150,6 +150,15 @@ namespace Infragistics.Controls.Charts
         /// <summary>Gets or sets the legend item content made for the series.</summary>
         public CustomContent CurrentLegendItemContent { get; set; }
 
+        /// <summary>
+        /// Makes the content of one legend item of the series (of a stacked fragment by its own factory, when it has one).
+        /// </summary>
+        public CustomContent GetDiscreteLegendItem(DataContext context)
+        {
+            StackedFragmentSeries fragment = context.Item as StackedFragmentSeries;
+            return LegendBase.CreateItemContent(fragment != null && fragment.CreateLegendItemContent != null ? fragment.CreateLegendItemContent : this.CreateLegendItemContent, context);
+        }
+
         /// <summary>Gets the chart of the series.</summary>
         public SeriesViewer SeriesViewer
         {
@@ -457,11 +466,16 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// Draws the series into a layer of its chart and keeps what it drew.
+        /// Draws the series into a layer of its chart and keeps what it drew; its legend shows it anew.
         /// </summary>
         internal void RenderSeriesInto(RenderingContext context)
         {
             this.View.Clear();
+            if (this.actualLegend != null)
+            {
+                this.actualLegend.OnSeriesChanged();
+            }
+
             if (this.Visibility != Visibility.Visible || this.seriesViewer == null || this.seriesViewer.ViewportRect.IsEmpty || !this.IsReadyToRender())
             {
                 return;

@@ -1,6 +1,6 @@
 using Infragistics.Portable.Components.Data;
 
-namespace Infragistics.Portable.Components.UI.Controls
+namespace Infragistics.Portable.Components.UI
 {
     /// <summary>
     /// A control that shows a content object through a template.
