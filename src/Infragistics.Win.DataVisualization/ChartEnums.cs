@@ -151,4 +151,15 @@ namespace Infragistics.Win.DataVisualization
         /// <summary>In equal slots, in order of date.</summary>
         Discrete
     }
+
+    /// <summary>Where a highlight is in its transition.</summary>
+    public enum HighlightingState
+    {
+        /// <summary>Fully shown, not moving.</summary>
+        Static,
+        /// <summary>Growing towards fully shown.</summary>
+        Inward,
+        /// <summary>Fading away.</summary>
+        Outward
+    }
 }

@@ -81,7 +81,7 @@ namespace Infragistics.Controls.Charts
                 rectangle.Width = bar.Width;
                 rectangle.Height = bar.Height;
                 this.RestyleSlot(i, i, rectangle, rectangle);
-                this.DrawShape(context, rectangle, "bar" + i);
+                this.DrawShape(context, rectangle, "bar" + i, i);
             }
 
             this.DrawMarkers(context, this.Values);
