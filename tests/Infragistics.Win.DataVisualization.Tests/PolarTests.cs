@@ -45,7 +45,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             NumericYAxis y;
             ChartHarness h = XY(out x, out y);
             List<Spot> data = Spots(1, 10, 0, 0, 4, 30, 0, 0, 9, 20, 0, 0);
-            h.Series.Add(new ScatterSeries { DataSource = data, XMemberPath = "A", YMemberPath = "B", XAxis = x, YAxis = y });
+            h.Series.Add(new ScatterSeries { DataSource = data, XMemberPath = "A", YMemberPath = "B", XAxis = x, YAxis = y, MarkerType = MarkerType.Circle });
             MarkerVisualData[] markers = h.Export().Series.Single().MarkerShapes.OrderBy(m => m.Index).ToArray();
 
             Assert.Equal(3, markers.Length);
@@ -126,7 +126,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             h.Axes.Add(angle);
             h.Axes.Add(radius);
             List<Spot> data = Spots(0, 2, 0, 0, 90, 6, 0, 0, 200, 9, 0, 0);
-            PolarScatterSeries polar = new PolarScatterSeries { DataSource = data, AngleMemberPath = "A", RadiusMemberPath = "B", AngleAxis = angle, RadiusAxis = radius };
+            PolarScatterSeries polar = new PolarScatterSeries { DataSource = data, AngleMemberPath = "A", RadiusMemberPath = "B", AngleAxis = angle, RadiusAxis = radius, MarkerType = MarkerType.Circle };
             h.Series.Add(polar);
             ChartVisualData visual = h.Export();
             MarkerVisualData marker = visual.Series.Single().MarkerShapes.Single(m => m.Index == 1);

@@ -23,12 +23,11 @@ namespace Infragistics.Controls.Charts
         private readonly SizeScale defaultRadiusScale = new SizeScale();
         private double[] sizes = new double[0];
 
-        /// <summary>
-        /// Creates the series with round bubbles.
-        /// </summary>
-        public BubbleSeries()
+
+        /// <summary>Gets the shape of the bubbles: circles unless MarkerType names another shape.</summary>
+        public override MarkerType ActualMarkerType
         {
-            this.MarkerType = MarkerType.Circle;
+            get { return base.ActualMarkerType == MarkerType.None ? MarkerType.Circle : base.ActualMarkerType; }
         }
 
         /// <summary>Gets or sets the member path of the values the bubbles are sized by.</summary>

@@ -22,7 +22,7 @@ namespace Infragistics.Controls.Charts
         public Brush MarkerOutline { get { return (Brush)this.GetValue(MarkerOutlineProperty); } set { this.SetValue(MarkerOutlineProperty, value); } }
 
         /// <summary>Gets the marker shape in use: Automatic chosen by the series' index.</summary>
-        public MarkerType ActualMarkerType
+        public virtual MarkerType ActualMarkerType
         {
             get { return MarkerGeometry.Resolve(this.MarkerType, this.Index); }
         }

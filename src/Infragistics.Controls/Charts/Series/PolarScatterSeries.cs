@@ -7,13 +7,6 @@ namespace Infragistics.Controls.Charts
     /// </summary>
     internal class PolarScatterSeries : PolarBase
     {
-        /// <summary>
-        /// Creates the series with automatic markers, its only shapes.
-        /// </summary>
-        public PolarScatterSeries()
-        {
-            this.MarkerType = MarkerType.Automatic;
-        }
 
         /// <inheritdoc />
         internal override void RenderPoints(RenderingContext context, Point[] pixels)
