@@ -45,7 +45,8 @@ namespace Infragistics.Win.DataVisualization.Tests
             NumericYAxis y;
             ChartHarness h = XY(out x, out y);
             List<Spot> data = Spots(1, 10, 0, 0, 4, 30, 0, 0, 9, 20, 0, 0);
-            h.Series.Add(new ScatterSeries { DataSource = data, XMemberPath = "A", YMemberPath = "B", XAxis = x, YAxis = y, MarkerType = MarkerType.Circle });
+            ScatterSeries scatter = new ScatterSeries { DataSource = data, XMemberPath = "A", YMemberPath = "B", XAxis = x, YAxis = y, MarkerType = MarkerType.Circle };
+            h.Series.Add(scatter);
             MarkerVisualData[] markers = h.Export().Series.Single().MarkerShapes.OrderBy(m => m.Index).ToArray();
 
             Assert.Equal(3, markers.Length);
@@ -53,6 +54,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             {
                 Assert.Equal(x.ScaleValue(data[i].A), markers[i].X, 3);
                 Assert.Equal(y.ScaleValue(data[i].B), markers[i].Y, 3);
+                Assert.Equal(data[i].B, scatter.GetSeriesValueFromSeriesPixel(new Point(markers[i].X, markers[i].Y), false, false));
             }
         }
 

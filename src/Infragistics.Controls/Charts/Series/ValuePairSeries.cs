@@ -243,6 +243,24 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
+        /// Gets the value of the item nearest a world point: its Y value (scatter) or radius (polar).
+        /// </summary>
+        public override double GetSeriesValue(Point world, bool useInterpolation, bool skipUnknowns)
+        {
+            int index = this.GetItemIndex(world);
+            return index >= 0 ? this.SecondValues[index] : double.NaN;
+        }
+
+        /// <summary>
+        /// Gets the pixel of the item nearest a world point.
+        /// </summary>
+        public override Point GetSeriesValuePosition(Point world, bool useInterpolation, bool skipUnknowns)
+        {
+            int index = this.GetItemIndex(world);
+            return index >= 0 ? this.GetPixels()[index] : new Point(double.NaN, double.NaN);
+        }
+
+        /// <summary>
         /// Gets the distance from an item's point within which a pixel hits it.
         /// </summary>
         internal virtual double HitRadius(int index)
