@@ -189,6 +189,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             chart.Flush();
 
             Assert.Equal(new Infragistics.Portable.Point(150, 150), Slices(chart.ExportVisualData(), 0)[0].Origin);
+            Assert.Equal(300, chart.ExportVisualData().Width);
             using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(300, 300))
             {
                 using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))

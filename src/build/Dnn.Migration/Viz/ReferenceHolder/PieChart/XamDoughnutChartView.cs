@@ -90,6 +90,8 @@ namespace Infragistics.Controls.Charts
             double height = this.Container.Height;
 
             this.Viewport = new Rect(0, 0, width, height);
+            this.Model.Width = width;
+            this.Model.Height = height;
 
             if (this.EventProxy != null)
             {
@@ -126,7 +128,14 @@ namespace Infragistics.Controls.Charts
             this.EventProxy.OnMouseLeave += EventProxy_OnMouseLeave;
             this.EventProxy.OnMouseDown += EventProxy_OnMouseDown;
             this.EventProxy.OnMouseUp += EventProxy_OnMouseUp;
+            this.Container.SizeChanged -= this.Container_SizeChanged;
+            this.Container.SizeChanged += this.Container_SizeChanged;
 
+            this.SizeUpdated();
+        }
+
+        private void Container_SizeChanged(double width, double height)
+        {
             this.SizeUpdated();
         }
 
