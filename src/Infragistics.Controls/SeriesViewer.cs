@@ -345,8 +345,8 @@ namespace Infragistics.Controls
             get { return this.highlighting; }
         }
 
-        /// <summary>Gets whether a drag moves the crosshair.</summary>
-        public bool DragCrosshairActivated { get; protected set; }
+        /// <summary>Gets whether a drag is under way while the crosshair shows, so the crosshair follows it.</summary>
+        public bool DragCrosshairActivated { get; internal set; }
 
         #endregion Properties
 
@@ -1120,6 +1120,11 @@ namespace Infragistics.Controls
             if (container != null)
             {
                 container.EnsureHidden();
+            }
+
+            foreach (AnnotationLayer layer in this.Series.OfType<AnnotationLayer>())
+            {
+                layer.HideAnnotations();
             }
         }
 

@@ -30,7 +30,7 @@ namespace Infragistics.Win.DataVisualization.Tests
                 this.OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, (int)x, (int)y, 0));
             }
 
-            public void Leave()
+            public void MoveOut()
             {
                 this.OnMouseLeave(EventArgs.Empty);
             }
@@ -141,7 +141,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             control.Hover(p.X, p.Y);
             Assert.True(tooltip.IsOpen);
             Assert.StartsWith("L1 (75", ((Control)content.NativeContent).Text);
-            control.Leave();
+            control.MoveOut();
             Assert.False(tooltip.IsOpen);
             tooltip.Destroy();
         }

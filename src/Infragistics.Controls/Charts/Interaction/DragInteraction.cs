@@ -43,6 +43,7 @@ namespace Infragistics.Controls.Charts
                 : keys == this.chart.DragModifier && keys != ModifierKeys.None ? InteractionState.DragZoom : fallback;
             this.start = pixel;
             this.startWindow = this.chart.ActualWindowRect;
+            this.chart.DragCrosshairActivated = this.state != InteractionState.None && this.chart.CrosshairVisibility == Portable.Components.UI.Visibility.Visible;
         }
 
         /// <summary>
@@ -77,6 +78,7 @@ namespace Infragistics.Controls.Charts
         {
             InteractionState ended = this.state;
             this.state = InteractionState.None;
+            this.chart.DragCrosshairActivated = false;
             if (ended == InteractionState.None)
             {
                 return;
