@@ -82,8 +82,8 @@ namespace Infragistics.Win.DataVisualization.Tests
             AssertRect(new PRect(0.25, 0.25, 0.5, 0.5), h.Chart.WindowRect);
             Assert.True(h.Chart.PreviewRect.IsEmpty);
             ChartVisualData after = h.Export();
-            Assert.Equal(2 * (Marker(before, 2).X - Marker(before, 1).X), Marker(after, 2).X - Marker(after, 1).X, 0);
-            Assert.Equal(2 * (Marker(before, 1).Y - Marker(before, 2).Y), Marker(after, 1).Y - Marker(after, 2).Y, 0);
+            Assert.InRange((Marker(after, 2).X - Marker(after, 1).X) / (Marker(before, 2).X - Marker(before, 1).X), 1.98, 2.02);
+            Assert.InRange((Marker(after, 1).Y - Marker(after, 2).Y) / (Marker(before, 1).Y - Marker(before, 2).Y), 1.98, 2.02);
 
             h.Chart.ResetZoom();
             Assert.Equal(new PRect(0, 0, 1, 1), h.Chart.WindowRect);

@@ -284,6 +284,13 @@ namespace Infragistics.Controls.Charts
                 bottom = Math.Max(bottom, this.AutoMarginHeight);
             }
 
+            foreach (Axis axis in this.StraightAxes.Where(a => a.IsVertical && a.LabelsOutside && a.ActualLabelSettings.Visibility == Visibility.Visible))
+            {
+                double half = FontUtil.GetCurrentFontHeight(axis.ActualLabelSettings.GetFontInfo()) / 2;
+                top = Math.Max(top, half);
+                bottom = Math.Max(bottom, half);
+            }
+
             Rect plot = new Rect(content.Left + left, content.Top + top, Math.Max(0, content.Width - left - right), Math.Max(0, content.Height - top - bottom));
             if (this.IsSquare)
             {

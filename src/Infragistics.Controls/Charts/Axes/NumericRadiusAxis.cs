@@ -89,6 +89,7 @@ namespace Infragistics.Controls.Charts
                 (a, b) => new GeometryGroup { Children = { PolarFrame.Circle(p, this.GetScaledValue(a)), PolarFrame.Circle(p, this.GetScaledValue(b)) } },
                 PolarFrame.Ray(p, angle, this.InnerRadius, this.OuterRadius),
                 v => new[] { PolarFrame.ToPixel(p, angle, this.GetScaledValue(v)), across });
+            PolarFrame.RenderTitle(this, axisContext, PolarFrame.ToPixel(p, angle, (this.InnerRadius + this.OuterRadius) / 2), across, angle * 180 / Math.PI);
         }
     }
 }

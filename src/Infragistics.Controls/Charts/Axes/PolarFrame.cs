@@ -261,6 +261,38 @@ namespace Infragistics.Controls.Charts
                 (a, b) => Sector(p, angleOf(a), angleOf(b), inner, outer, 0, 0),
                 Circle(p, line),
                 v => new[] { ToPixel(p, angleOf(v), line), new Point(Math.Cos(angleOf(v)), Math.Sin(angleOf(v))) });
+            RenderTitle(axis, context, ToPixel(p, -Math.PI / 2, line), new Point(0, -1), 0);
+        }
+
+        /// <summary>
+        /// Draws the title of a polar axis beyond its labels, from a point on the axis in a direction,
+        /// turned by an angle in degrees; keeps it in the axis' visual data.
+        /// </summary>
+        public static void RenderTitle(Axis axis, RenderingContext context, Point from, Point direction, double angle)
+        {
+            AxisVisualData data = axis.ExportVisualData();
+            if (string.IsNullOrEmpty(axis.Title) || axis.IsDisabled || axis.Visibility != Visibility.Visible || double.IsNaN(from.X) || double.IsNaN(from.Y))
+            {
+                return;
+            }
+
+            TitleSettings settings = axis.TitleSettings;
+            FontInfo font = settings != null ? settings.GetFontInfo() : new FontInfo { FontFamily = "Verdana", FontSize = 12 };
+            FontInfo labelFont = axis.ActualLabelSettings.GetFontInfo();
+            context.SetFontInfo(font);
+            double width = context.MeasureTextWidth(axis.Title);
+            double height = FontUtil.GetCurrentFontHeight(font);
+            double reach = axis.ActualTickLength + (2 * FontUtil.GetCurrentFontHeight(labelFont)) + (height / 2);
+            Point center = new Point(from.X + (direction.X * reach), from.Y + (direction.Y * reach));
+            Brush brush = (settings != null ? settings.TextColor : null) ?? new Brush { Fill = "#555555" };
+            TextBlock block = new TextBlock { Text = axis.Title, Fill = brush, CanvasLeft = center.X - (width / 2), CanvasTop = center.Y - (height / 2) };
+            Axis.RenderText(context, block, angle, center);
+            data.Title = new ChartTitleVisualData
+            {
+                Viewport = new Rect(center.X - (width / 2), center.Y - (height / 2), width, height),
+                TextPlotArea = new Rect(center.X - (width / 2), center.Y - (height / 2), width, height),
+                Appearance = new LabelAppearanceData { Text = axis.Title, TextColor = brush.Color, FontFamily = font.FontFamily, FontSize = font.FontSize, FontStyle = font.FontStyle, FontWeight = font.FontWeight }
+            };
         }
 
         /// <summary>
