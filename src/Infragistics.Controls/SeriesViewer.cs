@@ -400,14 +400,6 @@ namespace Infragistics.Controls
             this.View.QueueRender();
         }
 
-        internal virtual void OnContainerProvided()
-        {
-        }
-
-        internal virtual void OnContainerResized()
-        {
-        }
-
         /// <summary>
         /// Lays the chart out and renders every layer.
         /// </summary>
@@ -652,7 +644,7 @@ namespace Infragistics.Controls
             double height = Math.Min(1, Math.Max(minWidth, window.Height));
             double left = Math.Min(1 - width, Math.Max(0, window.Left));
             double top = Math.Min(1 - height, Math.Max(0, window.Top));
-            Rect actual = this.AdjustWindowRect(new Rect(left, top, width, height));
+            Rect actual = new Rect(left, top, width, height);
             if (actual != this.actualWindowRect)
             {
                 Rect old = this.actualWindowRect;
@@ -662,14 +654,6 @@ namespace Infragistics.Controls
                     this.ActualWindowRectChanged(this, new RectChangedEventArgs(old, actual));
                 }
             }
-        }
-
-        /// <summary>
-        /// Adjusts the window before it is shown.
-        /// </summary>
-        internal virtual Rect AdjustWindowRect(Rect window)
-        {
-            return window;
         }
 
         /// <summary>
@@ -795,7 +779,6 @@ namespace Infragistics.Controls
                 }
             }
 
-            this.OnSeriesChanged();
             this.InvalidateChart();
         }
 
@@ -805,13 +788,6 @@ namespace Infragistics.Controls
             {
                 series.SeriesViewer = null;
             }
-        }
-
-        /// <summary>
-        /// Reacts to series being added or removed.
-        /// </summary>
-        internal virtual void OnSeriesChanged()
-        {
         }
 
         /// <summary>

@@ -138,7 +138,6 @@ namespace Infragistics.Controls.Charts
                 this.EventProxy.OnMouseWheel += this.OnMouseWheel;
             }
 
-            this.Model.OnContainerProvided();
             this.QueueRender();
         }
 
@@ -223,7 +222,6 @@ namespace Infragistics.Controls.Charts
                 this.EventProxy.Viewport = this.ContainerRect;
             }
 
-            this.Model.OnContainerResized();
             this.QueueRender();
         }
 
