@@ -127,14 +127,6 @@ namespace Infragistics.Controls.Charts
         /// Gets the position of the mouse in the chart's pixels.
         /// </summary>
         public Point Position { get; private set; }
-
-        /// <summary>
-        /// Gets the position of the mouse relative to the chart.
-        /// </summary>
-        public Point GetPosition(object relativeTo)
-        {
-            return this.Position;
-        }
     }
 
     /// <summary>

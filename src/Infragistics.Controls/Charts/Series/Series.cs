@@ -613,22 +613,6 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// Gets the shapes the series last drew, with their tags.
-        /// </summary>
-        internal IList<KeyValuePair<string, Shape>> RenderedShapes
-        {
-            get { return this.View.Shapes; }
-        }
-
-        /// <summary>
-        /// Gets the markers the series last drew.
-        /// </summary>
-        internal MarkerVisualDataList RenderedMarkers
-        {
-            get { return this.View.Markers; }
-        }
-
-        /// <summary>
         /// Exports what the series last drew, in the container's pixels.
         /// </summary>
         public SeriesVisualData ExportVisualData()

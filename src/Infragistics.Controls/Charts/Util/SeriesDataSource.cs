@@ -124,20 +124,6 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// Gets a column of member values by member path.
-        /// </summary>
-        public object[] GetObjects(string memberPath)
-        {
-            object[] column = new object[this.items.Count];
-            for (int i = 0; i < column.Length; i++)
-            {
-                column[i] = this.GetMember(this.items[i], memberPath);
-            }
-
-            return column;
-        }
-
-        /// <summary>
         /// Converts a member value to a number: NaN when it is missing or not numeric; dates give their ticks.
         /// </summary>
         public static double ToDouble(object value)

@@ -77,11 +77,6 @@ namespace Infragistics.Portable.Components.UI
         public Transform RenderTransform { get; set; }
 
         /// <summary>
-        /// Gets or sets any object attached to the element.
-        /// </summary>
-        public object Tag { get; set; }
-
-        /// <summary>
         /// Gets or sets the data item the element shows.
         /// </summary>
         public object DataContext { get; set; }

@@ -9,13 +9,5 @@ namespace Infragistics.Portable.Graphics.Media
         /// Gets the matrix of the transformation.
         /// </summary>
         public abstract Matrix Value { get; }
-
-        /// <summary>
-        /// Returns the transformed point.
-        /// </summary>
-        public Point TransformPoint(Point point)
-        {
-            return this.Value.Transform(point);
-        }
     }
 }
