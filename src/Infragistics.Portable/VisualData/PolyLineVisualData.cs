@@ -12,9 +12,17 @@ namespace Infragistics.Portable.VisualData
         /// Creates the data of the polyline.
         /// </summary>
         public PolyLineVisualData(string tag, Polyline polyline)
-            : base(tag, polyline)
+            : this(tag, polyline, polyline != null ? polyline.Points : null)
         {
-            this.Points = polyline != null ? Map(ToContainer(polyline), polyline.Points) : new List<Point>();
+        }
+
+        /// <summary>
+        /// Creates the data of a shape drawn through points.
+        /// </summary>
+        protected PolyLineVisualData(string tag, Shape shape, List<Point> points)
+            : base(tag, shape)
+        {
+            this.Points = shape != null ? Map(ToContainer(shape), points) : new List<Point>();
         }
 
         /// <summary>
