@@ -1151,15 +1151,7 @@ namespace Infragistics.Controls
             FontInfo font = this.GetTitleFont(subtitle);
             title.Viewport = rect;
             title.TextPlotArea = rect;
-            title.Appearance = new LabelAppearanceData
-            {
-                Text = text,
-                TextColor = (brush ?? new Brush { Fill = "black" }).Color,
-                FontFamily = font.FontFamily,
-                FontSize = font.FontSize,
-                FontStyle = font.FontStyle,
-                FontWeight = font.FontWeight
-            };
+            title.Appearance = LabelAppearanceData.Create(text, brush ?? new Brush { Fill = "black" }, font);
             return title;
         }
 

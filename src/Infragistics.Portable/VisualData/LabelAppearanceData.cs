@@ -8,6 +8,22 @@ namespace Infragistics.Portable.VisualData
     public class LabelAppearanceData
     {
         /// <summary>
+        /// Makes the appearance of a text drawn with a brush and a font.
+        /// </summary>
+        internal static LabelAppearanceData Create(string text, Brush brush, FontInfo font)
+        {
+            return new LabelAppearanceData
+            {
+                Text = text,
+                TextColor = brush.Color,
+                FontFamily = font.FontFamily,
+                FontSize = font.FontSize,
+                FontStyle = font.FontStyle,
+                FontWeight = font.FontWeight
+            };
+        }
+
+        /// <summary>
         /// Gets or sets the text.
         /// </summary>
         public string Text { get; set; }

@@ -519,9 +519,7 @@ namespace Infragistics.Controls.Charts
             if (!string.IsNullOrEmpty(this.Title))
             {
                 TitleSettings title = this.TitleSettings;
-                FontInfo font = title != null ? title.GetFontInfo() : new FontInfo { FontFamily = "Verdana", FontSize = 12 };
-                context.SetFontInfo(font);
-                Size size = RotatedSize(context.MeasureTextWidth(this.Title), FontUtil.GetCurrentFontHeight(font), this.TitleAngle);
+                Size size = this.MeasureTitle(context, this.TitleAngle);
                 extent += this.IsVertical ? size.Width : size.Height;
                 if (title != null)
                 {
@@ -774,15 +772,7 @@ namespace Infragistics.Controls.Charts
                 {
                     LabelValue = label.Text,
                     LabelPosition = center,
-                    Appearance = new LabelAppearanceData
-                    {
-                        Text = label.Text,
-                        TextColor = brush.Color,
-                        FontFamily = font.FontFamily,
-                        FontSize = font.FontSize,
-                        FontStyle = font.FontStyle,
-                        FontWeight = font.FontWeight
-                    }
+                    Appearance = LabelAppearanceData.Create(label.Text, brush, font)
                 });
             }
         }
@@ -794,37 +784,47 @@ namespace Infragistics.Controls.Charts
                 return;
             }
 
-            TitleSettings settings = this.TitleSettings;
-            FontInfo font = settings != null ? settings.GetFontInfo() : new FontInfo { FontFamily = "Verdana", FontSize = 12 };
+            Size box = this.MeasureTitle(context, this.TitleAngle);
+            Rect area = this.AxisArea;
+            AxisLabelsLocation location = this.ActualLocation;
+            Point center = this.IsVertical
+                ? new Point(location == AxisLabelsLocation.OutsideRight ? area.Right - box.Width / 2 : area.Left + box.Width / 2, area.Top + area.Height / 2)
+                : new Point(area.Left + area.Width / 2, location == AxisLabelsLocation.OutsideTop ? area.Top + box.Height / 2 : area.Bottom - box.Height / 2);
+            this.DrawTitle(context, center, this.TitleAngle, data);
+        }
+
+        /// <summary>
+        /// Gets the font of the title: its settings', else 12px Verdana.
+        /// </summary>
+        internal FontInfo TitleFont
+        {
+            get { return this.TitleSettings != null ? this.TitleSettings.GetFontInfo() : new FontInfo { FontFamily = "Verdana", FontSize = 12 }; }
+        }
+
+        /// <summary>
+        /// Measures the box the title takes turned by an angle.
+        /// </summary>
+        internal Size MeasureTitle(RenderingContext context, double angle)
+        {
+            context.SetFontInfo(this.TitleFont);
+            return RotatedSize(context.MeasureTextWidth(this.Title), FontUtil.GetCurrentFontHeight(this.TitleFont), angle);
+        }
+
+        /// <summary>
+        /// Draws the title centred on a point, turned by an angle in degrees, and keeps it in the visual data.
+        /// </summary>
+        internal void DrawTitle(RenderingContext context, Point center, double angle, AxisVisualData data)
+        {
+            FontInfo font = this.TitleFont;
             context.SetFontInfo(font);
             double width = context.MeasureTextWidth(this.Title);
             double height = FontUtil.GetCurrentFontHeight(font);
-            Size box = RotatedSize(width, height, this.TitleAngle);
-            Rect area = this.AxisArea;
-            AxisLabelsLocation location = this.ActualLocation;
-            Point center;
-            if (this.IsVertical)
-            {
-                double x = location == AxisLabelsLocation.OutsideRight ? area.Right - box.Width / 2 : area.Left + box.Width / 2;
-                center = new Point(x, area.Top + area.Height / 2);
-            }
-            else
-            {
-                double y = location == AxisLabelsLocation.OutsideTop ? area.Top + box.Height / 2 : area.Bottom - box.Height / 2;
-                center = new Point(area.Left + area.Width / 2, y);
-            }
-
-            Brush brush = (settings != null ? settings.TextColor : null) ?? new Brush { Fill = "#555555" };
-            TextBlock block = new TextBlock { Text = this.Title, Fill = brush };
-            block.CanvasLeft = center.X - width / 2;
-            block.CanvasTop = center.Y - height / 2;
-            RenderText(context, block, this.TitleAngle, center);
-            data.Title = new ChartTitleVisualData
-            {
-                Viewport = new Rect(center.X - box.Width / 2, center.Y - box.Height / 2, box.Width, box.Height),
-                TextPlotArea = new Rect(center.X - box.Width / 2, center.Y - box.Height / 2, box.Width, box.Height),
-                Appearance = new LabelAppearanceData { Text = this.Title, TextColor = brush.Color, FontFamily = font.FontFamily, FontSize = font.FontSize, FontStyle = font.FontStyle, FontWeight = font.FontWeight }
-            };
+            Size box = RotatedSize(width, height, angle);
+            Brush brush = (this.TitleSettings != null ? this.TitleSettings.TextColor : null) ?? new Brush { Fill = "#555555" };
+            TextBlock block = new TextBlock { Text = this.Title, Fill = brush, CanvasLeft = center.X - width / 2, CanvasTop = center.Y - height / 2 };
+            RenderText(context, block, angle, center);
+            Rect bounds = new Rect(center.X - box.Width / 2, center.Y - box.Height / 2, box.Width, box.Height);
+            data.Title = new ChartTitleVisualData { Viewport = bounds, TextPlotArea = bounds, Appearance = LabelAppearanceData.Create(this.Title, brush, font) };
         }
 
         /// <summary>

@@ -276,23 +276,9 @@ namespace Infragistics.Controls.Charts
                 return;
             }
 
-            TitleSettings settings = axis.TitleSettings;
-            FontInfo font = settings != null ? settings.GetFontInfo() : new FontInfo { FontFamily = "Verdana", FontSize = 12 };
-            FontInfo labelFont = axis.ActualLabelSettings.GetFontInfo();
-            context.SetFontInfo(font);
-            double width = context.MeasureTextWidth(axis.Title);
-            double height = FontUtil.GetCurrentFontHeight(font);
-            double reach = axis.ActualTickLength + (2 * FontUtil.GetCurrentFontHeight(labelFont)) + (height / 2);
-            Point center = new Point(from.X + (direction.X * reach), from.Y + (direction.Y * reach));
-            Brush brush = (settings != null ? settings.TextColor : null) ?? new Brush { Fill = "#555555" };
-            TextBlock block = new TextBlock { Text = axis.Title, Fill = brush, CanvasLeft = center.X - (width / 2), CanvasTop = center.Y - (height / 2) };
-            Axis.RenderText(context, block, angle, center);
-            data.Title = new ChartTitleVisualData
-            {
-                Viewport = new Rect(center.X - (width / 2), center.Y - (height / 2), width, height),
-                TextPlotArea = new Rect(center.X - (width / 2), center.Y - (height / 2), width, height),
-                Appearance = new LabelAppearanceData { Text = axis.Title, TextColor = brush.Color, FontFamily = font.FontFamily, FontSize = font.FontSize, FontStyle = font.FontStyle, FontWeight = font.FontWeight }
-            };
+            double height = FontUtil.GetCurrentFontHeight(axis.TitleFont);
+            double reach = axis.ActualTickLength + (2 * FontUtil.GetCurrentFontHeight(axis.ActualLabelSettings.GetFontInfo())) + (height / 2);
+            axis.DrawTitle(context, new Point(from.X + (direction.X * reach), from.Y + (direction.Y * reach)), angle, data);
         }
 
         /// <summary>
@@ -395,7 +381,7 @@ namespace Infragistics.Controls.Charts
                 {
                     LabelValue = text,
                     LabelPosition = center,
-                    Appearance = new LabelAppearanceData { Text = text, TextColor = brush.Color, FontFamily = font.FontFamily, FontSize = font.FontSize, FontStyle = font.FontStyle, FontWeight = font.FontWeight }
+                    Appearance = LabelAppearanceData.Create(text, brush, font)
                 });
             }
         }
