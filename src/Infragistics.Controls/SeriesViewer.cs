@@ -850,40 +850,54 @@ namespace Infragistics.Controls
             this.NotifyClearItems(source);
         }
 
-        private readonly Dictionary<string, object> specificDataSources = new Dictionary<string, object>();
+        // The items source each paired series or axis had of its own before its specific source.
+        private readonly Dictionary<string, IEnumerable> specificDataSources = new Dictionary<string, IEnumerable>();
 
         /// <summary>
         /// Gives the series or axis of the given name its own items source.
         /// </summary>
         public void SetSpecificDataSource(string targetName, object source)
         {
-            this.specificDataSources[targetName] = source;
-            this.ApplySpecificDataSource(targetName, source as IEnumerable);
-        }
-
-        /// <summary>
-        /// Takes back the items source given to the series or axis of the given name.
-        /// </summary>
-        public void RemoveSpecificDataSource(string targetName, bool dontUpdate)
-        {
-            if (this.specificDataSources.Remove(targetName) && !dontUpdate)
+            IEnumerable own = this.ApplySpecificDataSource(targetName, source as IEnumerable);
+            if (!this.specificDataSources.ContainsKey(targetName))
             {
-                this.ApplySpecificDataSource(targetName, null);
+                this.specificDataSources[targetName] = own;
             }
         }
 
         /// <summary>
-        /// Sets the items source of the named series (or axis, in a data chart).
+        /// Takes back the items source given to the series or axis of the given name and, unless told not to,
+        /// gives it back the items source it had before.
         /// </summary>
-        internal virtual void ApplySpecificDataSource(string targetName, IEnumerable source)
+        public void RemoveSpecificDataSource(string targetName, bool dontUpdate)
         {
+            IEnumerable own;
+            if (this.specificDataSources.TryGetValue(targetName, out own))
+            {
+                this.specificDataSources.Remove(targetName);
+                if (!dontUpdate)
+                {
+                    this.ApplySpecificDataSource(targetName, own);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the items source of the named series (or axis, in a data chart); returns the one it had.
+        /// </summary>
+        internal virtual IEnumerable ApplySpecificDataSource(string targetName, IEnumerable source)
+        {
+            IEnumerable old = null;
             foreach (Series series in this.Series)
             {
                 if (series.Name == targetName)
                 {
+                    old = series.ItemsSource;
                     series.ItemsSource = source;
                 }
             }
+
+            return old;
         }
 
         #endregion Data notifications

@@ -428,18 +428,21 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// Sets the items source of the named series or category axis.
+        /// Sets the items source of the named series or category axis; returns the one it had.
         /// </summary>
-        internal override void ApplySpecificDataSource(string targetName, IEnumerable source)
+        internal override IEnumerable ApplySpecificDataSource(string targetName, IEnumerable source)
         {
-            base.ApplySpecificDataSource(targetName, source);
+            IEnumerable old = base.ApplySpecificDataSource(targetName, source);
             foreach (CategoryAxisBase axis in this.Axes.OfType<CategoryAxisBase>())
             {
                 if (axis.Name == targetName)
                 {
+                    old = axis.ItemsSource;
                     axis.ItemsSource = source;
                 }
             }
+
+            return old;
         }
 
         #endregion Data
