@@ -88,13 +88,14 @@ namespace Infragistics.Win.DataVisualization
         /// <param name="index">index of item to remove</param>
         protected override void RemoveItem( int index )
         {
+            int item = this[ index ];
             base.RemoveItem( index );
 
             if ( this.hasTargetCollectionsAttached )
             {
                 foreach ( Infragistics.Controls.Charts.IndexCollection targetCollection in this.TargetCollections )
                 {
-                    targetCollection.RemoveAt( index );
+                    targetCollection.Remove( item );
                 }
             }
         }

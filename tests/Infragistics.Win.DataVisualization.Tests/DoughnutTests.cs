@@ -127,6 +127,26 @@ namespace Infragistics.Win.DataVisualization.Tests
         }
 
         [Fact]
+        public void RemovingAnIndexFromSelectedSlicesAfterClicksUnselectsThatSliceOnly()
+        {
+            MouseControl control = new MouseControl() { Width = 400, Height = 400 };
+            Infragistics.Win.DataVisualization.RingSeries series = new Infragistics.Win.DataVisualization.RingSeries() { ValueMemberPath = "Value", LabelMemberPath = "Label" };
+            series.DataSource = Enumerable.Range(0, 4).Select(i => new Item() { Label = "L" + i, Value = 1 }).ToList();
+            XamDoughnutChart chart = Chart(control, series.Implementation);
+            series.SelectedSlices.Add(2);
+            series.SynchronizeCollections();
+            Infragistics.Portable.Point one = Inside(chart, 135), two = Inside(chart, 225);
+            control.Tap(one.X, one.Y);
+            control.Tap(two.X, two.Y);
+            Assert.Equal(new[] { 1 }, series.Implementation.SelectedSlices);
+
+            series.SelectedSlices.Remove(2);
+            chart.Flush();
+            Assert.Equal(new[] { 1 }, series.Implementation.SelectedSlices);
+            Assert.Equal(new[] { false, true, false, false }, Slices(chart.ExportVisualData(), 0).Select(s => s.IsSelected));
+        }
+
+        [Fact]
         public void HoveringASliceShowsItsTooltipAndLeavingHidesIt()
         {
             MouseControl control = new MouseControl() { Width = 400, Height = 400 };

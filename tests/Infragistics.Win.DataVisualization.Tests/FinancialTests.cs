@@ -40,8 +40,13 @@ namespace Infragistics.Win.DataVisualization.Tests
         /// </summary>
         private static ChartVisualData Draw(params FinancialSeries[] series)
         {
+            return Draw(Prices, series);
+        }
+
+        private static ChartVisualData Draw(double[][] prices, params FinancialSeries[] series)
+        {
             ChartHarness h = new ChartHarness();
-            List<Bar> bars = Prices.Select(p => new Bar { Open = p[0], High = p[1], Low = p[2], Close = p[3], Volume = p[4] }).ToList();
+            List<Bar> bars = prices.Select(p => new Bar { Open = p[0], High = p[1], Low = p[2], Close = p[3], Volume = p[4] }).ToList();
             CategoryXAxis x = new CategoryXAxis { DataSource = bars };
             NumericYAxis y = new NumericYAxis();
             h.Axes.Add(x);
@@ -217,6 +222,24 @@ namespace Infragistics.Win.DataVisualization.Tests
             ((PathVisualData)visual.Series.Single().Shapes.ContainingTag("line").Single()).GetPointsOverride(line, new GetPointsSettings { IgnoreFigureStartPoint = true });
             Assert.Equal(6, line.Single().Count);
             Assert.Equal(28, custom.GetSeriesValue(new Point(1, 0.5), false, false));
+        }
+
+        [Fact]
+        public void StochRSIIsUnknownUntilItsWindowHoldsPeriodRelativeStrengthValues()
+        {
+            StochRSIIndicator stochRsi = new StochRSIIndicator { Period = 5 };
+            RelativeStrengthIndexIndicator rsi = new RelativeStrengthIndexIndicator { Period = 5 };
+            Draw(Enumerable.Range(0, 30).Select(i => new double[] { 10, 14, 8, 10 + 3 * Math.Sin(i) + i % 4, 100 }).ToArray(), stochRsi, rsi);
+
+            // RSI(5) is known from item 5, so its first full window of 5 ends at item 9.
+            double[] r = rsi.Implementation.Values, k = stochRsi.Implementation.Values;
+            Assert.True(double.IsNaN(r[4]) && !double.IsNaN(r[5]));
+            Assert.All(k.Take(9), v => Assert.True(double.IsNaN(v)));
+            for (int i = 9; i < 30; i++)
+            {
+                double low = r.Skip(i - 4).Take(5).Min(), high = r.Skip(i - 4).Take(5).Max();
+                Assert.Equal((r[i] - low) / (high - low), k[i], 9);
+            }
         }
 
         private static int ToArgb(Infragistics.Portable.Graphics.Media.Color c)

@@ -172,6 +172,34 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Equal(8, columns.Implementation.GetSeriesValueFromSeriesPixel(inside, false, false));
             Assert.Equal(new[] { "L0", "L1", "L2", "L3" }, visual.Axes.Single(x => x.Type == "CategoryAngleAxis").Labels.Select(l => (string)l.LabelValue));
         }
+
+        [Fact]
+        public void RadialColumnsStayInsideTheirSlotsOutsideAQuarterOfTheRadius()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Item> data = new[] { 4.0, 8, 6, 2 }.Select((v, i) => new Item { Label = "L" + i, Value = v }).ToList();
+            CategoryAngleAxis angle = new CategoryAngleAxis { DataSource = data, Label = "Label" };
+            NumericRadiusAxis radius = new NumericRadiusAxis { MinimumValue = 0, MaximumValue = 10 };
+            h.Axes.Add(angle);
+            h.Axes.Add(radius);
+            h.Series.Add(new RadialColumnSeries { DataSource = data, ValueMemberPath = "Value", AngleAxis = angle, ValueAxis = radius });
+            ChartVisualData visual = h.Export();
+            PPoint c = Center(visual);
+            double outer = radius.Implementation.GetScaledValue(10, radius.Implementation.GetScalerParams()) - c.X;
+
+            PrimitiveVisualData[] shapes = visual.Series.Single().Shapes.ContainingTag("column").ToArray();
+            for (int i = 0; i < shapes.Length; i++)
+            {
+                List<List<PPoint>> points = new List<List<PPoint>>();
+                ((PathVisualData)shapes[i]).GetPointsOverride(points, new GetPointsSettings());
+                double a = angle.GetScaledAngle(i);
+                foreach (PPoint p in points.SelectMany(f => f).Where(p => Math.Sqrt((p.X - c.X) * (p.X - c.X) + (p.Y - c.Y) * (p.Y - c.Y)) > outer / 4))
+                {
+                    double off = Math.Atan2(p.Y - c.Y, p.X - c.X) - a;
+                    Assert.InRange(Math.Abs(Math.Atan2(Math.Sin(off), Math.Cos(off))), 0, Math.PI / 4);
+                }
+            }
+        }
     }
 
     /// <summary>An item of scatter, bubble and polar test data.</summary>

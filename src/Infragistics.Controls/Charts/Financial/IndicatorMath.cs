@@ -60,8 +60,8 @@ namespace Infragistics.Controls.Charts
             return result;
         }
 
-        /// <summary>Gets the highest (or lowest) value of the period that ends at an item; NaN before a full period.</summary>
-        public static double Extreme(IList<double> y, int end, int period, bool highest)
+        /// <summary>Gets the highest (or lowest) value of the period that ends at an item; NaN before a full period, or unless skipped where it holds NaN.</summary>
+        public static double Extreme(IList<double> y, int end, int period, bool highest, bool skipUnknown = true)
         {
             int start = end - Math.Max(1, period) + 1;
             if (start < 0)
@@ -72,6 +72,11 @@ namespace Infragistics.Controls.Charts
             double result = double.NaN;
             for (int i = start; i <= end; i++)
             {
+                if (!skipUnknown && double.IsNaN(y[i]))
+                {
+                    return double.NaN;
+                }
+
                 if (!double.IsNaN(y[i]) && (double.IsNaN(result) || (highest ? y[i] > result : y[i] < result)))
                 {
                     result = y[i];
@@ -126,13 +131,13 @@ namespace Infragistics.Controls.Charts
             return result;
         }
 
-        /// <summary>Gets where each close stands between the lowest low and the highest high of its period, from 0 to 1.</summary>
-        public static double[] Stochastic(IList<double> high, IList<double> low, IList<double> close, int period)
+        /// <summary>Gets where each close stands between the lowest low and the highest high of its period (NaN skipped or not), from 0 to 1.</summary>
+        public static double[] Stochastic(IList<double> high, IList<double> low, IList<double> close, int period, bool skipUnknown = true)
         {
             double[] result = Unknown(close.Count);
             for (int i = 0; i < result.Length; i++)
             {
-                double highest = Extreme(high, i, period, true), lowest = Extreme(low, i, period, false);
+                double highest = Extreme(high, i, period, true, skipUnknown), lowest = Extreme(low, i, period, false, skipUnknown);
                 if (highest > lowest)
                 {
                     result[i] = (close[i] - lowest) / (highest - lowest);

@@ -16,7 +16,7 @@ namespace Infragistics.Controls.Charts
         internal override void CalculateStrategy(FinancialCalculationDataSource dataSource)
         {
             double[] rsi = IndicatorMath.RelativeStrengthIndex(dataSource.CloseColumn, this.Period);
-            dataSource.IndicatorColumn = IndicatorMath.Stochastic(rsi, rsi, rsi, this.Period);
+            dataSource.IndicatorColumn = IndicatorMath.Stochastic(rsi, rsi, rsi, this.Period, false);
         }
     }
 }

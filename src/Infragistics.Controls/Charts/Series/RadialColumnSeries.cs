@@ -6,8 +6,9 @@ using Infragistics.Portable.Graphics.Shapes;
 namespace Infragistics.Controls.Charts
 {
     /// <summary>
-    /// A radial series drawn as a column from the inner radius out to each item's value, as wide as
-    /// its share of the slot at the value, its corners rounded by RadiusX and RadiusY.
+    /// A radial series drawn as a column from the inner radius out to each item's value, all as wide as
+    /// the chord of their share of the slot at the inner radius (at least a quarter of the way out), so
+    /// that outside it each column keeps inside its share; corners rounded by RadiusX and RadiusY.
     /// </summary>
     internal class RadialColumnSeries : AnchoredRadialSeries
     {
@@ -47,7 +48,7 @@ namespace Infragistics.Controls.Charts
                 }
 
                 double outer = this.ValueAxis.GetScaledValue(values[i]);
-                double width = 2 * PolarFrame.RadiusSize(p, outer).Width * Math.Sin(Math.Min(Math.PI, span) / 2);
+                double width = 2 * PolarFrame.RadiusSize(p, Math.Max(inner, this.ValueAxis.OuterRadius / 4)).Width * Math.Sin(Math.Min(Math.PI, span) / 2);
                 Path column = new Path { Data = PolarFrame.Column(p, this.ItemAngle(i), inner, outer, width, this.RadiusY, this.RadiusX), Fill = this.ActualBrush, Stroke = this.ActualOutline, StrokeThickness = this.Thickness };
                 this.DrawShape(context, column, "column");
             }
