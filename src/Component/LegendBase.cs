@@ -109,9 +109,10 @@ private Infragistics.Win.DataVisualization.PropertyChangedEventHandler _legendPr
 {
 	add 
 	{
+		bool wasEmpty = this._legendPropertyChanged == null;
 		this._legendPropertyChanged  += value;
 
-		if ( this._legendPropertyChanged != null )
+		if ( wasEmpty && this._legendPropertyChanged != null )
 		{
 			this.Implementation.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler( this.RaiseLegendPropertyChanged );
 		}
@@ -152,9 +153,10 @@ private Infragistics.Win.DataVisualization.PropertyUpdatedEventHandler _legendPr
 {
 	add 
 	{
+		bool wasEmpty = this._legendPropertyUpdated == null;
 		this._legendPropertyUpdated  += value;
 
-		if ( this._legendPropertyUpdated != null )
+		if ( wasEmpty && this._legendPropertyUpdated != null )
 		{
 			this.Implementation.PropertyUpdated += new Infragistics.Controls.Charts.PropertyUpdatedEventHandler( this.RaiseLegendPropertyUpdated );
 		}
@@ -195,9 +197,10 @@ private Infragistics.Win.DataVisualization.DataChartLegendMouseEventHandler _leg
 {
 	add 
 	{
+		bool wasEmpty = this._legendItemMouseEnter == null;
 		this._legendItemMouseEnter  += value;
 
-		if ( this._legendItemMouseEnter != null )
+		if ( wasEmpty && this._legendItemMouseEnter != null )
 		{
 			this.Implementation.LegendItemMouseEnter += new Infragistics.Controls.Charts.DataChartLegendMouseEventHandler( this.RaiseLegendItemMouseEnter );
 		}
@@ -238,9 +241,10 @@ private Infragistics.Win.DataVisualization.DataChartLegendMouseEventHandler _leg
 {
 	add 
 	{
+		bool wasEmpty = this._legendItemMouseLeave == null;
 		this._legendItemMouseLeave  += value;
 
-		if ( this._legendItemMouseLeave != null )
+		if ( wasEmpty && this._legendItemMouseLeave != null )
 		{
 			this.Implementation.LegendItemMouseLeave += new Infragistics.Controls.Charts.DataChartLegendMouseEventHandler( this.RaiseLegendItemMouseLeave );
 		}
@@ -281,9 +285,10 @@ private Infragistics.Win.DataVisualization.DataChartLegendMouseEventHandler _leg
 {
 	add 
 	{
+		bool wasEmpty = this._legendItemMouseMove == null;
 		this._legendItemMouseMove  += value;
 
-		if ( this._legendItemMouseMove != null )
+		if ( wasEmpty && this._legendItemMouseMove != null )
 		{
 			this.Implementation.LegendItemMouseMove += new Infragistics.Controls.Charts.DataChartLegendMouseEventHandler( this.RaiseLegendItemMouseMove );
 		}
@@ -324,9 +329,10 @@ private Infragistics.Win.DataVisualization.DataChartLegendMouseButtonEventHandle
 {
 	add 
 	{
+		bool wasEmpty = this._legendItemMouseLeftButtonDown == null;
 		this._legendItemMouseLeftButtonDown  += value;
 
-		if ( this._legendItemMouseLeftButtonDown != null )
+		if ( wasEmpty && this._legendItemMouseLeftButtonDown != null )
 		{
 			this.Implementation.LegendItemMouseLeftButtonDown += new Infragistics.Controls.Charts.DataChartLegendMouseButtonEventHandler( this.RaiseLegendItemMouseLeftButtonDown );
 		}
@@ -367,9 +373,10 @@ private Infragistics.Win.DataVisualization.DataChartLegendMouseButtonEventHandle
 {
 	add 
 	{
+		bool wasEmpty = this._legendItemMouseLeftButtonUp == null;
 		this._legendItemMouseLeftButtonUp  += value;
 
-		if ( this._legendItemMouseLeftButtonUp != null )
+		if ( wasEmpty && this._legendItemMouseLeftButtonUp != null )
 		{
 			this.Implementation.LegendItemMouseLeftButtonUp += new Infragistics.Controls.Charts.DataChartLegendMouseButtonEventHandler( this.RaiseLegendItemMouseLeftButtonUp );
 		}

@@ -545,8 +545,9 @@ namespace Infragistics.Win.DataVisualization
 		{
 			add
 			{
+				bool wasEmpty = this._sliceClick == null;
 				this._sliceClick += value;
-				if (this._sliceClick != null)
+				if (wasEmpty && this._sliceClick != null)
 					this.Implementation.SliceClick += new Infragistics.Controls.Charts.SliceClickEventHandler(RaiseSliceClick);
 			}
 			remove
@@ -570,8 +571,9 @@ namespace Infragistics.Win.DataVisualization
 		{
 			add
 			{
+				bool wasEmpty = this._holeDimensionChanged == null;
 				this._holeDimensionChanged += value;
-				if (this._holeDimensionChanged != null)
+				if (wasEmpty && this._holeDimensionChanged != null)
 					this.Implementation.HoleDimensionsChanged += new Infragistics.Controls.Charts.HoleDimensionsChangedEventHandler(RaiseHoleDimensionChnaged);
 			}
 			remove

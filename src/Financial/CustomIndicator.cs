@@ -38,16 +38,14 @@ namespace Infragistics.Win.DataVisualization
 				if (_indicator != null)
 				{
 					Implementation.Indicator = new Infragistics.Controls.Charts.FinancialEventHandler(
-						(sender, args) => _indicator(sender, new FinancialEventArgs(args)));
+						(sender, args) => _indicator(this, new FinancialEventArgs(args)));
 				}
 			}
 			remove
 			{
 				_indicator -= value;
-				if (_indicator == null)
-				{
-					Implementation.Indicator = null;
-				}
+				Implementation.Indicator = _indicator == null ? null : new Infragistics.Controls.Charts.FinancialEventHandler(
+					(sender, args) => _indicator(this, new FinancialEventArgs(args)));
 			}
 		}
 
@@ -78,16 +76,14 @@ namespace Infragistics.Win.DataVisualization
 				if (_basedOnColumns != null)
 				{
 					Implementation.BasedOnColumns = new Infragistics.Controls.Charts.FinancialEventHandler(
-						(sender, args) => _basedOnColumns(sender, new FinancialEventArgs(args)));
+						(sender, args) => _basedOnColumns(this, new FinancialEventArgs(args)));
 				}
 			}
 			remove
 			{ 
 				_basedOnColumns -= value;
-				if (_basedOnColumns == null)
-				{
-					Implementation.BasedOnColumns = null;
-				}
+				Implementation.BasedOnColumns = _basedOnColumns == null ? null : new Infragistics.Controls.Charts.FinancialEventHandler(
+					(sender, args) => _basedOnColumns(this, new FinancialEventArgs(args)));
 			}
 		}
 

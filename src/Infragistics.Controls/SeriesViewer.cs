@@ -986,8 +986,8 @@ namespace Infragistics.Controls
         }
 
         /// <summary>
-        /// Shows the default tooltip of the item under the mouse in the tooltip container, or hides it when the
-        /// series shows none or a layer disables the default tooltips.
+        /// Shows the default tooltip of the item under the mouse (over a stacked series, of the fragment under it)
+        /// in the tooltip container, or hides it when the series or fragment shows none or a layer disables the default tooltips.
         /// </summary>
         private void ShowToolTip(Series series, object item, Point point)
         {
@@ -997,7 +997,10 @@ namespace Infragistics.Controls
                 return;
             }
 
-            if (series == null || !series.ShowDefaultTooltip || this.Series.Any(s => s.IsDefaultTooltipBehaviorDisabled))
+            StackedSeriesBase stacked = series as StackedSeriesBase;
+            object fragmentItem = null;
+            StackedFragmentSeries fragment = stacked != null ? stacked.HitTestFragment(point, out fragmentItem) : null;
+            if (series == null || !(fragment != null ? fragment.ActualShowDefaultTooltip : series.ShowDefaultTooltip) || this.Series.Any(s => s.IsDefaultTooltipBehaviorDisabled))
             {
                 container.EnsureHidden();
                 return;
@@ -1005,7 +1008,9 @@ namespace Infragistics.Controls
 
             double value = series.GetSeriesValue(this.PixelToWorld(point), false, true);
             Point offsets = this.GetContainerOffsets();
-            KeyValuePair<CustomContent, object> content = new KeyValuePair<CustomContent, object>(series.ToolTipContent, series.GetToolTipContext(item, value));
+            KeyValuePair<CustomContent, object> content = fragment != null
+                ? new KeyValuePair<CustomContent, object>(fragment.ToolTipContent, fragment.GetToolTipContext(fragmentItem, point))
+                : new KeyValuePair<CustomContent, object>(series.ToolTipContent, series.GetToolTipContext(item, value));
             TooltipPresenter.Show(container, new[] { content }, offsets.X + point.X + 12, offsets.Y + point.Y + 12);
         }
 

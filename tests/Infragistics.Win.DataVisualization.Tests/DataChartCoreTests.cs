@@ -110,5 +110,21 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Equal(marker.X, back.X, 6);
             Assert.Equal(marker.Y, back.Y, 6);
         }
+
+        [Fact]
+        public void EachOfTwoRangeChangedHandlersRunsOncePerChange()
+        {
+            ChartHarness h = new ChartHarness();
+            NumericYAxis y = new NumericYAxis { MinimumValue = 0, MaximumValue = 4 };
+            h.Axes.Add(y);
+            h.Export();
+            int first = 0, second = 0;
+            y.RangeChanged += (s, e) => first++;
+            y.RangeChanged += (s, e) => second++;
+            y.MaximumValue = 8;
+            h.Export();
+
+            Assert.Equal(new[] { 1, 1 }, new[] { first, second });
+        }
     }
 }

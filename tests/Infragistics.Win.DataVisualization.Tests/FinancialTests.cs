@@ -223,5 +223,30 @@ namespace Infragistics.Win.DataVisualization.Tests
         {
             return System.Drawing.Color.FromArgb(c.A, c.R, c.G, c.B).ToArgb();
         }
+
+        [Fact]
+        public void CustomIndicatorHandlersReceiveItAndRemovingOneRecalculatesWithTheOther()
+        {
+            CustomIndicator custom = new CustomIndicator();
+            List<object> senders = new List<object>();
+            Func<double, FinancialEventHandler> times = k => (s, e) =>
+            {
+                senders.Add(s);
+                for (int i = e.Position; i < e.Position + e.Count; i++)
+                {
+                    e.OutputTrend[i] = e.CloseColumn[i] * k;
+                }
+            };
+            FinancialEventHandler doubled = times(2);
+            custom.BasedOnColumns += (s, e) => { senders.Add(s); e.BasedOn.Add("Close"); };
+            custom.Indicator += times(1);
+            custom.Indicator += doubled;
+            Draw(custom);
+            Assert.Equal(28, custom.Implementation.Values.Last());
+
+            custom.Indicator -= doubled;
+            Assert.Equal(new[] { 11.0, 12, 9, 10, 13, 14 }, custom.Implementation.Values);
+            Assert.All(senders, s => Assert.Same(custom, s));
+        }
     }
 }

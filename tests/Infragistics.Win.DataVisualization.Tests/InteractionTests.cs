@@ -301,5 +301,38 @@ namespace Infragistics.Win.DataVisualization.Tests
             AssertRect(new PRect(0.75, 0, 0.25, 1), h.Chart.WindowRect);
             Assert.Same(this.data[4], entered.Single());
         }
+
+        [Fact]
+        public void OverAStackedColumnTheFragmentUnderTheMouseShowsItsOwnTooltip()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Parts> parts = new List<Parts> { new Parts { A = 1, B = 2, C = 3 } };
+            CategoryXAxis x = new CategoryXAxis { DataSource = parts };
+            NumericYAxis y = new NumericYAxis();
+            h.Axes.Add(x);
+            h.Axes.Add(y);
+            StackedColumnSeries stack = new StackedColumnSeries { DataSource = parts, XAxis = x, YAxis = y };
+            StackedFragmentSeries b = new StackedFragmentSeries { ValueMemberPath = "B", ShowDefaultTooltip = true };
+            stack.Series.Add(new StackedFragmentSeries { ValueMemberPath = "A" });
+            stack.Series.Add(b);
+            stack.Series.Add(new StackedFragmentSeries { ValueMemberPath = "C" });
+            h.Series.Add(stack);
+            object updated = null;
+            b.TooltipContentUpdating += (s, e) => updated = e.Item;
+            CompositeTooltipProxy tooltip = new CompositeTooltipProxy(h.Control);
+            h.Chart.ToolTipContainer = tooltip;
+            DataContext shown = null;
+            tooltip.ProxyTooltipShowing += (s, e) =>
+            {
+                shown = (DataContext)e.DataContext;
+                e.Cancel = true;
+            };
+            Infragistics.Portable.VisualData.RectangleVisualData part = (Infragistics.Portable.VisualData.RectangleVisualData)h.Export().Series.Single().Shapes.ContainingTag("fragment1").Single();
+            Mouse(h.Control, "MouseMove", MouseButtons.None, part.X + part.Width / 2, part.Y + part.Height / 2);
+
+            Assert.Equal(2.0, shown.ItemLabel);
+            Assert.Same(b.Implementation.ActualBrush, shown.ItemBrush);
+            Assert.Same(parts[0], updated);
+        }
     }
 }

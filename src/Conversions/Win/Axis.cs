@@ -2272,8 +2272,9 @@ namespace Infragistics.Win.DataVisualization
 		{
 			add
 			{
+				bool wasEmpty = this._axisPropertyChanged == null;
 				this._axisPropertyChanged += value;
-				if (this._axisPropertyChanged != null)
+				if (wasEmpty && this._axisPropertyChanged != null)
 				{
 					this.Implementation.PropertyChanged += RaiseAxisPropertyChanged;
 				}
@@ -2306,8 +2307,9 @@ namespace Infragistics.Win.DataVisualization
 		{
 			add
 			{
+				bool wasEmpty = this._axisPropertyUpdated == null;
 				this._axisPropertyUpdated += value;
-				if (this._axisPropertyUpdated != null)
+				if (wasEmpty && this._axisPropertyUpdated != null)
 				{
 					this.Implementation.PropertyUpdated += RaiseAxisPropertyUpdated;
 				}
@@ -2336,8 +2338,9 @@ namespace Infragistics.Win.DataVisualization
 		{
 			add
 			{
+				bool wasEmpty = this._axisRangeChanged == null;
 				this._axisRangeChanged += value;
-				if (this._axisRangeChanged != null)
+				if (wasEmpty && this._axisRangeChanged != null)
 				{
 					this.Implementation.RangeChanged += RaiseAxisRangeChanged;
 				}
@@ -2367,8 +2370,9 @@ namespace Infragistics.Win.DataVisualization
 		{
 			add
 			{
+				bool wasEmpty = this._axisRenderRequested == null;
 				this._axisRenderRequested += value;
-				if (this._axisRenderRequested != null)
+				if (wasEmpty && this._axisRenderRequested != null)
 				{
 					this.Implementation.RenderRequested += RaiseAxisRenderRequested;
 				}

@@ -30,6 +30,8 @@ namespace Infragistics.Controls.Charts
         public static readonly DependencyProperty ShowDefaultTooltipProperty = Register("ShowDefaultTooltip", typeof(bool), false);
         public static readonly DependencyProperty ToolTipProperty = Register("ToolTip", typeof(object), null);
 
+        private CustomContent defaultToolTipContent;
+
         private static DependencyProperty Register(string name, Type type, object defaultValue)
         {
             return DependencyProperty.Register(name, type, typeof(StackedFragmentSeries), new PropertyMetadata(defaultValue));
@@ -221,6 +223,32 @@ namespace Infragistics.Controls.Charts
         public bool ActualShowDefaultTooltip
         {
             get { return this.ShowDefaultTooltip || (this.ParentSeries != null && this.ParentSeries.ShowDefaultTooltip); }
+        }
+
+        /// <summary>
+        /// Gets the content the fragment's tooltip shows: its ToolTip when that is a content, else its own default one.
+        /// </summary>
+        internal CustomContent ToolTipContent
+        {
+            get { return this.ToolTip as CustomContent ?? (this.defaultToolTipContent = this.defaultToolTipContent ?? new Infragistics.Win.DataVisualization.ChartTooltipContent()); }
+        }
+
+        /// <summary>
+        /// Makes what the fragment's tooltip shows of its item under a pixel: the fragment, the item, its own value as label and its brushes.
+        /// </summary>
+        internal DataContext GetToolTipContext(object item, Point pixel)
+        {
+            int index = this.ParentSeries.GetItemIndex(this.ParentSeries.ToWorldPosition(pixel));
+            double value = index >= 0 ? this.ParentSeries.Data.GetValues(this.ValueMemberPath)[index] : double.NaN;
+            return new DataContext
+            {
+                Series = this,
+                Item = item,
+                ItemLabel = double.IsNaN(value) ? null : (object)value,
+                ItemBrush = this.ActualBrush,
+                Outline = this.ActualOutline,
+                Thickness = this.ActualThickness
+            };
         }
 
         /// <summary>Gets whether a drop shadow is drawn: the engine draws none.</summary>

@@ -309,9 +309,10 @@ namespace Infragistics.Win.DataVisualization
 		{
 			add
 			{
+				bool wasEmpty = null == _seriesAssigningCategoryMarkerStyle;
 				_seriesAssigningCategoryMarkerStyle += value;
 				
-                if (null != _seriesAssigningCategoryMarkerStyle)
+                if (wasEmpty && null != _seriesAssigningCategoryMarkerStyle)
 				{
                     this.Implementation.AssigningCategoryMarkerStyle += new Infragistics.Controls.Charts.AssigningCategoryMarkerStyleEventHandler(this.RaiseSeriesAssigningCategoryMarkerStyle);
 				}
@@ -356,9 +357,10 @@ namespace Infragistics.Win.DataVisualization
 		{
 			add
 			{
+				bool wasEmpty = null == _seriesAssigningCategoryStyle;
 				_seriesAssigningCategoryStyle += value;
 				
-                if (null != _seriesAssigningCategoryStyle)
+                if (wasEmpty && null != _seriesAssigningCategoryStyle)
 				{
                     this.Implementation.AssigningCategoryStyle += new Infragistics.Controls.Charts.AssigningCategoryStyleEventHandler(this.RaiseSeriesAssigningCategoryStyle);
 				}

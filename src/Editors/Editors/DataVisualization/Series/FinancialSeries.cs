@@ -842,8 +842,9 @@ namespace Infragistics.Win.DataVisualization
 		{
 			add
 			{
+				bool wasEmpty = this._seriesAssigningCategoryStyle == null;
 				this._seriesAssigningCategoryStyle += value;
-				if (this._seriesAssigningCategoryStyle != null)
+				if (wasEmpty && this._seriesAssigningCategoryStyle != null)
 				{
 					this.Implementation.AssigningCategoryStyle += new Infragistics.Controls.Charts.AssigningCategoryStyleEventHandler(this.RaiseSeriesAssigningCategoryStyle);
 				}

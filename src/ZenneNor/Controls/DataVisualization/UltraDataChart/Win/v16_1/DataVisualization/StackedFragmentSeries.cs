@@ -1679,8 +1679,9 @@ namespace Infragistics.Win.DataVisualization
 		[LocalizedDescription("PropertyChanged_Event")]
 		public event PropertyChangedEventHandler PropertyChanged {
 			add {
+				bool wasEmpty = _seriesPropertyChanged == null;
 				_seriesPropertyChanged += value;
-				if (_seriesPropertyChanged != null) {
+				if (wasEmpty && _seriesPropertyChanged != null) {
 					Implementation.PropertyChanged += RaiseSeriesPropertyChanged;
 				}
 			}
@@ -1706,8 +1707,9 @@ namespace Infragistics.Win.DataVisualization
 		[LocalizedDescription("PropertyUpdated_Event")]
 		public event PropertyUpdatedEventHandler PropertyUpdated {
 			add {
+				bool wasEmpty = _seriesPropertyUpdated == null;
 				_seriesPropertyUpdated += value;
-				if (_seriesPropertyUpdated != null) {
+				if (wasEmpty && _seriesPropertyUpdated != null) {
 					Implementation.PropertyUpdated += RaiseSeriesPropertyUpdated;
 				}
 			}
