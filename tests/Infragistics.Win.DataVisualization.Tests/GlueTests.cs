@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.DataVisualization.Design;
 using Xunit;
@@ -122,6 +123,48 @@ namespace Infragistics.Win.DataVisualization.Tests
             brushes.Add(new Brush(Color.Lime));
             Assert.Equal(new[] { "#FF0000FF", "#FF00FF00" }, new[] { target[0].Fill, target[1].Fill });
             Assert.True(BrushCollection.IsSameAs(brushes, brushes.CloneInternal()));
+        }
+
+        private sealed class Viewer : SeriesViewer
+        {
+            public Viewer(Infragistics.Controls.Charts.XamDataChart chart) : base(chart)
+            {
+                this.Proxy = new GDIComponentProxy(this);
+                this.Proxy.OnResize(400, 300);
+                chart.ProvideContainer(this.Proxy);
+            }
+        }
+
+        [Fact]
+        public void BoundSourcesSetBeforeJoiningTheChartAreDrawnAndFollowTheirLists()
+        {
+            Infragistics.Controls.Charts.XamDataChart chart = new Infragistics.Controls.Charts.XamDataChart();
+            Viewer viewer = new Viewer(chart);
+            AxesCollection axes = new AxesCollection(chart);
+            BindingList<Item> list = new BindingList<Item> { new Item { Label = "A", Value = 1 }, new Item { Label = "B", Value = 3 }, new Item { Label = "C", Value = 2 } };
+            DataSet set = new DataSet();
+            DataTable table = set.Tables.Add("Sales");
+            table.Columns.Add("Value", typeof(double));
+            Array.ForEach(new[] { 2.0, 1, 3 }, v => table.Rows.Add(v));
+            CategoryXAxis x = new CategoryXAxis { DataSource = list, Label = "Label" };
+            NumericYAxis y = new NumericYAxis();
+            PointSeries points = new PointSeries { DataSource = list, ValueMemberPath = "Value", XAxis = x, YAxis = y };
+            PointSeries rows = new PointSeries { DataSource = set, DataMember = "Sales", ValueMemberPath = "Value", XAxis = x, YAxis = y };
+            axes.Add(x);
+            axes.Add(y);
+            viewer.Series.Add(points);
+            viewer.Series.Add(rows);
+            Func<int[]> counts = () =>
+            {
+                viewer.Flush();
+                var visual = chart.ExportVisualData();
+                return new[] { visual.Axes.Single(a => a.Type == "CategoryXAxis").Labels.Count, visual.Series[0].MarkerShapes.Count, visual.Series[1].MarkerShapes.Count };
+            };
+            Assert.Equal(new[] { 3, 3, 3 }, counts());
+
+            list.Add(new Item { Label = "D", Value = 4 });
+            table.Rows.Add(4.0);
+            Assert.Equal(new[] { 4, 4, 4 }, counts());
         }
     }
 }

@@ -53,6 +53,7 @@ namespace Infragistics.Controls.Charts
 
         private const double DefaultTickLength = 5;
         private readonly List<Series> series = new List<Series>();
+        private SeriesViewer seriesViewer;
         private AxisVisualData lastVisualData;
 
         /// <summary>Occurs when the range of the axis changes.</summary>
@@ -127,7 +128,24 @@ namespace Infragistics.Controls.Charts
         public AxisFormatLabelHandler FormatLabel { get; set; }
 
         /// <summary>Gets the chart of the axis.</summary>
-        public SeriesViewer SeriesViewer { get; internal set; }
+        public SeriesViewer SeriesViewer
+        {
+            get
+            {
+                return this.seriesViewer;
+            }
+            internal set
+            {
+                if (this.seriesViewer == value)
+                {
+                    return;
+                }
+
+                SeriesViewer old = this.seriesViewer;
+                this.seriesViewer = value;
+                this.RaisePropertyChanged("SeriesViewer", old, value);
+            }
+        }
 
         /// <summary>Gets the series drawn on the axis.</summary>
         internal IList<Series> DirectSeries

@@ -182,6 +182,7 @@ namespace Infragistics.Controls.Charts
                 SeriesViewer old = this.seriesViewer;
                 this.seriesViewer = value;
                 this.OnSeriesViewerChanged(old, value);
+                this.RaisePropertyChanged("SeriesViewer", old, value);
             }
         }
 
