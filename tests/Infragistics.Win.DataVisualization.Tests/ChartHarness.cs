@@ -37,6 +37,24 @@ namespace Infragistics.Win.DataVisualization.Tests
         }
     }
 
+    /// <summary>
+    /// The wrapper chart joined to its engine chart and container as UltraDataChart's constructor joins
+    /// them, behind its licence check.
+    /// </summary>
+    internal sealed class WrapperChart : SeriesViewer
+    {
+        public WrapperChart() : base(new XamDataChart())
+        {
+            this.Size = new System.Drawing.Size(400, 300);
+            this.Proxy = new GDIComponentProxy(this);
+            this.Proxy.OnResize(this.Width, this.Height);
+            this.Implementation.ProvideContainer(this.Proxy);
+            this.Axes = new AxesCollection((XamDataChart)this.Implementation);
+        }
+
+        public AxesCollection Axes { get; private set; }
+    }
+
     /// <summary>An item of test data.</summary>
     public class Item
     {

@@ -111,42 +111,26 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Equal(marker.Y, back.Y, 6);
         }
 
-        /// <summary>The wrapper chart joined as UltraDataChart's constructor joins it, without its licence check.</summary>
-        private sealed class DataChart : SeriesViewer
-        {
-            public DataChart() : base(new Infragistics.Controls.Charts.XamDataChart())
-            {
-                this.Size = new System.Drawing.Size(400, 300);
-                this.Proxy = new GDIComponentProxy(this);
-                this.Proxy.OnResize(this.Width, this.Height);
-                this.Implementation.ProvideContainer(this.Proxy);
-                this.Axes = new AxesCollection((Infragistics.Controls.Charts.XamDataChart)this.Implementation);
-            }
-
-            public AxesCollection Axes { get; private set; }
-
-            public int Markers()
-            {
-                this.Flush();
-                return this.Implementation.ExportVisualData().Series.Single().MarkerShapes.Count;
-            }
-        }
-
         [Fact]
         public void RemovingASpecificDataSourceGivesTheSeriesBackItsOwnSource()
         {
-            DataChart chart = new DataChart();
+            WrapperChart chart = new WrapperChart();
+            Func<int> markers = () =>
+            {
+                chart.Flush();
+                return chart.Implementation.ExportVisualData().Series.Single().MarkerShapes.Count;
+            };
             CategoryXAxis x = new CategoryXAxis { DataSource = Items(1, 2, 3) };
             NumericYAxis y = new NumericYAxis();
             chart.Axes.Add(x);
             chart.Axes.Add(y);
             chart.Series.Add(new PointSeries { Name = "s", DataSource = Items(1, 2, 3), ValueMemberPath = "Value", XAxis = x, YAxis = y });
-            Assert.Equal(3, chart.Markers());
+            Assert.Equal(3, markers());
 
             chart.SetSpecificDataSource("s", Items(4, 5));
-            Assert.Equal(2, chart.Markers());
+            Assert.Equal(2, markers());
             chart.RemoveSpecificDataSource("s", false);
-            Assert.Equal(3, chart.Markers());
+            Assert.Equal(3, markers());
         }
 
         [Fact]

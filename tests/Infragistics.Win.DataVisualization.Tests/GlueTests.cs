@@ -125,22 +125,11 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.True(BrushCollection.IsSameAs(brushes, brushes.CloneInternal()));
         }
 
-        private sealed class Viewer : SeriesViewer
-        {
-            public Viewer(Infragistics.Controls.Charts.XamDataChart chart) : base(chart)
-            {
-                this.Proxy = new GDIComponentProxy(this);
-                this.Proxy.OnResize(400, 300);
-                chart.ProvideContainer(this.Proxy);
-            }
-        }
-
         [Fact]
         public void BoundSourcesSetBeforeJoiningTheChartAreDrawnAndFollowTheirLists()
         {
-            Infragistics.Controls.Charts.XamDataChart chart = new Infragistics.Controls.Charts.XamDataChart();
-            Viewer viewer = new Viewer(chart);
-            AxesCollection axes = new AxesCollection(chart);
+            WrapperChart viewer = new WrapperChart();
+            AxesCollection axes = viewer.Axes;
             BindingList<Item> list = new BindingList<Item> { new Item { Label = "A", Value = 1 }, new Item { Label = "B", Value = 3 }, new Item { Label = "C", Value = 2 } };
             DataSet set = new DataSet();
             DataTable table = set.Tables.Add("Sales");
@@ -157,7 +146,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             Func<int[]> counts = () =>
             {
                 viewer.Flush();
-                var visual = chart.ExportVisualData();
+                var visual = viewer.Implementation.ExportVisualData();
                 return new[] { visual.Axes.Single(a => a.Type == "CategoryXAxis").Labels.Count, visual.Series[0].MarkerShapes.Count, visual.Series[1].MarkerShapes.Count };
             };
             Assert.Equal(new[] { 3, 3, 3 }, counts());
