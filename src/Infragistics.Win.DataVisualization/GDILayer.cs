@@ -17,6 +17,8 @@ namespace Infragistics.Win.DataVisualization
     {
         private readonly List<GDIPrimitive> primitives = new List<GDIPrimitive>();
         private readonly GDIComponentProxy owner;
+        private Region clip;
+        private RectangleF clipBounds;
 
         /// <summary>
         /// Creates a layer of the proxy; an unpainted layer records but never shows.
@@ -50,6 +52,29 @@ namespace Infragistics.Win.DataVisualization
         public void DrawText(TextBlock text, FontInfo font, PMatrix transform)
         {
             this.Add(GDIPrimitive.FromText(text, font, transform));
+        }
+
+        /// <inheritdoc/>
+        public void SetClip(Geometry[] clips)
+        {
+            this.clip = null;
+            foreach (Geometry geometry in clips)
+            {
+                using (GraphicsPath stroke = new GraphicsPath(), fill = new GraphicsPath())
+                {
+                    GDIConvert.AddGeometry(geometry, stroke, fill);
+                    if (this.clip == null)
+                    {
+                        this.clip = new Region(fill);
+                        this.clipBounds = fill.GetBounds();
+                    }
+                    else
+                    {
+                        this.clip.Intersect(fill);
+                        this.clipBounds = RectangleF.Intersect(this.clipBounds, fill.GetBounds());
+                    }
+                }
+            }
         }
 
         /// <summary>
@@ -138,6 +163,11 @@ namespace Infragistics.Win.DataVisualization
         {
             if (primitive != null)
             {
+                if (this.clip != null)
+                {
+                    primitive.ClipTo(this.clip, this.clipBounds);
+                }
+
                 this.primitives.Add(primitive);
                 this.owner.OnLayerChanged(this);
             }

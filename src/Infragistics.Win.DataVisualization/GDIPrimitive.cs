@@ -23,6 +23,7 @@ namespace Infragistics.Win.DataVisualization
         private Font font;
         private PointF location;
         private System.Drawing.Drawing2D.Matrix transform;
+        private Region clip;
 
         private GDIPrimitive()
         {
@@ -102,6 +103,15 @@ namespace Infragistics.Win.DataVisualization
         }
 
         /// <summary>
+        /// Clips the drawing to the region (in container pixels, shared and not disposed here) within the bounds.
+        /// </summary>
+        public void ClipTo(Region region, RectangleF bounds)
+        {
+            this.clip = region;
+            this.Bounds = RectangleF.Intersect(this.Bounds, bounds);
+        }
+
+        /// <summary>
         /// Replays the drawing on the graphics.
         /// </summary>
         public void Draw(Graphics g)
@@ -120,6 +130,11 @@ namespace Infragistics.Win.DataVisualization
             }
 
             GraphicsState state = g.Save();
+            if (this.clip != null)
+            {
+                g.SetClip(this.clip, CombineMode.Intersect);
+            }
+
             g.MultiplyTransform(this.transform);
             if (this.text != null)
             {

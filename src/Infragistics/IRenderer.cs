@@ -21,6 +21,11 @@ namespace Infragistics
         void DrawText(TextBlock text, FontInfo font, Matrix transform);
 
         /// <summary>
+        /// Clips what is drawn next to the inside of every geometry (in container pixels); none lifts the clip.
+        /// </summary>
+        void SetClip(Geometry[] clips);
+
+        /// <summary>
         /// Erases what was drawn inside the rectangle.
         /// </summary>
         void ClearRectangle(Rect rect);

@@ -9,16 +9,17 @@ using Infragistics.Portable.Graphics.Shapes;
 namespace Infragistics
 {
     /// <summary>
-    /// Draws shapes and text on one layer through an <see cref="IRenderer"/>, keeping a transform and a font that
+    /// Draws shapes and text on one layer through an <see cref="IRenderer"/>, keeping a transform, a font and a clip that
     /// <see cref="Save"/> and <see cref="Restore"/> stack. Collapsed elements are not drawn. Geometry shapes use their own
     /// coordinates; rectangles and text blocks are placed at (CanvasLeft, CanvasTop). A shape's RenderTransform is not
     /// applied here: callers apply it with <see cref="ApplyTransform"/>.
     /// </summary>
     public class RenderingContext
     {
-        private readonly Stack<KeyValuePair<Matrix, FontInfo>> saved = new Stack<KeyValuePair<Matrix, FontInfo>>();
+        private readonly Stack<Tuple<Matrix, FontInfo, Geometry[]>> saved = new Stack<Tuple<Matrix, FontInfo, Geometry[]>>();
         private Matrix transform = Matrix.Identity;
         private FontInfo font;
+        private Geometry[] clip = new Geometry[0];
 
         /// <summary>
         /// Creates a context drawing through the renderer (null draws nothing).
@@ -146,23 +147,43 @@ namespace Infragistics
         }
 
         /// <summary>
-        /// Pushes the current transform and font.
+        /// Pushes the current transform, font and clip.
         /// </summary>
         public void Save()
         {
-            this.saved.Push(new KeyValuePair<Matrix, FontInfo>(this.transform, this.font));
+            this.saved.Push(Tuple.Create(this.transform, this.font, this.clip));
         }
 
         /// <summary>
-        /// Pops the transform and font last pushed by <see cref="Save"/>.
+        /// Pops the transform, font and clip last pushed by <see cref="Save"/>.
         /// </summary>
         public void Restore()
         {
             if (this.saved.Count > 0)
             {
-                KeyValuePair<Matrix, FontInfo> state = this.saved.Pop();
-                this.transform = state.Key;
-                this.font = state.Value;
+                Tuple<Matrix, FontInfo, Geometry[]> state = this.saved.Pop();
+                this.transform = state.Item1;
+                this.font = state.Item2;
+                if (state.Item3 != this.clip && this.ShouldRender)
+                {
+                    this.Renderer.SetClip(state.Item3);
+                }
+
+                this.clip = state.Item3;
+            }
+        }
+
+        /// <summary>
+        /// Clips what is drawn next to the inside of the geometry (mapped through the current transform), within the
+        /// clips set before; <see cref="Restore"/> lifts it.
+        /// </summary>
+        public void SetClip(Geometry geometry)
+        {
+            List<Geometry> clips = new List<Geometry>(this.clip) { geometry.Duplicate(this.transform) };
+            this.clip = clips.ToArray();
+            if (this.ShouldRender)
+            {
+                this.Renderer.SetClip(this.clip);
             }
         }
 

@@ -179,5 +179,41 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.True(red(data.Shapes.ContainingTag("area1").Single().Appearance));
             Assert.Equal(new[] { false, false, true }, data.MarkerShapes.OrderBy(m => m.Index).Select(m => red(m.MarkerAppearance)));
         }
+
+        [Fact]
+        public void AZoomedChartDrawsItsSeriesOnlyInsideThePlotAreaAndUpToItsEdges()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Item> data = new[] { 5.0, 35, 10, 30, 2, 38, 15, 25 }.Select(v => new Item { Label = "L" + v, Value = v }).ToList();
+            CategoryXAxis x = new CategoryXAxis { DataSource = data, Label = "Label" };
+            NumericYAxis y = new NumericYAxis { MinimumValue = 0, MaximumValue = 40 };
+            h.Axes.Add(x);
+            h.Axes.Add(y);
+            h.Series.Add(new SplineAreaSeries { DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y, Brush = new Brush(Color.Red), Outline = new Brush(Color.Red) });
+            h.Series.Add(new StepLineSeries { DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y, Brush = new Brush(Color.Blue), Thickness = 3 });
+            h.Chart.WindowRect = new Infragistics.Portable.Rect(0.3, 0.2, 0.35, 0.6);
+            Infragistics.Portable.Rect plot = h.Export().PlotArea;
+            using (Bitmap image = new Bitmap(400, 300))
+            {
+                using (Graphics g = Graphics.FromImage(image))
+                {
+                    g.Clear(Color.White);
+                    h.Proxy.Render(g);
+                }
+
+                Func<int, int, bool> red = (px, py) => image.GetPixel(px, py).R > image.GetPixel(px, py).B + 99;
+                Func<int, int, bool> blue = (px, py) => image.GetPixel(px, py).B > image.GetPixel(px, py).R + 99;
+                Infragistics.Portable.Rect edges = new Infragistics.Portable.Rect(plot.Left - 1, plot.Top - 1, plot.Width + 2, plot.Height + 2);
+                for (int i = 0; i < 400 * 300; i++)
+                {
+                    Assert.True(edges.Contains(new PPoint(i % 400, i / 400)) || !(red(i % 400, i / 400) || blue(i % 400, i / 400)), "series drawn at " + i % 400 + ", " + i / 400);
+                }
+
+                IEnumerable<int> rows = Enumerable.Range((int)plot.Top + 1, (int)plot.Height - 2);
+                Assert.Contains(rows, py => blue((int)plot.Left + 1, py));
+                Assert.Contains(rows, py => red((int)plot.Left + 1, py));
+                Assert.Contains(rows, py => red((int)plot.Right - 1, py));
+            }
+        }
     }
 }

@@ -172,6 +172,32 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Equal(8, columns.Implementation.GetSeriesValueFromSeriesPixel(inside, false, false));
             Assert.Equal(new[] { "L0", "L1", "L2", "L3" }, visual.Axes.Single(x => x.Type == "CategoryAngleAxis").Labels.Select(l => (string)l.LabelValue));
         }
+
+        [Fact]
+        public void ARadialAreaLeavesTheHoleInsideTheInnerRadiusEmpty()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Item> data = new[] { 6.0, 8, 7, 9, 6 }.Select((v, i) => new Item { Label = "L" + i, Value = v }).ToList();
+            CategoryAngleAxis angle = new CategoryAngleAxis { DataSource = data, Label = "Label" };
+            NumericRadiusAxis radius = new NumericRadiusAxis { MinimumValue = 0, MaximumValue = 10, InnerRadiusExtentScale = 0.4 };
+            h.Axes.Add(angle);
+            h.Axes.Add(radius);
+            h.Series.Add(new RadialAreaSeries { DataSource = data, ValueMemberPath = "Value", AngleAxis = angle, ValueAxis = radius, Brush = new Brush(Color.Red), Outline = new Brush(Color.Red) });
+            PPoint c = Center(h.Export());
+            Infragistics.Controls.Charts.NumericRadiusAxis r = radius.Implementation;
+            double inner = r.GetScaledValue(0, r.GetScalerParams()) - c.X, filled = r.GetScaledValue(3, r.GetScalerParams()) - c.X;
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(400, 300))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+                {
+                    h.Proxy.Render(g);
+                }
+
+                Func<double, double, bool> red = (d, a) => image.GetPixel((int)(c.X + d * Math.Cos(a)), (int)(c.Y + d * Math.Sin(a))).ToArgb() == Color.Red.ToArgb();
+                Assert.True(inner > 20 && red(filled, angle.GetScaledAngle(2)));
+                Assert.All(Enumerable.Range(0, 16).Select(k => k * Math.PI / 8), a => Assert.False(red(0, a) || red(inner / 2, a) || red(inner - 3, a)));
+            }
+        }
     }
 
     /// <summary>An item of scatter, bubble and polar test data.</summary>

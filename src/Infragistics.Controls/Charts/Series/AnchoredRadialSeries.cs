@@ -284,7 +284,7 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal PathGeometry LoopGeometry(Point[] pixels, bool area)
         {
-            List<List<Point>> runs = ValuePairSeries.GetRuns(pixels, this.UnknownValuePlotting == UnknownValuePlotting.LinearInterpolate, this.ClipRect);
+            List<List<Point>> runs = ValuePairSeries.GetRuns(pixels, this.UnknownValuePlotting == UnknownValuePlotting.LinearInterpolate);
             bool loop = runs.Count == 1 && runs[0].Count > 2 && runs[0].Count == pixels.Count(p => !double.IsNaN(p.X) && !double.IsNaN(p.Y));
             PathGeometry geometry = new PathGeometry();
             ScalerParams p = this.ValueAxis.GetScalerParams();

@@ -520,11 +520,11 @@ namespace Infragistics.Controls.Charts
             {
                 switch (mode)
                 {
-                    case CategoryTransitionInMode.SweepFromLeft: return new Point(Math.Min(p.X, viewport.Left + viewport.Width * t), p.Y);
-                    case CategoryTransitionInMode.SweepFromRight: return new Point(Math.Max(p.X, viewport.Right - viewport.Width * t), p.Y);
-                    case CategoryTransitionInMode.SweepFromTop: return new Point(p.X, Math.Min(p.Y, viewport.Top + viewport.Height * t));
-                    case CategoryTransitionInMode.SweepFromBottom: return new Point(p.X, Math.Max(p.Y, viewport.Bottom - viewport.Height * t));
-                    case CategoryTransitionInMode.SweepFromCenter: return new Point(Math.Max(cx - viewport.Width * t / 2, Math.Min(cx + viewport.Width * t / 2, p.X)), p.Y);
+                    case CategoryTransitionInMode.SweepFromLeft:
+                    case CategoryTransitionInMode.SweepFromRight:
+                    case CategoryTransitionInMode.SweepFromTop:
+                    case CategoryTransitionInMode.SweepFromBottom:
+                    case CategoryTransitionInMode.SweepFromCenter: return p;
                     case CategoryTransitionInMode.AccordionFromLeft: return new Point(viewport.Left + (p.X - viewport.Left) * t, p.Y);
                     case CategoryTransitionInMode.AccordionFromRight: return new Point(viewport.Right - (viewport.Right - p.X) * t, p.Y);
                     case CategoryTransitionInMode.AccordionFromTop: return new Point(p.X, viewport.Top + (p.Y - viewport.Top) * t);
@@ -558,7 +558,20 @@ namespace Infragistics.Controls.Charts
                 return Math.Max(0, Math.Min(1, (t - lag / 2) * 2));
             };
 
-            return new SeriesTransition(this.TransitionInDuration, this.TransitionInEasingFunction, start, speed);
+            Func<double, Rect> reveal = t =>
+            {
+                double w = viewport.Width * Math.Max(0, t), h = viewport.Height * Math.Max(0, t);
+                switch (mode)
+                {
+                    case CategoryTransitionInMode.SweepFromLeft: return new Rect(viewport.Left, viewport.Top, w, viewport.Height);
+                    case CategoryTransitionInMode.SweepFromRight: return new Rect(viewport.Right - w, viewport.Top, w, viewport.Height);
+                    case CategoryTransitionInMode.SweepFromTop: return new Rect(viewport.Left, viewport.Top, viewport.Width, h);
+                    case CategoryTransitionInMode.SweepFromBottom: return new Rect(viewport.Left, viewport.Bottom - h, viewport.Width, h);
+                    default: return new Rect(cx - w / 2, viewport.Top, w, viewport.Height);
+                }
+            };
+            bool sweep = mode >= CategoryTransitionInMode.SweepFromLeft && mode <= CategoryTransitionInMode.SweepFromCenter;
+            return new SeriesTransition(this.TransitionInDuration, this.TransitionInEasingFunction, start, speed) { Reveal = sweep ? reveal : null };
         }
 
         /// <summary>

@@ -46,12 +46,6 @@ namespace Infragistics.Controls.Charts
         /// <inheritdoc />
         public override bool IsPolar { get { return true; } }
 
-        /// <summary>Gets the rectangle lines and areas stop at: the plot area when clipping, else none.</summary>
-        internal Rect ClipRect
-        {
-            get { return this.ClipSeriesToBounds ? this.SeriesViewer.ViewportRect : Rect.Empty; }
-        }
-
         /// <inheritdoc />
         internal override double[] FirstValues
         {

@@ -19,7 +19,7 @@ namespace Infragistics.Controls.Charts
         {
             if (this.UseCartesianInterpolation)
             {
-                return GetRuns(pixels, interpolateUnknowns, this.ClipRect);
+                return GetRuns(pixels, interpolateUnknowns);
             }
 
             double[] angles = this.FirstValues, radii = this.SecondValues;
@@ -53,7 +53,7 @@ namespace Infragistics.Controls.Charts
                 previous = i;
             }
 
-            return GetRuns(points.ToArray(), false, this.ClipRect);
+            return GetRuns(points.ToArray(), false);
         }
     }
 }

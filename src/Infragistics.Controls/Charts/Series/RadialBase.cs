@@ -27,12 +27,6 @@ namespace Infragistics.Controls.Charts
         /// <inheritdoc />
         public override bool IsRadial { get { return true; } }
 
-        /// <summary>Gets the rectangle lines and shapes stop at: the plot area when clipping, else none.</summary>
-        internal Rect ClipRect
-        {
-            get { return this.ClipSeriesToBounds ? this.SeriesViewer.ViewportRect : Rect.Empty; }
-        }
-
         /// <inheritdoc />
         internal override IEnumerable<Axis> GetAxes()
         {

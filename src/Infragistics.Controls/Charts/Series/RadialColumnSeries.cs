@@ -38,10 +38,9 @@ namespace Infragistics.Controls.Charts
             ScalerParams p = this.ValueAxis.GetScalerParams();
             double[] values = this.Values;
             double span = this.GetCategoryWidth(), inner = this.ValueAxis.InnerRadius;
-            Rect clip = this.ClipRect;
             for (int i = 0; i < pixels.Length; i++)
             {
-                if (double.IsNaN(pixels[i].X) || double.IsNaN(pixels[i].Y) || (!clip.IsEmpty && !clip.Contains(pixels[i])))
+                if (double.IsNaN(pixels[i].X) || double.IsNaN(pixels[i].Y))
                 {
                     continue;
                 }

@@ -19,7 +19,7 @@ namespace Infragistics.Controls.Charts
         internal override void RenderPoints(RenderingContext context, Point[] pixels)
         {
             bool interpolate = this.UnknownValuePlotting == UnknownValuePlotting.LinearInterpolate;
-            Path line = new Path { Data = AnchoredCategorySeries.RunsGeometry(GetRuns(pixels, interpolate, Rect.Empty), false, 0, false), Stroke = this.ActualBrush, StrokeThickness = this.Thickness };
+            Path line = new Path { Data = AnchoredCategorySeries.RunsGeometry(GetRuns(pixels, interpolate), false, 0, false), Stroke = this.ActualBrush, StrokeThickness = this.Thickness };
             this.DrawShape(context, line, "line");
             this.DrawMarkers(context, pixels);
         }

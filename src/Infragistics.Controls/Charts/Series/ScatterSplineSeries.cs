@@ -17,7 +17,7 @@ namespace Infragistics.Controls.Charts
         /// <inheritdoc />
         internal override void RenderPoints(RenderingContext context, Point[] pixels)
         {
-            Path line = new Path { Data = SplineGeometry(GetRuns(pixels, false, Rect.Empty), this.Stiffness, false), Stroke = this.ActualBrush, StrokeThickness = this.Thickness };
+            Path line = new Path { Data = SplineGeometry(GetRuns(pixels, false), this.Stiffness, false), Stroke = this.ActualBrush, StrokeThickness = this.Thickness };
             this.DrawShape(context, line, "line");
             this.DrawMarkers(context, pixels);
         }

@@ -476,7 +476,8 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
-        /// Draws the series into a layer of its chart and keeps what it drew; its legend shows it anew.
+        /// Draws the series into a layer of its chart, clipped to the plot area (and to what a sweep has revealed), and keeps
+        /// what it drew; its legend shows it anew.
         /// </summary>
         internal void RenderSeriesInto(RenderingContext context)
         {
@@ -501,7 +502,15 @@ namespace Infragistics.Controls.Charts
                 }
             }
 
+            context.Save();
+            context.SetClip(new RectangleGeometry { Rect = this.seriesViewer.ViewportRect });
+            if (this.Transition != null && this.Transition.Reveal != null)
+            {
+                context.SetClip(new RectangleGeometry { Rect = this.Transition.Reveal(this.Transition.Progress) });
+            }
+
             this.RenderSeriesOverride(context);
+            context.Restore();
         }
 
         /// <summary>

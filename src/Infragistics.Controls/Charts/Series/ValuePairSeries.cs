@@ -99,18 +99,18 @@ namespace Infragistics.Controls.Charts
 
         /// <summary>
         /// Gets the runs of known pixels to join: one run over unknown values when they are
-        /// interpolated, a new run after each unknown point (or point outside a clip rectangle) otherwise.
+        /// interpolated, a new run after each unknown point otherwise.
         /// </summary>
-        internal static List<List<Point>> GetRuns(Point[] pixels, bool interpolateUnknowns, Rect clip)
+        internal static List<List<Point>> GetRuns(Point[] pixels, bool interpolateUnknowns)
         {
             List<List<Point>> runs = new List<List<Point>>();
             List<Point> run = null;
             foreach (Point pixel in pixels)
             {
                 bool unknown = double.IsNaN(pixel.X) || double.IsNaN(pixel.Y);
-                if (unknown || (!clip.IsEmpty && !clip.Contains(pixel)))
+                if (unknown)
                 {
-                    run = unknown && interpolateUnknowns ? run : null;
+                    run = interpolateUnknowns ? run : null;
                     continue;
                 }
 

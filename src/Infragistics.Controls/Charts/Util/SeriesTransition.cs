@@ -70,6 +70,9 @@ namespace Infragistics.Controls.Charts
             }
         }
 
+        /// <summary>Gets or sets the part of the plot area a transition-in shows at a progress; null shows all of it.</summary>
+        public Func<double, Rect> Reveal { get; set; }
+
         private Func<Point, double, Point> Start { get; set; }
 
         private Func<Point, double, double> Speed { get; set; }
