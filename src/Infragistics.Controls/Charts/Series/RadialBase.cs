@@ -25,6 +25,12 @@ namespace Infragistics.Controls.Charts
         public bool ClipSeriesToBounds { get { return (bool)this.GetValue(ClipSeriesToBoundsProperty); } set { this.SetValue(ClipSeriesToBoundsProperty, value); } }
 
         /// <inheritdoc />
+        internal override bool ClipsToPlotArea
+        {
+            get { return this.ClipSeriesToBounds; }
+        }
+
+        /// <inheritdoc />
         public override bool IsRadial { get { return true; } }
 
         /// <inheritdoc />

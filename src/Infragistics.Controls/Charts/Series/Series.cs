@@ -504,7 +504,11 @@ namespace Infragistics.Controls.Charts
             }
 
             context.Save();
-            context.SetClip(new RectangleGeometry { Rect = this.seriesViewer.ViewportRect });
+            if (this.ClipsToPlotArea)
+            {
+                context.SetClip(new RectangleGeometry { Rect = this.seriesViewer.ViewportRect });
+            }
+
             if (this.Transition != null && this.Transition.Reveal != null)
             {
                 context.SetClip(new RectangleGeometry { Rect = this.Transition.Reveal(this.Transition.Progress) });
@@ -512,6 +516,14 @@ namespace Infragistics.Controls.Charts
 
             this.RenderSeriesOverride(context);
             context.Restore();
+        }
+
+        /// <summary>
+        /// Gets whether what the series draws is clipped to the plot area.
+        /// </summary>
+        internal virtual bool ClipsToPlotArea
+        {
+            get { return true; }
         }
 
         /// <summary>
