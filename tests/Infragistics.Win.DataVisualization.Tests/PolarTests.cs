@@ -172,6 +172,83 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Equal(8, columns.Implementation.GetSeriesValueFromSeriesPixel(inside, false, false));
             Assert.Equal(new[] { "L0", "L1", "L2", "L3" }, visual.Axes.Single(x => x.Type == "CategoryAngleAxis").Labels.Select(l => (string)l.LabelValue));
         }
+
+        [Fact]
+        public void AtAScatterBubbleOrPolarItemsPixelTheBoxesAreItsMarkersAndTheIndexLookUpsItsIndex()
+        {
+            NumericXAxis x;
+            NumericYAxis y;
+            ChartHarness h = XY(out x, out y);
+            NumericAngleAxis angle = new NumericAngleAxis();
+            NumericRadiusAxis radius = new NumericRadiusAxis();
+            h.Axes.Add(angle);
+            h.Axes.Add(radius);
+            List<Spot> data = Spots(1, 10, 1, 0, 4, 30, 5, 0, 9, 20, 3, 0);
+            Series[] series =
+            {
+                new ScatterSeries { DataSource = data, XMemberPath = "A", YMemberPath = "B", XAxis = x, YAxis = y, MarkerType = MarkerType.Circle },
+                new BubbleSeries { DataSource = data, XMemberPath = "B", YMemberPath = "A", RadiusMemberPath = "Size", XAxis = x, YAxis = y },
+                new PolarScatterSeries { DataSource = data, AngleMemberPath = "B", RadiusMemberPath = "A", AngleAxis = angle, RadiusAxis = radius, MarkerType = MarkerType.Square }
+            };
+            Array.ForEach(series, h.Series.Add);
+            ChartVisualData visual = h.Export();
+
+            for (int k = 0; k < series.Length; k++)
+            {
+                Assert.Equal(3, visual.Series[k].MarkerShapes.Count);
+                foreach (MarkerVisualData marker in visual.Series[k].MarkerShapes)
+                {
+                    Point pixel = new Point(marker.X, marker.Y);
+                    Rectangle box = marker.Bounds;
+                    Assert.True(marker.Bounds.Contains(new PPoint(pixel.X, pixel.Y)) && box.Width >= 10);
+                    Assert.Equal(box, series[k].GetSeriesValueMarkerBoundingBoxFromSeriesPixel(pixel));
+                    Assert.Equal(box, series[k].GetSeriesValueBoundingBoxFromSeriesPixel(pixel));
+                    Assert.Equal(marker.Index, series[k].GetExactItemIndexFromSeriesPixel(pixel));
+                    Assert.Equal(marker.Index, series[k].GetPreviousOrExactIndex(series[k].ToWorldPosition(pixel), true));
+                    Assert.Equal(marker.Index, series[k].GetNextOrExactIndex(series[k].ToWorldPosition(pixel), true));
+                }
+            }
+        }
+
+        [Fact]
+        public void TheValueBoxOfARadialColumnOrSliceBoundsTheShapeDrawnForItsItemArcsIncluded()
+        {
+            ChartHarness h = new ChartHarness();
+            List<Item> data = new[] { 2.0, 5, 8, 4, 6 }.Select((v, i) => new Item { Label = "L" + i, Value = v }).ToList();
+            CategoryAngleAxis angle = new CategoryAngleAxis { DataSource = data, Label = "Label" }, pieAngle = new CategoryAngleAxis { DataSource = data, Label = "Label" };
+            NumericRadiusAxis radius = new NumericRadiusAxis { MinimumValue = 0, MaximumValue = 10 };
+            Array.ForEach(new Axis[] { angle, pieAngle, radius }, h.Axes.Add);
+            RadialColumnSeries columns = new RadialColumnSeries { DataSource = data, ValueMemberPath = "Value", AngleAxis = angle, ValueAxis = radius, RadiusX = 0, RadiusY = 0, MarkerType = MarkerType.Circle };
+            RadialPieSeries slices = new RadialPieSeries { DataSource = data, ValueMemberPath = "Value", AngleAxis = pieAngle, ValueAxis = radius };
+            h.Series.Add(columns);
+            h.Series.Add(slices);
+            ChartVisualData visual = h.Export();
+            PrimitiveVisualData[] shapes = visual.Series[0].Shapes.ContainingTag("column").ToArray();
+
+            Assert.Equal(5, shapes.Length);
+            for (int i = 0; i < 5; i++)
+            {
+                List<List<PPoint>> points = new List<List<PPoint>>();
+                shapes[i].GetPointsOverride(points, new GetPointsSettings());
+                PPoint[] all = points.SelectMany(f => f).ToArray();
+                double left = all.Min(p => p.X), top = all.Min(p => p.Y), right = all.Max(p => p.X), bottom = all.Max(p => p.Y);
+                Point inside = new Point((left + right) / 2, (top + bottom) / 2);
+                Rectangle box = columns.GetSeriesValueBoundingBoxFromSeriesPixel(inside);
+                Assert.Equal(new Rectangle(left, top, right - left, bottom - top), box);
+                Assert.True(((Infragistics.Portable.Rect)box).Contains(new PPoint(inside.X, inside.Y)));
+                Assert.Equal((Rectangle)visual.Series[0].MarkerShapes.Single(m => m.Index == i).Bounds, columns.GetSeriesValueMarkerBoundingBoxFromSeriesPixel(inside));
+                Assert.Equal(i, columns.GetExactItemIndexFromSeriesPixel(inside), 6);
+                Assert.Equal(i, columns.GetPreviousOrExactIndex(columns.ToWorldPosition(inside), true));
+                Assert.Equal(i, columns.GetNextOrExactIndex(columns.ToWorldPosition(inside), true));
+            }
+
+            PPoint c = Center(visual);
+            Infragistics.Controls.Charts.NumericRadiusAxis r = radius.Implementation;
+            Point west = new Point(c.X - 10, c.Y), south = new Point(c.X, c.Y + 10);
+            Rectangle westSlice = slices.GetSeriesValueBoundingBoxFromSeriesPixel(west), southSlice = slices.GetSeriesValueBoundingBoxFromSeriesPixel(south);
+            Assert.Equal(2 * c.X - r.GetScaledValue(8, r.GetScalerParams()), westSlice.X, 6);
+            Assert.Equal(c.Y + r.GetScaledValue(5, r.GetScalerParams()) - c.X, southSlice.Y + southSlice.Height, 6);
+        }
     }
 
     /// <summary>An item of scatter, bubble and polar test data.</summary>

@@ -89,6 +89,15 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
+        /// Gets the size of an item's bubble.
+        /// </summary>
+        internal override double MarkerSize(int index)
+        {
+            double[] sizes = this.GetSizes();
+            return index < sizes.Length ? sizes[index] : double.NaN;
+        }
+
+        /// <summary>
         /// Hits within the bubble.
         /// </summary>
         internal override double HitRadius(int index)

@@ -1,3 +1,6 @@
+using System.Linq;
+using Infragistics.Portable;
+using Infragistics.Portable.Charts.VisualData;
 using Infragistics.Portable.Components.UI;
 using Infragistics.Portable.Graphics.Media;
 
@@ -55,6 +58,21 @@ namespace Infragistics.Controls.Charts
         public override Brush GetActualMarkerOutlineBrush()
         {
             return this.ActualMarkerOutline;
+        }
+
+        /// <summary>
+        /// Gets the bounds in pixels of an item's marker: the one the series drew, else one of a size
+        /// centred on the item's pixel, as it would be drawn; empty for no item or no size.
+        /// </summary>
+        internal Rect GetMarkerBounds(int index, Point center, double size)
+        {
+            MarkerVisualData drawn = this.View.Markers.FirstOrDefault(m => m.Index == index);
+            if (drawn != null)
+            {
+                return drawn.Bounds;
+            }
+
+            return index < 0 || !(size > 0) || double.IsNaN(center.X) || double.IsNaN(center.Y) ? Rect.Empty : new Rect(center.X - size / 2, center.Y - size / 2, size, size);
         }
     }
 }

@@ -1,3 +1,5 @@
+using Infragistics.Portable;
+
 namespace Infragistics.Controls.Charts
 {
     /// <summary>
@@ -18,6 +20,14 @@ namespace Infragistics.Controls.Charts
         {
             this.DrawMarkers(context, this.Values);
             this.DrawTrendLine(context);
+        }
+
+        /// <summary>
+        /// Gets the shape of the item at a world point: its marker; empty when the series draws none.
+        /// </summary>
+        public override Rect GetSeriesValueBoundingBox(Point world)
+        {
+            return this.HasMarkers ? this.GetSeriesValueMarkerBoundingBox(world) : Rect.Empty;
         }
     }
 }

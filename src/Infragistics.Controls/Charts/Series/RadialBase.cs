@@ -90,6 +90,26 @@ namespace Infragistics.Controls.Charts
         internal abstract Point ItemPixel(int index);
 
         /// <summary>
+        /// Gets the marker of the item whose slot takes a world point's angle, as drawn or as it would be drawn at its value.
+        /// </summary>
+        public override Rect GetSeriesValueMarkerBoundingBox(Point world)
+        {
+            int index = this.GetItemIndex(world);
+            return index >= 0 ? this.GetMarkerBounds(index, this.ItemPixel(index), MarkerGeometry.Size) : Rect.Empty;
+        }
+
+        /// <summary>
+        /// Gets the bounds of the shape the series drew of the item whose slot takes a world point's
+        /// angle (a column or a slice); empty when the item has no shape of its own.
+        /// </summary>
+        public override Rect GetSeriesValueBoundingBox(Point world)
+        {
+            int index = this.GetItemIndex(world);
+            int shape = index >= 0 ? this.View.ShapeItems.IndexOf(index) : -1;
+            return shape >= 0 ? ShapeBounds.Of(this.View.Shapes[shape].Value) : Rect.Empty;
+        }
+
+        /// <summary>
         /// Moves the chart's window so that an item's value point is shown.
         /// </summary>
         public override bool ScrollIntoView(object item)

@@ -49,7 +49,7 @@ namespace Infragistics.Controls.Charts
                 double outer = this.ValueAxis.GetScaledValue(values[i]);
                 double width = 2 * PolarFrame.RadiusSize(p, outer).Width * Math.Sin(Math.Min(Math.PI, span) / 2);
                 Path column = new Path { Data = PolarFrame.Column(p, this.ItemAngle(i), inner, outer, width, this.RadiusY, this.RadiusX), Fill = this.ActualBrush, Stroke = this.ActualOutline, StrokeThickness = this.Thickness };
-                this.DrawShape(context, column, "column");
+                this.DrawShape(context, column, "column", i);
             }
         }
     }

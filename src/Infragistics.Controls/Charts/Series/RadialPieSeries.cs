@@ -47,7 +47,7 @@ namespace Infragistics.Controls.Charts
 
                 double angle = this.ItemAngle(i);
                 Path slice = new Path { Data = PolarFrame.Sector(p, angle - half, angle + half, inner, this.ValueAxis.GetScaledValue(values[i]), this.RadiusX, this.RadiusY), Fill = this.ActualBrush, Stroke = this.ActualOutline, StrokeThickness = this.Thickness };
-                this.DrawShape(context, slice, "slice");
+                this.DrawShape(context, slice, "slice", i);
             }
         }
     }

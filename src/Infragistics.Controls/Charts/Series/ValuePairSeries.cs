@@ -261,6 +261,56 @@ namespace Infragistics.Controls.Charts
         }
 
         /// <summary>
+        /// Gets the index of the item nearest a world point, as a whole number; NaN when none.
+        /// </summary>
+        public override double GetExactItemIndex(Point world)
+        {
+            int index = this.GetItemIndex(world);
+            return index >= 0 ? index : double.NaN;
+        }
+
+        /// <summary>
+        /// Gets the index of the item nearest a world point (a known one); -1 when none.
+        /// </summary>
+        public override int GetPreviousOrExactIndex(Point world, bool skipUnknowns)
+        {
+            return this.GetItemIndex(world);
+        }
+
+        /// <summary>
+        /// Gets the index of the item nearest a world point (a known one); -1 when none.
+        /// </summary>
+        public override int GetNextOrExactIndex(Point world, bool skipUnknowns)
+        {
+            return this.GetItemIndex(world);
+        }
+
+        /// <summary>
+        /// Gets the marker of the item nearest a world point, as drawn or as it would be drawn.
+        /// </summary>
+        public override Rect GetSeriesValueMarkerBoundingBox(Point world)
+        {
+            int index = this.GetItemIndex(world);
+            return index >= 0 ? this.GetMarkerBounds(index, this.GetPixels()[index], this.MarkerSize(index)) : Rect.Empty;
+        }
+
+        /// <summary>
+        /// Gets the shape of the item nearest a world point: its marker; empty when the series draws none.
+        /// </summary>
+        public override Rect GetSeriesValueBoundingBox(Point world)
+        {
+            return this.HasMarkers ? this.GetSeriesValueMarkerBoundingBox(world) : Rect.Empty;
+        }
+
+        /// <summary>
+        /// Gets the width in pixels of an item's marker.
+        /// </summary>
+        internal virtual double MarkerSize(int index)
+        {
+            return MarkerGeometry.Size;
+        }
+
+        /// <summary>
         /// Gets the distance from an item's point within which a pixel hits it.
         /// </summary>
         internal virtual double HitRadius(int index)
