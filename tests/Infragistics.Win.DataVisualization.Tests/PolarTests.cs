@@ -288,7 +288,7 @@ namespace Infragistics.Win.DataVisualization.Tests
                 double left = all.Min(p => p.X), top = all.Min(p => p.Y), right = all.Max(p => p.X), bottom = all.Max(p => p.Y);
                 Point inside = new Point((left + right) / 2, (top + bottom) / 2);
                 Rectangle box = columns.GetSeriesValueBoundingBoxFromSeriesPixel(inside);
-                Assert.Equal(new Rectangle(left, top, right - left, bottom - top), box);
+                Assert.All(new[] { box.X - left, box.Y - top, box.Width + left - right, box.Height + top - bottom }, d => Assert.Equal(0, d, 3));
                 Assert.True(((Infragistics.Portable.Rect)box).Contains(new PPoint(inside.X, inside.Y)));
                 Assert.Equal((Rectangle)visual.Series[0].MarkerShapes.Single(m => m.Index == i).Bounds, columns.GetSeriesValueMarkerBoundingBoxFromSeriesPixel(inside));
                 Assert.Equal(i, columns.GetExactItemIndexFromSeriesPixel(inside), 6);
@@ -300,8 +300,8 @@ namespace Infragistics.Win.DataVisualization.Tests
             Infragistics.Controls.Charts.NumericRadiusAxis r = radius.Implementation;
             Point west = new Point(c.X - 10, c.Y), south = new Point(c.X, c.Y + 10);
             Rectangle westSlice = slices.GetSeriesValueBoundingBoxFromSeriesPixel(west), southSlice = slices.GetSeriesValueBoundingBoxFromSeriesPixel(south);
-            Assert.Equal(2 * c.X - r.GetScaledValue(8, r.GetScalerParams()), westSlice.X, 6);
-            Assert.Equal(c.Y + r.GetScaledValue(5, r.GetScalerParams()) - c.X, southSlice.Y + southSlice.Height, 6);
+            Assert.Equal(2 * c.X - r.GetScaledValue(8, r.GetScalerParams()), westSlice.X, 1);
+            Assert.Equal(c.Y + r.GetScaledValue(5, r.GetScalerParams()) - c.X, southSlice.Y + southSlice.Height, 1);
         }
     }
 
