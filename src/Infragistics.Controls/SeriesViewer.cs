@@ -375,21 +375,6 @@ namespace Infragistics.Controls
         {
             this.highlighting.Update();
             this.View.Flush();
-            bool animating = false;
-            foreach (Series series in this.Series)
-            {
-                if (series.Transition != null)
-                {
-                    series.StopTransition();
-                    animating = true;
-                }
-            }
-
-            if (animating)
-            {
-                this.InvalidateChart();
-                this.View.Flush();
-            }
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
 using System.Linq;
 using Infragistics.Portable.Charts.VisualData;
 using Infragistics.Portable.VisualData;
@@ -25,6 +27,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             BarSeries bar = new BarSeries { DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y, IsTransitionInEnabled = true, TransitionInDuration = 1000 };
             h.Series.Add(bar);
             h.Export();
+            bar.Implementation.AdvanceTransition(1000);
             double full = BarWidth(h);
             Assert.True(full > 100);
 
@@ -55,8 +58,72 @@ namespace Infragistics.Win.DataVisualization.Tests
             data[0] = new Item { Label = "A", Value = 3 };
             bar.Implementation.AdvanceTransition(200);
             Assert.Equal(2 * one, BarWidth(h), 1);
-            h.Chart.Flush();
+            bar.Implementation.AdvanceTransition(400);
             Assert.Equal(3 * one, BarWidth(h), 1);
+        }
+
+        private static double[] PaintAt(PaintedChart chart, BarSeries bar, double elapsed)
+        {
+            bar.Implementation.AdvanceTransition(elapsed);
+            using (Bitmap image = new Bitmap(400, 300))
+            using (Graphics g = Graphics.FromImage(image))
+            {
+                chart.Paint(g);
+            }
+
+            return chart.Implementation.ExportVisualData().Series.Single().Shapes.OfType<RectangleVisualData>().Select(r => r.Width).ToArray();
+        }
+
+        [Fact]
+        public void APaintAsUltraDataChartPaintsLeavesTheTransitionsToTheirTimer()
+        {
+            PaintedChart chart = new PaintedChart();
+            BindingList<Item> data = new BindingList<Item> { new Item { Label = "A", Value = 10 }, new Item { Label = "B", Value = 30 }, new Item { Label = "C", Value = 20 } };
+            CategoryYAxis y = new CategoryYAxis();
+            NumericXAxis x = new NumericXAxis { MinimumValue = 0, MaximumValue = 40 };
+            chart.Axes.Add(x);
+            chart.Axes.Add(y);
+            BarSeries bar = new BarSeries { ValueMemberPath = "Value", XAxis = x, YAxis = y, IsTransitionInEnabled = true, TransitionInDuration = 1000, TransitionDuration = 400 };
+            chart.Series.Add(bar);
+            y.DataSource = data;
+            bar.DataSource = data;
+            Assert.Equal(new double[3], PaintAt(chart, bar, 0));
+            double[] full = PaintAt(chart, bar, 1000);
+            Assert.Equal(new[] { 10.0, 30, 20 }, full.Select(w => System.Math.Round(w / full[0] * 10, 1)));
+
+            bar.ReplayTransitionIn();
+            double[] half = PaintAt(chart, bar, 500);
+            Assert.Equal(full.Select(w => System.Math.Round(w / 2, 1)), half.Select(w => System.Math.Round(w, 1)));
+            Assert.Equal(full, PaintAt(chart, bar, 1000));
+
+            data[1] = new Item { Label = "B", Value = 10 };
+            Assert.Equal(2 * full[0], PaintAt(chart, bar, 200)[1], 1);
+            Assert.Equal(full[0], PaintAt(chart, bar, 400)[1], 1);
+        }
+
+        /// <summary>The wrapper chart joined as UltraDataChart joins it, painting as it paints.</summary>
+        internal sealed class PaintedChart : SeriesViewer
+        {
+            public PaintedChart() : base(new Infragistics.Controls.Charts.XamDataChart())
+            {
+                this.Proxy = new GDIComponentProxy(this);
+                this.Proxy.OnResize(400, 300);
+                this.Implementation.ProvideContainer(this.Proxy);
+                this.Axes = new AxesCollection((Infragistics.Controls.Charts.XamDataChart)this.Implementation);
+            }
+
+            public AxesCollection Axes { get; private set; }
+
+            public void Paint(Graphics g)
+            {
+                this.OnPaint(new System.Windows.Forms.PaintEventArgs(g, System.Drawing.Rectangle.Empty));
+            }
+
+            protected override void FlushActions()
+            {
+                base.FlushActions();
+                this.Flush();
+            }
         }
     }
 }

@@ -997,6 +997,10 @@ namespace Infragistics.Win.DataVisualization {
         protected override void OnSaving(Size size, double pixelScalingRatio)
         {
             base.OnSaving(size, pixelScalingRatio);
+            foreach (Infragistics.Controls.Charts.Series series in this.Implementation.Series)
+            {
+                series.AdvanceTransition(double.PositiveInfinity);
+            }
         }
 
         /// <summary>
