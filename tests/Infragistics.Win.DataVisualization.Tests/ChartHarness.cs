@@ -39,7 +39,7 @@ namespace Infragistics.Win.DataVisualization.Tests
 
     /// <summary>
     /// The wrapper chart joined to its engine chart and container as UltraDataChart's constructor joins
-    /// them, behind its licence check.
+    /// them, and painting as it paints, behind its licence check.
     /// </summary>
     internal sealed class WrapperChart : SeriesViewer
     {
@@ -53,6 +53,19 @@ namespace Infragistics.Win.DataVisualization.Tests
         }
 
         public AxesCollection Axes { get; private set; }
+
+        /// <summary>Paints the control onto the graphics as a WinForms paint does.</summary>
+        public void Paint(System.Drawing.Graphics g)
+        {
+            this.OnPaint(new PaintEventArgs(g, System.Drawing.Rectangle.Empty));
+        }
+
+        /// <summary>Flushes the container, then the chart, as UltraDataChart does before it paints.</summary>
+        protected override void FlushActions()
+        {
+            base.FlushActions();
+            this.Flush();
+        }
     }
 
     /// <summary>An item of test data.</summary>

@@ -62,7 +62,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Equal(3 * one, BarWidth(h), 1);
         }
 
-        private static double[] PaintAt(PaintedChart chart, BarSeries bar, double elapsed)
+        private static double[] PaintAt(WrapperChart chart, BarSeries bar, double elapsed)
         {
             bar.Implementation.AdvanceTransition(elapsed);
             using (Bitmap image = new Bitmap(400, 300))
@@ -77,7 +77,7 @@ namespace Infragistics.Win.DataVisualization.Tests
         [Fact]
         public void APaintAsUltraDataChartPaintsLeavesTheTransitionsToTheirTimer()
         {
-            PaintedChart chart = new PaintedChart();
+            WrapperChart chart = new WrapperChart();
             BindingList<Item> data = new BindingList<Item> { new Item { Label = "A", Value = 10 }, new Item { Label = "B", Value = 30 }, new Item { Label = "C", Value = 20 } };
             CategoryYAxis y = new CategoryYAxis();
             NumericXAxis x = new NumericXAxis { MinimumValue = 0, MaximumValue = 40 };
@@ -99,31 +99,6 @@ namespace Infragistics.Win.DataVisualization.Tests
             data[1] = new Item { Label = "B", Value = 10 };
             Assert.Equal(2 * full[0], PaintAt(chart, bar, 200)[1], 1);
             Assert.Equal(full[0], PaintAt(chart, bar, 400)[1], 1);
-        }
-
-        /// <summary>The wrapper chart joined as UltraDataChart joins it, painting as it paints.</summary>
-        internal sealed class PaintedChart : SeriesViewer
-        {
-            public PaintedChart() : base(new Infragistics.Controls.Charts.XamDataChart())
-            {
-                this.Proxy = new GDIComponentProxy(this);
-                this.Proxy.OnResize(400, 300);
-                this.Implementation.ProvideContainer(this.Proxy);
-                this.Axes = new AxesCollection((Infragistics.Controls.Charts.XamDataChart)this.Implementation);
-            }
-
-            public AxesCollection Axes { get; private set; }
-
-            public void Paint(Graphics g)
-            {
-                this.OnPaint(new System.Windows.Forms.PaintEventArgs(g, System.Drawing.Rectangle.Empty));
-            }
-
-            protected override void FlushActions()
-            {
-                base.FlushActions();
-                this.Flush();
-            }
         }
     }
 }
