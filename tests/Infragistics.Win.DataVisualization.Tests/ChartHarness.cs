@@ -55,7 +55,7 @@ namespace Infragistics.Win.DataVisualization.Tests
         public AxesCollection Axes { get; private set; }
 
         /// <summary>Paints the control onto the graphics as a WinForms paint does.</summary>
-        public void Paint(System.Drawing.Graphics g)
+        public void PaintOnto(System.Drawing.Graphics g)
         {
             this.OnPaint(new PaintEventArgs(g, System.Drawing.Rectangle.Empty));
         }

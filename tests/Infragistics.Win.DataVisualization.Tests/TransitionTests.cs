@@ -68,7 +68,7 @@ namespace Infragistics.Win.DataVisualization.Tests
             using (Bitmap image = new Bitmap(400, 300))
             using (Graphics g = Graphics.FromImage(image))
             {
-                chart.Paint(g);
+                chart.PaintOnto(g);
             }
 
             return chart.Implementation.ExportVisualData().Series.Single().Shapes.OfType<RectangleVisualData>().Select(r => r.Width).ToArray();
