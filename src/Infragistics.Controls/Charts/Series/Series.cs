@@ -939,14 +939,22 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal DataContext GetToolTipContext(object item, double value)
         {
+            return ToolTipContext(this, item, value, this.ActualBrush, this.ActualOutline, this.Thickness);
+        }
+
+        /// <summary>
+        /// Makes what a tooltip shows of an item of a series or stacked fragment: its value as label and the brushes given.
+        /// </summary>
+        internal static DataContext ToolTipContext(Control series, object item, double value, Brush brush, Brush outline, double thickness)
+        {
             return new DataContext
             {
-                Series = this,
+                Series = series,
                 Item = item,
                 ItemLabel = double.IsNaN(value) ? null : (object)value,
-                ItemBrush = this.ActualBrush,
-                Outline = this.ActualOutline,
-                Thickness = this.Thickness
+                ItemBrush = brush,
+                Outline = outline,
+                Thickness = thickness
             };
         }
 

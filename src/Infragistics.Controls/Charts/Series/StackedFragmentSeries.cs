@@ -240,15 +240,7 @@ namespace Infragistics.Controls.Charts
         {
             int index = this.ParentSeries.GetItemIndex(this.ParentSeries.ToWorldPosition(pixel));
             double value = index >= 0 ? this.ParentSeries.Data.GetValues(this.ValueMemberPath)[index] : double.NaN;
-            return new DataContext
-            {
-                Series = this,
-                Item = item,
-                ItemLabel = double.IsNaN(value) ? null : (object)value,
-                ItemBrush = this.ActualBrush,
-                Outline = this.ActualOutline,
-                Thickness = this.ActualThickness
-            };
+            return Series.ToolTipContext(this, item, value, this.ActualBrush, this.ActualOutline, this.ActualThickness);
         }
 
         /// <summary>Gets whether a drop shadow is drawn: the engine draws none.</summary>
