@@ -148,7 +148,7 @@ namespace Infragistics.Win.DataVisualization
 		protected bool ShouldSerializeIsSurfaceInteractionDisabled()
 		{
 			bool? b = this.IsSurfaceInteractionDisabled;
-			return b.GetValueOrDefault() || b.HasValue == false;
+			return b.HasValue;
 		}
 
 		/// <summary>

@@ -127,21 +127,16 @@ namespace Infragistics.Win.DataVisualization
                 }
 
                 this.InsertItem( index, item );
-                if ( this.hasTargetCollectionsAttached )
-                {
-                    foreach ( Infragistics.Controls.Charts.IndexCollection targetCollection in this.TargetCollections )
-                    {
-                        targetCollection.Insert( index, item );
-                    }
-                }
             }
             else
             {
+                int oldItem = this[ index ];
                 base.SetItem( index, item );
                 if ( this.hasTargetCollectionsAttached )
                 {
                     foreach ( Infragistics.Controls.Charts.IndexCollection targetCollection in this.TargetCollections )
                     {
+                        targetCollection.Remove( oldItem );
                         targetCollection.Insert( index, item );
                     }
                 }

@@ -119,6 +119,16 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Equal(2, points.Count);
             Assert.Equal(axis.ScaleValue(3), points[0].Y, 6);
             Assert.Equal(axis.ScaleValue(5), points[1].Y, 6);
+
+            ChartHarness h = new ChartHarness();
+            NumericXAxis sx = new NumericXAxis();
+            NumericYAxis sy = new NumericYAxis();
+            h.Axes.Add(sx);
+            h.Axes.Add(sy);
+            List<Spot> spots = new[] { 1, 2, double.NaN, 4, 5 }.Select((b, i) => new Spot { A = i + 1, B = b }).ToList();
+            h.Series.Add(new ScatterSeries { DataSource = spots, XMemberPath = "A", YMemberPath = "B", XAxis = sx, YAxis = sy, TrendLineType = TrendLineType.SimpleAverage, TrendLinePeriod = 2 });
+            List<PPoint> pairs = Points(h.Export().Series.Single().Shapes.ContainingTag("trendLine").Single());
+            Assert.Equal(new[] { 1.5, 3, 4.5 }.Select(v => Math.Round(sy.ScaleValue(v), 3)), pairs.Select(p => Math.Round(p.Y, 3)));
         }
 
         [Fact]

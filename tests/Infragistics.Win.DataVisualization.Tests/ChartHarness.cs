@@ -1,3 +1,6 @@
+using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Controls.Charts;
 
@@ -9,11 +12,11 @@ namespace Infragistics.Win.DataVisualization.Tests
     /// </summary>
     internal sealed class ChartHarness
     {
-        public ChartHarness(int width = 400, int height = 300)
+        public ChartHarness(int width = 400, int height = 300, Func<Control, GDIComponentProxy> container = null)
         {
             this.Control = new Control { Width = width, Height = height };
             this.Chart = new XamDataChart();
-            this.Proxy = new GDIComponentProxy(this.Control);
+            this.Proxy = container != null ? container(this.Control) : new GDIComponentProxy(this.Control);
             this.Proxy.OnResize(width, height);
             this.Chart.ProvideContainer(this.Proxy);
             this.Axes = new AxesCollection(this.Chart);
@@ -34,6 +37,21 @@ namespace Infragistics.Win.DataVisualization.Tests
         {
             this.Chart.Flush();
             return this.Chart.ExportVisualData();
+        }
+
+        /// <summary>Runs the work on a thread whose culture writes decimals with a comma.</summary>
+        public static string UnderCommaCulture(Func<string> work)
+        {
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                return work();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
+            }
         }
     }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using Infragistics.Portable.Charts.VisualData;
 using Infragistics.Portable.VisualData;
@@ -31,8 +32,9 @@ namespace Infragistics.Win.DataVisualization.Tests
             NumericYAxis y = new NumericYAxis { MinimumValue = 0, MaximumValue = 4 };
             h.Axes.Add(x);
             h.Axes.Add(y);
-            AreaSeries area = new AreaSeries { DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y };
+            AreaSeries area = new AreaSeries { Name = "area", DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y };
             h.Series.Add(area);
+            h.Chart.Name = "chart";
             ChartVisualData data0 = h.Export();
 
             SeriesVisualData series = data0.Series.Single();
@@ -48,6 +50,13 @@ namespace Infragistics.Win.DataVisualization.Tests
 
             AxisVisualData xAxis = data0.Axes.Single(a => a.Type == "CategoryXAxis");
             Assert.Equal(new[] { "L0", "L1", "L2", "L3", "L4" }, xAxis.Labels.Select(l => (string)l.LabelValue));
+
+            string script = ChartHarness.UnderCommaCulture(data0.Serialize);
+            Assert.Contains("name: \"chart\"", script);
+            Assert.DoesNotMatch(@"\d,\d", script);
+            string runs = ChartHarness.UnderCommaCulture(() => data0.GetSerializedSeriesPoints("area", "line", new GetPointsSettings()));
+            Assert.Matches(@"^\[\s*\[[^\[\]]+\]\s*,\s*\[[^\[\]]+\]\s*\]\s*$", runs);
+            Assert.DoesNotMatch(@"\d,\d", runs);
         }
 
         [Fact]
@@ -86,6 +95,17 @@ namespace Infragistics.Win.DataVisualization.Tests
             double p10 = y.ScaleValue(10), p100 = y.ScaleValue(100), p1000 = y.ScaleValue(1000);
             Assert.Equal(p10 - p100, p100 - p1000, 3);
             Assert.True(p10 > p1000);
+
+            NumericYAxis fromZero = new NumericYAxis { IsLogarithmic = true, MinimumValue = 0 };
+            NumericYAxis belowOne = new NumericYAxis { IsLogarithmic = true, MaximumValue = -1 };
+            NumericYAxis quarters = new NumericYAxis { MinimumValue = 0, MaximumValue = 1, Interval = 0.25 };
+            h.Axes.Add(fromZero);
+            h.Axes.Add(belowOne);
+            h.Axes.Add(quarters);
+            h.Export();
+            Assert.All(new[] { fromZero.ScaleValue(0), fromZero.ScaleValue(5), belowOne.ScaleValue(-1), belowOne.ScaleValue(0.5) }, p => Assert.False(double.IsNaN(p) || double.IsInfinity(p)));
+            Assert.Equal(new[] { 0, 0.25, 0.5, 0.75, 1 }.Select(v => v.ToString("N2", CultureInfo.CurrentCulture)),
+                quarters.ExportVisualData().Labels.Select(l => (string)l.LabelValue));
         }
 
         [Fact]

@@ -92,6 +92,11 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.True(Slices(data, 1)[0].Radius > Slices(data, 0)[0].Radius);
             Assert.True(data.HoleRadius > 0 && data.HoleRadius < Slices(data, 0)[0].Radius);
             Assert.Equal(new Infragistics.Portable.Point(200, 200), Slices(data, 0)[0].Origin);
+
+            string ring = ChartHarness.UnderCommaCulture(data.Series[0].Rings[0].Serialize);
+            Assert.Contains("labelValue: \"L0\"", ring);
+            Assert.Contains("isSelected: false", ring);
+            Assert.DoesNotMatch(@"\d,\d", ring);
         }
 
         [Fact]
@@ -144,6 +149,14 @@ namespace Infragistics.Win.DataVisualization.Tests
             chart.Flush();
             Assert.Equal(new[] { 1 }, series.Implementation.SelectedSlices);
             Assert.Equal(new[] { false, true, false, false }, Slices(chart.ExportVisualData(), 0).Select(s => s.IsSelected));
+
+            series.SelectedSlices.Add(3);
+            series.SelectedSlices[0] = 0;
+            Assert.Equal(new[] { 0, 1 }, series.Implementation.SelectedSlices.OrderBy(i => i));
+            series.SelectedSlices.Add(2);
+            series.SelectedSlices[1] = 0;
+            Assert.Equal(new[] { 2, 0 }, series.SelectedSlices);
+            Assert.Equal(new[] { 0, 1, 2 }, series.Implementation.SelectedSlices.OrderBy(i => i));
         }
 
         [Fact]
@@ -239,6 +252,13 @@ namespace Infragistics.Win.DataVisualization.Tests
                 Assert.NotNull(slice.LeaderLinePath);
                 Assert.All(data.Slices.Where(o => o != slice), o => Assert.False(o.LabelBounds.IntersectsWith(slice.LabelBounds)));
             }
+
+            pie.Implementation.Name = "pie";
+            pie.DataSource = new List<Item> { new Item() { Label = "say \"hi\"", Value = 1 }, new Item() { Label = "B", Value = 2 } };
+            string script = ChartHarness.UnderCommaCulture(pie.ExportVisualData().Serialize);
+            Assert.Contains("name: \"pie\"", script);
+            Assert.Contains("label: \"say \\\"hi\\\"\"", script);
+            Assert.DoesNotMatch(@"\d,\d", script);
         }
     }
 }

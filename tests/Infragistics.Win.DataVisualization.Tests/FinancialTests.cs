@@ -242,6 +242,27 @@ namespace Infragistics.Win.DataVisualization.Tests
             }
         }
 
+        [Fact]
+        public void AnIndicatorLoadedWithAxisIdsTakesThoseAxesWhenItsChartFixesTheReferencesUp()
+        {
+            ChartHarness h = new ChartHarness();
+            CategoryXAxis x = new CategoryXAxis();
+            NumericYAxis y = new NumericYAxis();
+            h.Axes.Add(x);
+            h.Axes.Add(y);
+            RelativeStrengthIndexIndicator rsi = new RelativeStrengthIndexIndicator { XAxisId = x.Id, YAxisId = y.Id };
+            RelativeStrengthIndexIndicator lost = new RelativeStrengthIndexIndicator { XAxisId = Guid.NewGuid(), YAxisId = Guid.NewGuid() };
+            h.Series.Add(rsi);
+            h.Series.Add(lost);
+            rsi.FixupAxisReferences(h.Axes);
+            lost.FixupAxisReferences(h.Axes);
+
+            Assert.Same(x, rsi.XAxis);
+            Assert.Same(y, rsi.YAxis);
+            Assert.Same(y.Implementation, rsi.Implementation.YAxis);
+            Assert.Null(lost.XAxis);
+        }
+
         private static int ToArgb(Infragistics.Portable.Graphics.Media.Color c)
         {
             return System.Drawing.Color.FromArgb(c.A, c.R, c.G, c.B).ToArgb();

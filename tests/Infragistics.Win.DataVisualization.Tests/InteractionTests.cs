@@ -220,6 +220,10 @@ namespace Infragistics.Win.DataVisualization.Tests
             Assert.Equal(2.0, ((DataContext)layerTip.GetChildContentAtIndex(1).Context).ItemLabel);
             Assert.Equal(2, h.Export().Series[2].Shapes.Count);
 
+            h.Chart.HideToolTip();
+            Assert.Empty(h.Export().Series[2].Shapes);
+            Mouse(h.Control, "MouseMove", MouseButtons.None, Marker(visual, 3).X, visual.PlotArea.Top + 5);
+            Assert.Equal(2, h.Export().Series[2].Shapes.Count);
             ((AnnotationLayerView)layer.Implementation.View).ClearImmediately();
             Assert.Empty(h.Export().Series[2].Shapes);
         }

@@ -10,6 +10,28 @@ namespace Infragistics.Win.DataVisualization.Tests
 {
     public class TransitionTests
     {
+        /// <summary>A container that keeps the timer callbacks it runs.</summary>
+        private class TimerProxy : GDIComponentProxy
+        {
+            public TimerProxy(System.Windows.Forms.Control control) : base(control)
+            {
+            }
+
+            public HashSet<System.Action<double>> Ticks { get; } = new HashSet<System.Action<double>>();
+
+            public override void StartTimer(System.Action<double> tick)
+            {
+                this.Ticks.Add(tick);
+                base.StartTimer(tick);
+            }
+
+            public override void StopTimer(System.Action<double> tick)
+            {
+                this.Ticks.Remove(tick);
+                base.StopTimer(tick);
+            }
+        }
+
         private static double BarWidth(ChartHarness h)
         {
             return h.Chart.ExportVisualData().Series.Single().Shapes.OfType<RectangleVisualData>().Single().Width;
@@ -18,7 +40,8 @@ namespace Infragistics.Win.DataVisualization.Tests
         [Fact]
         public void ATransitionInFromZeroGrowsTheBarWithItsProgressAndReplaysFromTheStart()
         {
-            ChartHarness h = new ChartHarness();
+            TimerProxy proxy = null;
+            ChartHarness h = new ChartHarness(container: c => proxy = new TimerProxy(c));
             List<Item> data = new List<Item> { new Item { Label = "A", Value = 4 } };
             CategoryYAxis y = new CategoryYAxis { DataSource = data };
             NumericXAxis x = new NumericXAxis { MinimumValue = 0, MaximumValue = 4 };
@@ -39,6 +62,11 @@ namespace Infragistics.Win.DataVisualization.Tests
             bar.Implementation.AdvanceTransition(1000);
             Assert.Equal(full, BarWidth(h), 1);
             Assert.Null(bar.Implementation.Transition);
+
+            bar.ReplayTransitionIn();
+            Assert.NotEmpty(proxy.Ticks);
+            h.Series.Remove(bar);
+            Assert.Empty(proxy.Ticks);
         }
 
         [Fact]

@@ -1502,6 +1502,10 @@ namespace Infragistics.Win.DataVisualization
 			{
 				this.othersCategoryStyle.PropertyChanged -= this.OthersCategoryStyle_PropertyChanged;
 			}
+			if (this.boundListManager != null)
+			{
+				this.boundListManager.Dispose();
+			}
 		}
 
 		private void LeaderStyle_PropertyChanged(object sender, PropertyChangedEventArgs e)

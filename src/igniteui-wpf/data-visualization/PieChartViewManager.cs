@@ -184,6 +184,7 @@ namespace Infragistics.Controls.Charts
                 if (this.EventProxy != null)
                     this.EventProxy.Destroy();
                 if (_container != null) _container.SizeChanged -= container_SizeChanged;
+                if (_container != null) _container.Invalidated -= container_Invalidated;
 
                 BackgroundContext = null;
                 MainContext = null;

@@ -215,7 +215,8 @@ namespace Infragistics.Controls.Charts
             double min = this.HasUserMinimum ? this.MinimumValue : dataMin;
             double max = this.HasUserMaximum ? this.MaximumValue : dataMax;
             bool hasData = !double.IsInfinity(min) && !double.IsInfinity(max);
-            this.actualIsLogarithmic = this.IsLogarithmic && this.LogarithmBase > 1 && (!hasData || min > 0);
+            this.actualIsLogarithmic = this.IsLogarithmic && this.LogarithmBase > 1 && (!hasData || min > 0)
+                && (!this.HasUserMinimum || this.MinimumValue > 0) && (!this.HasUserMaximum || this.MaximumValue > 0);
             if (!hasData)
             {
                 min = this.HasUserMinimum ? this.MinimumValue : (this.actualIsLogarithmic ? 1 : 0);
@@ -389,7 +390,12 @@ namespace Infragistics.Controls.Charts
                 return number.ToString("G6", CultureInfo.CurrentCulture);
             }
 
-            int decimals = this.actualInterval >= 1 ? 0 : Math.Min(15, (int)Math.Ceiling(-Math.Log10(this.actualInterval) - 1e-9));
+            int decimals = 0;
+            for (double scaled = this.actualInterval; decimals < 15 && Math.Abs(scaled - Math.Round(scaled)) > scaled * 1e-6; scaled *= 10)
+            {
+                decimals++;
+            }
+
             return Math.Round(number, decimals).ToString("N" + decimals, CultureInfo.CurrentCulture);
         }
 

@@ -126,13 +126,13 @@ namespace Infragistics.Controls.Charts
             figure.Segments.Add(new LineSegment { Point = ToPixel(p, startAngle, outer - cornerRadius) });
             if (corner > 0)
             {
-                figure.Segments.Add(Arc(ToPixel(p, startAngle + cornerAngle, outer), new Size(cornerX, cornerY), false));
+                figure.Segments.Add(Arc(ToPixel(p, startAngle + cornerAngle, outer), new Size(corner, corner), false));
             }
 
             figure.Segments.Add(Arc(ToPixel(p, endAngle - cornerAngle, outer), outerSize, endAngle - startAngle - 2 * cornerAngle > Math.PI));
             if (corner > 0)
             {
-                figure.Segments.Add(Arc(ToPixel(p, endAngle, outer - cornerRadius), new Size(cornerX, cornerY), false));
+                figure.Segments.Add(Arc(ToPixel(p, endAngle, outer - cornerRadius), new Size(corner, corner), false));
             }
 
             figure.Segments.Add(new LineSegment { Point = ToPixel(p, endAngle, inner) });

@@ -64,6 +64,8 @@ namespace Infragistics.Controls.Charts
             {
                 this.container.EnsureHidden();
             }
+
+            this.RenderSeries(false);
         }
 
         private void UpdateToolTips()

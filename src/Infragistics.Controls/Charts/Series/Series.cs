@@ -296,6 +296,11 @@ namespace Infragistics.Controls.Charts
         /// </summary>
         internal virtual void OnSeriesViewerChanged(SeriesViewer oldViewer, SeriesViewer newViewer)
         {
+            if (this.Transition != null && oldViewer != null && oldViewer.View.Container != null)
+            {
+                oldViewer.View.Container.StopTimer(this.OnTransitionTick);
+            }
+
             this.Transition = null;
             this.transitionInPlayed = false;
             this.UpdateAxisRegistration();

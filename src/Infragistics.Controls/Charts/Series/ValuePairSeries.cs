@@ -179,7 +179,7 @@ namespace Infragistics.Controls.Charts
                 return;
             }
 
-            int[] order = Enumerable.Range(0, Math.Min(first.Length, second.Length)).Where(i => !double.IsNaN(first[i])).OrderBy(i => first[i]).ToArray();
+            int[] order = Enumerable.Range(0, Math.Min(first.Length, second.Length)).Where(i => !double.IsNaN(first[i]) && !double.IsNaN(second[i])).OrderBy(i => first[i]).ToArray();
             double[] x = order.Select(i => first[i]).ToArray();
             double[] y = order.Select(i => second[i]).ToArray();
             List<Point> points = TrendLineCalculator.Compute(type, x, y, period, 100).Select(p => toPixel(p.Key, p.Value)).ToList();

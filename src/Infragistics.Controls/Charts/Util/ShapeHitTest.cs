@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Infragistics.Portable;
+using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Graphics.Shapes;
 using Infragistics.Portable.VisualData;
 
@@ -26,10 +27,12 @@ namespace Infragistics.Controls.Charts
             data.GetPointsOverride(figures, null);
             bool filled = shape.Fill != null && !(shape is Polyline) && !(shape is Line);
             double reach = tolerance + (shape.Stroke != null ? shape.StrokeThickness / 2 : 0);
+            PathGeometry path = shape is Path ? ((Path)shape).Data as PathGeometry : null;
+            bool closed = filled || shape is Polygon || (path != null && path.Figures.Count > 0 && path.Figures.TrueForAll(f => f.IsClosed));
             foreach (List<Point> figure in figures)
             {
                 figure.RemoveAll(p => p == null || double.IsNaN(p.X) || double.IsNaN(p.Y));
-                if ((filled && Inside(figure, pixel)) || Near(figure, pixel, reach, filled))
+                if ((filled && Inside(figure, pixel)) || Near(figure, pixel, reach, closed))
                 {
                     return true;
                 }

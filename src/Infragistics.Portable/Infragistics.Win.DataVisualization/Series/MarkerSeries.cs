@@ -133,6 +133,7 @@ namespace Infragistics.Win.DataVisualization
 
 			ResetMarkerBrush();
 			ResetMarkerOutline();
+			ResetMarkerType();
 		}
 
 		#endregion // Methods

@@ -873,12 +873,12 @@ namespace Infragistics.Win.DataVisualization
 			if (this.ShouldSerializeXAxisId())
 			{
 				axis = Series.AxisFromId(axes, this.XAxisId, this.XAxis);
-				this.Implementation.XAxis = axis.Implementation as Infragistics.Controls.Charts.CategoryAxisBase;
+				this.XAxis = axis as CategoryAxisBase;
 			}
 			if (this.ShouldSerializeYAxisId())
 			{
 				axis = Series.AxisFromId(axes, this.YAxisId, this.YAxis);
-				this.Implementation.YAxis = axis.Implementation as Infragistics.Controls.Charts.NumericYAxis;
+				this.YAxis = axis as NumericYAxis;
 			}
 		}
 

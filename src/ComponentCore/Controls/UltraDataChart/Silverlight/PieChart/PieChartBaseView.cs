@@ -379,12 +379,13 @@ namespace Infragistics.Controls.Charts
 			this.UpdateActiveSlice(p);
 
 			// Is mouse over a different slice now? Raise ItemMouseLeft
-			if (this.ActiveSlice == null && oldSlice != null)
+			if (oldSlice != null && this.ActiveSlice != oldSlice)
 			{
 				MouseEventArgs arg = new MouseEventArgs() { Position = p };
-				this.Model.ItemMouseLeft(this.ActiveSlice, arg);
+				this.Model.ItemMouseLeft(oldSlice, arg);
 			}
-			else if (this.ActiveSlice != null)
+
+			if (this.ActiveSlice != null)
 			{
 				MouseEventArgs arg = new MouseEventArgs() { Position = p };
 			    this.Model.ItemMouseMoved(this.ActiveSlice, arg);

@@ -147,6 +147,7 @@ namespace Infragistics.Controls.Charts
                 }
                 this._allArcs.Clear();
                 this._visibleArcs.Clear();
+                this.Container = null;
 
 
 
@@ -193,6 +194,11 @@ namespace Infragistics.Controls.Charts
 
         internal void OnSeriesProvided(RingSeriesBase ringSeriesBase)
         {
+            if (this._owningSeries != null)
+            {
+                this._owningSeries.PropertyUpdated -= ringSeriesBase_PropertyUpdated;
+            }
+
             this._owningSeries = ringSeriesBase;
 
             if (ringSeriesBase != null)

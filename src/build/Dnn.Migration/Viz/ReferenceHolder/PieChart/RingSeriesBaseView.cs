@@ -89,6 +89,7 @@ namespace Infragistics.Controls.Charts
                 {
                     ring.ProvideContainer(null);
                 }
+                this.Container = null;
                 return;
             }
 

@@ -113,9 +113,16 @@ namespace Infragistics.Controls.Charts
                 {
                     this.EventProxy.Destroy();
                 }
+
+                if (this.Container != null)
+                {
+                    this.Container.SizeChanged -= this.Container_SizeChanged;
+                    this.Container = null;
+                }
                 return;
             }
 
+            this.ProvideContainer(null);
             this.Container = (ComponentContainer)container;
             double width = this.Container.Width;
             double height = this.Container.Height;
@@ -283,14 +290,14 @@ namespace Infragistics.Controls.Charts
                                 s.IsSelected = slice.IsSelected;
                                 s.Outline = slice.BorderBrush;
                                 s.BackgroundPath = new PathVisualData("slicePath", slice.View.GetSlicePath()); 
-                                doughnutChart.Series[i].Rings[j].Arcs[k].Slices[l] = s;
+                                doughnutChart.Series[i].Rings[j].Arcs[k].Slices[doughnutChart.Series[i].Rings[j].Arcs[k].Slices.Count - 1] = s;
                                 PieLabel label = slice.Label;
                                 if (label != null)
                                 {
-                                    doughnutChart.Series[i].Rings[j].Arcs[k].Slices[l].LabelVisualData = new DoughnutChartLabelVisualData { LabelSize = label.Bounds.Size(), LabelValue = label.Label.Text };
+                                    s.LabelVisualData = new DoughnutChartLabelVisualData { LabelSize = label.Bounds.Size(), LabelValue = label.Label.Text };
                                     if (!double.IsNaN(label.CanvasLeft) && !double.IsNaN(label.CanvasTop))
                                     {
-                                        doughnutChart.Series[i].Rings[j].Arcs[k].Slices[l].LabelVisualData.LabelPosition = new Point(label.CanvasLeft, label.CanvasTop);
+                                        s.LabelVisualData.LabelPosition = new Point(label.CanvasLeft, label.CanvasTop);
                                     }
                                 }
                             }

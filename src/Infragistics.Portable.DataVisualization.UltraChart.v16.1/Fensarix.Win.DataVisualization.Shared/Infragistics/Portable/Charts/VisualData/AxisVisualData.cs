@@ -132,7 +132,7 @@ namespace Infragistics.Portable.Charts.VisualData
             strData.AppendLine("{");
             strData.AppendLine("name: \"" + this.Name + "\",");
             strData.AppendLine("type: \"" + this.Type + "\", ");
-            strData.AppendLine("tickMarksLength: \"" + this.TickMarksLength + "\", ");
+            strData.AppendLine("tickMarksLength: \"" + VisualDataSerializer.Serialize(this.TickMarksLength) + "\", ");
             strData.AppendLine("viewport: " + VisualDataSerializer.Serialize(this.Viewport) + ", ");
             strData.AppendLine("labelsViewport: " + VisualDataSerializer.Serialize(this.LabelsViewport) + ", ");
             if (this.LabelsPlotArea != null)
@@ -160,12 +160,9 @@ namespace Infragistics.Portable.Charts.VisualData
 
             strData.AppendLine("axisLine: " + (this.AxisLine != null ? this.AxisLine.Serialize() : "null") + ", ");
             strData.AppendLine("tickMarks: " + (this.TickMarks != null ? this.TickMarks.Serialize() : "null") + ", ");
-            if (this.AxisLine != null)
-            {
-                strData.AppendLine("majorLines: " + (this.MajorLines != null ? this.MajorLines.Serialize() : "null") + ", ");
-                strData.AppendLine("minorLines: " + (this.MinorLines != null ? this.MinorLines.Serialize() : "null") + ", ");
-                strData.AppendLine("strips: " + (this.Strips != null ? this.Strips.Serialize() : "null"));
-            }
+            strData.AppendLine("majorLines: " + (this.MajorLines != null ? this.MajorLines.Serialize() : "null") + ", ");
+            strData.AppendLine("minorLines: " + (this.MinorLines != null ? this.MinorLines.Serialize() : "null") + ", ");
+            strData.AppendLine("strips: " + (this.Strips != null ? this.Strips.Serialize() : "null"));
 
             strData.AppendLine("}");
             return strData.ToString();
@@ -341,7 +338,7 @@ namespace Infragistics.Portable.Charts.VisualData
 
             if (this.Label != null)
             {
-                strData.AppendLine("label: \"" + this.Label + "\", ");
+                strData.AppendLine("label: " + VisualDataSerializer.Serialize(this.Label) + ", ");
             }
 
             if (this.Appearance != null)
@@ -373,8 +370,8 @@ namespace Infragistics.Portable.Charts.VisualData
                 }
             }
 
-            strData.AppendLine("labelAngle: " + this.LabelAngle + ", ");
-            strData.AppendLine("labelBounds: { left: " + this.LabelBounds.Left + ", top: " + this.LabelBounds.Top + ", width: " + this.LabelBounds.Width + ", height: " + this.LabelBounds.Height + "}");
+            strData.AppendLine("labelAngle: " + VisualDataSerializer.Serialize(this.LabelAngle) + ", ");
+            strData.AppendLine("labelBounds: " + VisualDataSerializer.Serialize(this.LabelBounds));
             strData.AppendLine("}");
 
             return strData.ToString();
@@ -593,12 +590,12 @@ namespace Infragistics.Portable.Charts.VisualData
             strData.AppendLine("index: " + this.Index + ", ");
             if (this.InnerLabel != null)
             {
-                strData.AppendLine("innerLabel: \"" + this.InnerLabel + "\", ");
+                strData.AppendLine("innerLabel: " + VisualDataSerializer.Serialize(this.InnerLabel) + ", ");
             }
 
             if (this.OuterLabel != null)
             {
-                strData.AppendLine("outerLabel: \"" + this.OuterLabel + "\", ");
+                strData.AppendLine("outerLabel: " + VisualDataSerializer.Serialize(this.OuterLabel) + ", ");
             }
 
             if (this.Appearance != null)
@@ -621,7 +618,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 strData.AppendLine("slicePoints: [");
                 for (int i = 0; i < this.SlicePoints.Length; i++)
                 {
-                    strData.AppendLine("{ x: " + this.SlicePoints[i].X + ", y: " + this.SlicePoints[i].Y + " }");
+                    strData.AppendLine("{ x: " + VisualDataSerializer.Serialize(this.SlicePoints[i].X) + ", y: " + VisualDataSerializer.Serialize(this.SlicePoints[i].Y) + " }");
                     if (i < this.SlicePoints.Length - 1)
                     {
                         strData.Append(",");
@@ -633,20 +630,12 @@ namespace Infragistics.Portable.Charts.VisualData
 
             if (this.InnerLabelBounds != null)
             {
-                strData.AppendLine("innerLabelBounds: { left: " +  
-                    this.InnerLabelBounds.Left + ", top: " +
-                    this.InnerLabelBounds.Top + ", width: " +
-                    this.InnerLabelBounds.Width + ", height: " +
-                    this.InnerLabelBounds.Height + "}, ");
+                strData.AppendLine("innerLabelBounds: " + VisualDataSerializer.Serialize(this.InnerLabelBounds) + ", ");
             }
 
             if (this.OuterLabelBounds != null)
             {
-                strData.AppendLine("outerLabelBounds: { left: " +
-                    this.OuterLabelBounds.Left + ", top: " +
-                    this.OuterLabelBounds.Top + ", width: " +
-                    this.OuterLabelBounds.Width + ", height: " +
-                    this.OuterLabelBounds.Height + "}, "); 
+                strData.AppendLine("outerLabelBounds: " + VisualDataSerializer.Serialize(this.OuterLabelBounds) + ", ");
             }
 
             strData.AppendLine("isSelected: " + (this.IsSelected ? "true" : "false"));

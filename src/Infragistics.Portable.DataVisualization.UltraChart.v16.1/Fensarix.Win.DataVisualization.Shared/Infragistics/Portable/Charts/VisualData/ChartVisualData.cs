@@ -125,18 +125,12 @@ namespace Infragistics.Portable.Charts.VisualData
         {
             StringBuilder strData = new StringBuilder();
             strData.AppendLine("{");
-            strData.AppendLine("name: " + this.Name + ",");
-            strData.AppendLine("width: " + this.Width + ",");
-            strData.AppendLine("height: " + this.Height + ",");
-            strData.AppendLine("plotArea: { left: " + this.PlotArea.Left + ", top: " + this.PlotArea.Top + 
-                ", width: " + this.PlotArea.Width +
-                ", height: " + this.PlotArea.Height+ "}, ");
-            strData.AppendLine("contentArea: { left: " + this.ContentArea.Left + ", top: " + this.ContentArea.Top +
-                ", width: " + this.ContentArea.Width +
-                ", height: " + this.ContentArea.Height + "}, ");
-            strData.AppendLine("centralArea: { left: " + this.CentralArea.Left + ", top: " + this.CentralArea.Top +
-                ", width: " + this.CentralArea.Width +
-                ", height: " + this.CentralArea.Height + "}, ");
+            strData.AppendLine("name: " + VisualDataSerializer.Serialize(this.Name) + ",");
+            strData.AppendLine("width: " + VisualDataSerializer.Serialize(this.Width) + ",");
+            strData.AppendLine("height: " + VisualDataSerializer.Serialize(this.Height) + ",");
+            strData.AppendLine("plotArea: " + VisualDataSerializer.Serialize(this.PlotArea) + ", ");
+            strData.AppendLine("contentArea: " + VisualDataSerializer.Serialize(this.ContentArea) + ", ");
+            strData.AppendLine("centralArea: " + VisualDataSerializer.Serialize(this.CentralArea) + ", ");
             strData.AppendLine("isViewportScaled: " + (this.IsViewportScaled ? "true" : "false") + ", ");
             strData.AppendLine("axes: [");
             for (int i = 0; i < this.Axes.Count; i++)
@@ -172,7 +166,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 strData.AppendLine(", subtitle: " + this.Subtitle.Serialize());
             }
 
-            strData.Append(", dipScalingRatio: " + this.DipScalingRatio.ToString());
+            strData.Append(", dipScalingRatio: " + VisualDataSerializer.Serialize(this.DipScalingRatio));
 
             strData.AppendLine("}");
 
@@ -200,7 +194,7 @@ namespace Infragistics.Portable.Charts.VisualData
             for (int i = 0; i < points.Count; i++)
             {
                 var subArr = points[i];
-                serialized.AppendLine("[");
+                serialized.AppendLine(i != 0 ? ", [" : "[");
                 for (int j = 0; j < subArr.Count; j++)
                 {
                     if (j != 0)
@@ -208,7 +202,7 @@ namespace Infragistics.Portable.Charts.VisualData
                         serialized.Append(", ");
                     }
 
-                    serialized.Append("{ x: " + subArr[j].X + ", y: " + subArr[j].Y + "}");
+                    serialized.Append("{ x: " + VisualDataSerializer.Serialize(subArr[j].X) + ", y: " + VisualDataSerializer.Serialize(subArr[j].Y) + "}");
                       
                 }
                 serialized.AppendLine("]");

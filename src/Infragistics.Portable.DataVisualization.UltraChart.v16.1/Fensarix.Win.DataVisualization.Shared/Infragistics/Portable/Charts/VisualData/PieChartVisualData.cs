@@ -103,11 +103,11 @@ namespace Infragistics.Portable.Charts.VisualData
         {
             StringBuilder strData = new StringBuilder();
             strData.AppendLine("{");
-            strData.AppendLine("name: " + this.Name + ",");
-            strData.AppendLine("leaderLineMargin: " + this.LeaderLineMargin + ",");
-            strData.AppendLine("radiusFactor: " + this.RadiusFactor + ",");
-            strData.AppendLine("width: " + this.Width + ",");
-            strData.AppendLine("height: " + this.Height + ",");
+            strData.AppendLine("name: " + VisualDataSerializer.Serialize(this.Name) + ",");
+            strData.AppendLine("leaderLineMargin: " + VisualDataSerializer.Serialize(this.LeaderLineMargin) + ",");
+            strData.AppendLine("radiusFactor: " + VisualDataSerializer.Serialize(this.RadiusFactor) + ",");
+            strData.AppendLine("width: " + VisualDataSerializer.Serialize(this.Width) + ",");
+            strData.AppendLine("height: " + VisualDataSerializer.Serialize(this.Height) + ",");
             strData.AppendLine("isViewportScaled: " + (this.IsViewportScaled ? "true" : "false") + ", ");
             strData.AppendLine("slices: [");
             for (int i = 0; i < this.Slices.Count; i++)
@@ -120,8 +120,8 @@ namespace Infragistics.Portable.Charts.VisualData
                 strData.Append(this.Slices[i].Serialize());
             }
             strData.AppendLine("],");
-            strData.AppendLine("viewport: { left: " + this.Viewport.Left + ", top: " + this.Viewport.Top + ", width: " + this.Viewport.Width + ", height: " + this.Viewport.Height + "}");
-            strData.Append(", dipScalingRatio: " + this.DipScalingRatio.ToString());
+            strData.AppendLine("viewport: " + VisualDataSerializer.Serialize(this.Viewport));
+            strData.Append(", dipScalingRatio: " + VisualDataSerializer.Serialize(this.DipScalingRatio));
             strData.AppendLine("}");
 
             return strData.ToString();

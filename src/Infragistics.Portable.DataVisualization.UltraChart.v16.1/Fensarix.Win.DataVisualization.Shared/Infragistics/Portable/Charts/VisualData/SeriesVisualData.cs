@@ -102,8 +102,8 @@ namespace Infragistics.Portable.Charts.VisualData
             strData.AppendLine("{");
             strData.AppendLine("name: \"" + this.Name + "\",");
             strData.AppendLine("type: \"" + this.Type + "\", ");
-            strData.AppendLine("opacity: " + this.Opacity + ", ");
-            strData.AppendLine("viewport: { left: " + this.Viewport.Left + ", top: " + this.Viewport.Top + ", width: " + this.Viewport.Width + ", height: " + this.Viewport.Height + "}, ");
+            strData.AppendLine("opacity: " + VisualDataSerializer.Serialize(this.Opacity) + ", ");
+            strData.AppendLine("viewport: " + VisualDataSerializer.Serialize(this.Viewport) + ", ");
             strData.AppendLine("shapes: [");
             for (int i = 0; i < this.Shapes.Count; i++)
             {

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
+using Infragistics.Portable.VisualData;
 
 namespace Infragistics.Portable.Charts.VisualData
 {
@@ -20,7 +21,7 @@ namespace Infragistics.Portable.Charts.VisualData
 
         public string Serialize()
         {
-            return "{ labelValue: '" + this.LabelValue + "', labelSize: { width: " + this.LabelSize.Width + ", height: " + this.LabelSize.Height + "}, labelPosition: { x: " + this.LabelPosition.X + ", y: " + this.LabelPosition.Y + "}}";
+            return "{ labelValue: " + VisualDataSerializer.Serialize(Convert.ToString(this.LabelValue)) + ", labelSize: { width: " + VisualDataSerializer.Serialize(this.LabelSize.Width) + ", height: " + VisualDataSerializer.Serialize(this.LabelSize.Height) + "}, labelPosition: " + VisualDataSerializer.Serialize(this.LabelPosition) + "}";
         }
     }
 }

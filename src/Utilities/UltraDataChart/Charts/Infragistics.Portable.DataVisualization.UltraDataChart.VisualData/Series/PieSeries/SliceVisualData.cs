@@ -96,7 +96,7 @@ namespace Infragistics.Portable.Charts.VisualData
             }
 
             sb.Append("isExploded: ");
-            sb.AppendLine(this.IsExploded.ToString());
+            sb.AppendLine(this.IsExploded ? "true" : "false");
 
             if (first)
             {
@@ -108,7 +108,7 @@ namespace Infragistics.Portable.Charts.VisualData
             }
 
             sb.Append("isSelected: ");
-            sb.AppendLine(this.IsSelected.ToString());
+            sb.AppendLine(this.IsSelected ? "true" : "false");
 
             if (!Double.IsNaN(this.ExplodedOrigin.X) && !Double.IsNaN(this.ExplodedOrigin.Y))
             {
@@ -122,7 +122,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 }
 
                 sb.Append("explodedOrigin: ");
-                sb.AppendLine("{ x: " + this.ExplodedOrigin.X + ", y: " + this.ExplodedOrigin.Y + "}");
+                sb.AppendLine(VisualDataSerializer.Serialize(this.ExplodedOrigin));
             }
 
             if (!Double.IsNaN(this.Origin.X) && !Double.IsNaN(this.Origin.Y))
@@ -138,7 +138,7 @@ namespace Infragistics.Portable.Charts.VisualData
 
 
                 sb.Append("origin: ");
-                sb.AppendLine("{ x: " + this.Origin.X + ", y: " + this.Origin.Y + "}");
+                sb.AppendLine(VisualDataSerializer.Serialize(this.Origin));
             }
 
             if (!Double.IsNaN(this.Index))
@@ -168,7 +168,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 }
 
                 sb.Append("radius: ");
-                sb.AppendLine(this.Radius.ToString());
+                sb.AppendLine(VisualDataSerializer.Serialize(this.Radius));
             }
 
             sb.Append(", visibility: ");
@@ -186,7 +186,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 }
 
                 sb.Append("startAngle: ");
-                sb.AppendLine(this.StartAngle.ToString());
+                sb.AppendLine(VisualDataSerializer.Serialize(this.StartAngle));
             }
 
             if (!Double.IsNaN(this.EndAngle))
@@ -201,7 +201,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 }
 
                 sb.Append("endAngle: ");
-                sb.AppendLine(this.EndAngle.ToString());
+                sb.AppendLine(VisualDataSerializer.Serialize(this.EndAngle));
             }
             sb.AppendLine("}");
 

@@ -41,6 +41,7 @@ namespace Infragistics.Win.DataVisualization
 		public void Reset()
 		{
 			this.ResetBrush();
+			this.ResetDashArray();
 			this.ResetDashCap();
 			this.ResetEndCap();
 			this.ResetLegendItemVisibility();
