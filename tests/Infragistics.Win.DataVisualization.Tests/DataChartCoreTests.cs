@@ -57,6 +57,8 @@ namespace Infragistics.Win.DataVisualization.Tests
             string runs = ChartHarness.UnderCommaCulture(() => data0.GetSerializedSeriesPoints("area", "line", new GetPointsSettings()));
             Assert.Matches(@"^\[\s*\[[^\[\]]+\]\s*,\s*\[[^\[\]]+\]\s*\]\s*$", runs);
             Assert.DoesNotMatch(@"\d,\d", runs);
+            data0.ScaleByViewport();
+            Assert.Equal(new[] { 0, 0.25, 0.5, 0.75, 1 }, xAxis.Labels.Select(l => l.LabelPosition.X));
         }
 
         [Fact]

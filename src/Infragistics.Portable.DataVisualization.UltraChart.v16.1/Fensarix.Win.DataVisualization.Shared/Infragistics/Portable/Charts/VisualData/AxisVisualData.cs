@@ -110,16 +110,35 @@ namespace Infragistics.Portable.Charts.VisualData
                 labelData.ScaleByViewport(this.LabelsViewport, scaleX);
             }
 
-            this.TickMarks.ScaleByViewport(this.LabelsViewport);
-            this.AxisLine.ScaleByViewport(this.LabelsViewport);
+            if (this.TickMarks != null)
+            {
+                this.TickMarks.ScaleByViewport(this.LabelsViewport);
+            }
+
+            if (this.AxisLine != null)
+            {
+                this.AxisLine.ScaleByViewport(this.LabelsViewport);
+            }
+
             if (this.Title != null)
             {
                 this.Title.ScaleByViewport(this.LabelsViewport);
             }
 
-            this.MajorLines.ScaleByViewport(this.Viewport);
-            this.MinorLines.ScaleByViewport(this.Viewport);
-            this.Strips.ScaleByViewport(this.Viewport);
+            if (this.MajorLines != null)
+            {
+                this.MajorLines.ScaleByViewport(this.Viewport);
+            }
+
+            if (this.MinorLines != null)
+            {
+                this.MinorLines.ScaleByViewport(this.Viewport);
+            }
+
+            if (this.Strips != null)
+            {
+                this.Strips.ScaleByViewport(this.Viewport);
+            }
         }
 
         /// <summary>
