@@ -35,8 +35,7 @@ namespace Infragistics.Win.DataVisualization
         System.Resources.ResourceManager resources = null;
         private SR()
         {
-            string resourceFileName = "Infragistics.Win.DataVisualization.WindowsForms.Strings";
-            resources = new System.Resources.ResourceManager(resourceFileName, this.GetType().Assembly);
+            resources = new System.Resources.ResourceManager("Infragistics.Win.DataVisualization.WindowsForms.Strings", this.GetType().Assembly);
         }
         private static SR GetLoader()
         {
@@ -99,7 +98,7 @@ namespace Infragistics.Win.DataVisualization
 
             if (args != null && args.Length > 0)
             {
-                result = String.Format((IFormatProvider)null, (string)result, args);
+                result = String.Format((IFormatProvider)null, result, args);
             }
             return result;
         }
@@ -110,8 +109,7 @@ namespace Infragistics.Win.DataVisualization
             SR sr = GetLoader();
             if (sr == null)
                 return null;
-            Bitmap result = (Bitmap)sr.resources.GetObject(name);
-            return result;
+            return (Bitmap)sr.resources.GetObject(name);
         }
     }
     #endregion

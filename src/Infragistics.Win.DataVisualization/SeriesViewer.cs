@@ -1909,8 +1909,7 @@ ResetInternal();
 			set
 			{
 				this._synchronizeHorizontally = value;
-				Infragistics.Controls.Charts.SyncSettings settings = this.Implementation.SyncSettings;
-				settings.SynchronizeHorizontally = value;
+				this.Implementation.SyncSettings.SynchronizeHorizontally = value;
 			}
 		}
 		/// <summary>
@@ -1944,8 +1943,7 @@ ResetInternal();
 			set
 			{
 				this._synchronizeVertically = value;
-				Infragistics.Controls.Charts.SyncSettings settings = this.Implementation.SyncSettings;
-				settings.SynchronizeVertically = value;
+				this.Implementation.SyncSettings.SynchronizeVertically = value;
 			}
 		}
 		/// <summary>

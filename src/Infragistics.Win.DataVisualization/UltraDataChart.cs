@@ -962,9 +962,9 @@ namespace Infragistics.Win.DataVisualization {
 
             if (this.IsDesignMode)
             {
-                foreach (var brushesToSync in this.brushesToSync)
+                foreach (var brushes in this.brushesToSync)
                 {
-                    brushesToSync.SyncCachedBrushes();
+                    brushes.SyncCachedBrushes();
                 }
             }
         }
