@@ -147,8 +147,7 @@ namespace Infragistics.Win.DataVisualization
 		/// <returns><b>True</b> if IsSurfaceInteractionDisabled should be persisted, <b>false</b> otherwise.</returns>
 		protected bool ShouldSerializeIsSurfaceInteractionDisabled()
 		{
-			bool? b = this.IsSurfaceInteractionDisabled;
-			return b.HasValue;
+			return this.IsSurfaceInteractionDisabled.HasValue;
 		}
 
 		/// <summary>
@@ -386,9 +385,9 @@ namespace Infragistics.Win.DataVisualization
 
 		#endregion //RaiseSliceClick
 
-		#region RaiseHoleDimensionChnaged
+		#region RaiseHoleDimensionsChanged
 
-		private void RaiseHoleDimensionChnaged(object sender, Infragistics.Controls.Charts.HoleDimensionsChangedEventArgs e)
+		private void RaiseHoleDimensionsChanged(object sender, Infragistics.Controls.Charts.HoleDimensionsChangedEventArgs e)
 		{
 			if (_holeDimensionChanged != null)
 			{
@@ -398,7 +397,7 @@ namespace Infragistics.Win.DataVisualization
 			}
 		}
 
-		#endregion //RaiseHoleDimensionChnaged
+		#endregion //RaiseHoleDimensionsChanged
 
 		#endregion
 
@@ -574,13 +573,13 @@ namespace Infragistics.Win.DataVisualization
 				bool wasEmpty = this._holeDimensionChanged == null;
 				this._holeDimensionChanged += value;
 				if (wasEmpty && this._holeDimensionChanged != null)
-					this.Implementation.HoleDimensionsChanged += new Infragistics.Controls.Charts.HoleDimensionsChangedEventHandler(RaiseHoleDimensionChnaged);
+					this.Implementation.HoleDimensionsChanged += new Infragistics.Controls.Charts.HoleDimensionsChangedEventHandler(RaiseHoleDimensionsChanged);
 			}
 			remove
 			{
 				this._holeDimensionChanged -= value;
 				if (this._holeDimensionChanged == null)
-					this.Implementation.HoleDimensionsChanged -= new Infragistics.Controls.Charts.HoleDimensionsChangedEventHandler(RaiseHoleDimensionChnaged);
+					this.Implementation.HoleDimensionsChanged -= new Infragistics.Controls.Charts.HoleDimensionsChangedEventHandler(RaiseHoleDimensionsChanged);
 			}
 		}
 		HoleDimensionsChangedEventHandler _holeDimensionChanged;
