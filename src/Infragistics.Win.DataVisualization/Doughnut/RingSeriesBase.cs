@@ -1248,7 +1248,7 @@ namespace Infragistics.Win.DataVisualization
 			    {
 			        return;
 			    }
-			    Controls.Charts.RingSeriesBase radialSliceSeriesBase = this.Implementation as Infragistics.Controls.Charts.RingSeriesBase;
+			    Controls.Charts.RingSeriesBase ringSeries = this.Implementation;
 			    if (handler == null)
 			    {
 			        handler = new Controls.Charts.PieChartFormatLabelHandler((val) =>
@@ -1258,17 +1258,17 @@ namespace Infragistics.Win.DataVisualization
 			                return e.Label;
 			            });
 			    }
-			    if (radialSliceSeriesBase != null)
-			        radialSliceSeriesBase.FormatLabel = handler;
+			    if (ringSeries != null)
+			        ringSeries.FormatLabel = handler;
 			}
 			remove
 			{
 				this._formatLabel -= value;
 				if (this._formatLabel == null)
 				{
-					Controls.Charts.RingSeriesBase radialSliceSeriesBase = this.Implementation as Infragistics.Controls.Charts.RingSeriesBase;
-					if (radialSliceSeriesBase != null)
-						radialSliceSeriesBase.FormatLabel = null;
+					Controls.Charts.RingSeriesBase ringSeries = this.Implementation;
+					if (ringSeries != null)
+						ringSeries.FormatLabel = null;
 				}
 			}
 		}
@@ -1290,7 +1290,7 @@ namespace Infragistics.Win.DataVisualization
 				this._formatLegendLabel += value;
 				if (this._formatLegendLabel != null)
 				{
-					Controls.Charts.RingSeriesBase radialSliceSeriesBase = this.Implementation as Infragistics.Controls.Charts.RingSeriesBase;
+					Controls.Charts.RingSeriesBase ringSeries = this.Implementation;
 					if (handler == null)
 						handler = new Controls.Charts.PieChartFormatLabelHandler((val) =>
 							{
@@ -1298,8 +1298,8 @@ namespace Infragistics.Win.DataVisualization
 								this._formatLegendLabel(this, e);
 								return e.Label;
 							});
-					if (radialSliceSeriesBase != null)
-						radialSliceSeriesBase.FormatLegendLabel = handler;
+					if (ringSeries != null)
+						ringSeries.FormatLegendLabel = handler;
 				}
 			}
 			remove
