@@ -34,31 +34,31 @@ namespace Infragistics.Win.DataVisualization
 		{
 			
 
-			return (double)this._HorizontalAnchoredCategorySeriesImplementation.GetOffsetValue();
+			return this._HorizontalAnchoredCategorySeriesImplementation.GetOffsetValue();
 		}
 		public double GetCategoryWidth()
 		{
 			
 
-			return (double)this._HorizontalAnchoredCategorySeriesImplementation.GetCategoryWidth();
+			return this._HorizontalAnchoredCategorySeriesImplementation.GetCategoryWidth();
 		}
 		public double GetSeriesValue(System.Drawing.Point world, bool useInterpolation, bool skipUnknowns)
 		{
 			
 
-			return (double)this._HorizontalAnchoredCategorySeriesImplementation.GetSeriesValue((Infragistics.Portable.Point)world, useInterpolation, skipUnknowns);
+			return this._HorizontalAnchoredCategorySeriesImplementation.GetSeriesValue((Infragistics.Portable.Point)world, useInterpolation, skipUnknowns);
 		}
 		public int GetPreviousOrExactIndex(System.Drawing.Point world, bool skipUnknowns)
 		{
 			
 
-			return (int)this._HorizontalAnchoredCategorySeriesImplementation.GetPreviousOrExactIndex((Infragistics.Portable.Point)world, skipUnknowns);
+			return this._HorizontalAnchoredCategorySeriesImplementation.GetPreviousOrExactIndex((Infragistics.Portable.Point)world, skipUnknowns);
 		}
 		public int GetNextOrExactIndex(System.Drawing.Point world, bool skipUnknowns)
 		{
 			
 
-			return (int)this._HorizontalAnchoredCategorySeriesImplementation.GetNextOrExactIndex((Infragistics.Portable.Point)world, skipUnknowns);
+			return this._HorizontalAnchoredCategorySeriesImplementation.GetNextOrExactIndex((Infragistics.Portable.Point)world, skipUnknowns);
 		}
 		public System.Drawing.Point GetSeriesValuePosition(System.Drawing.Point world, bool useInterpolation, bool skipUnknowns)
 		{
@@ -70,7 +70,7 @@ namespace Infragistics.Win.DataVisualization
 		{
 			
 
-			return (object[])this._HorizontalAnchoredCategorySeriesImplementation.GetCategoryItems(orderedStartIndex, orderedEndIndex);
+			return this._HorizontalAnchoredCategorySeriesImplementation.GetCategoryItems(orderedStartIndex, orderedEndIndex);
 
 		}
 		#endregion

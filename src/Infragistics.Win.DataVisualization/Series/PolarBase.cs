@@ -546,7 +546,7 @@ namespace Infragistics.Win.DataVisualization{
 
 				if (this._angleAxis == null)
 				{
-					this.Implementation.AngleAxis = (Infragistics.Controls.Charts.NumericAngleAxis)null;
+					this.Implementation.AngleAxis = null;
 					this._angleAxisId = System.Guid.Empty;
 					return;
 				}
@@ -594,7 +594,7 @@ namespace Infragistics.Win.DataVisualization{
 
 				if (this._radiusAxis == null)
 				{
-					this.Implementation.RadiusAxis = (Infragistics.Controls.Charts.NumericRadiusAxis)null;
+					this.Implementation.RadiusAxis = null;
 					this._radiusAxisId = System.Guid.Empty;
 					return;
 				}

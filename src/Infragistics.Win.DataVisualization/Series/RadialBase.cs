@@ -174,7 +174,7 @@ namespace Infragistics.Win.DataVisualization
 
 				if (this._angleAxis == null)
 				{
-					this.Implementation.AngleAxis = (Infragistics.Controls.Charts.CategoryAngleAxis)null;
+					this.Implementation.AngleAxis = null;
 					this._angleAxisId = System.Guid.Empty;
 					return;
 				}
@@ -222,7 +222,7 @@ namespace Infragistics.Win.DataVisualization
 
 				if (this._valueAxis == null)
 				{
-					this.Implementation.ValueAxis = (Infragistics.Controls.Charts.NumericRadiusAxis)null;
+					this.Implementation.ValueAxis = null;
 					this._valueAxisId = System.Guid.Empty;
 					return;
 				}

@@ -484,7 +484,7 @@ namespace Infragistics.Win.DataVisualization
 	/// <returns>True, if the property value differs from the default value, otherwise false.</returns> 
 	protected bool ShouldSerializeTrendLineThickness()
 	{
-		return !(this.TrendLineThickness == (double)1.5);
+		return !(this.TrendLineThickness == 1.5);
 	}
 
 	/// <summary>
