@@ -86,7 +86,7 @@ namespace Infragistics.Win.DataVisualization {
         /// </summary>
         public EventHandler _seriesCollectionResetting;
 
-        private void RaiseAxisCollectionResetting(object sender, System.EventArgs args)
+        private void RaiseSeriesCollectionResetting(object sender, System.EventArgs args)
         {
             if (this._seriesCollectionResetting != null)
                 this._seriesCollectionResetting(this, args);
@@ -102,13 +102,13 @@ namespace Infragistics.Win.DataVisualization {
                 bool wasEmpty = this._seriesCollectionResetting == null;
                 this._seriesCollectionResetting += value;
                 if (wasEmpty && this._seriesCollectionResetting != null)
-                    this.Target.Series.CollectionResetting += new EventHandler<System.EventArgs>(this.RaiseAxisCollectionResetting);
+                    this.Target.Series.CollectionResetting += new EventHandler<System.EventArgs>(this.RaiseSeriesCollectionResetting);
             }
             remove
             {
                 this._seriesCollectionResetting -= value;
                 if (this._seriesCollectionResetting == null)
-                    this.Target.Series.CollectionResetting -= new EventHandler<System.EventArgs>(this.RaiseAxisCollectionResetting);
+                    this.Target.Series.CollectionResetting -= new EventHandler<System.EventArgs>(this.RaiseSeriesCollectionResetting);
             }
         }
     }
