@@ -12,9 +12,9 @@ namespace Infragistics.Win.DataVisualization {
     {
         internal Infragistics.Controls.Charts.StackedSeriesBase Target { get; set; }
 
-        internal StackedSeriesCollection(Infragistics.Controls.Charts.StackedSeriesBase viewer)
+        internal StackedSeriesCollection(Infragistics.Controls.Charts.StackedSeriesBase stackedSeries)
         {
-            this.Target = viewer;
+            this.Target = stackedSeries;
         }
 
         /// <summary>
