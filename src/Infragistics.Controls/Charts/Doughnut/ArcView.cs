@@ -20,7 +20,7 @@ namespace Infragistics.Controls.Charts
 			this.ArcModel = model;
 		}
 
-		public void OnRingChanged(Ring oldRing, Ring _ring)
+		public void OnRingChanged(Ring oldRing, Ring newRing)
 		{
 			this.ToolTipContext.Series = this.ArcModel.Ring.RingSeries;
 		}

@@ -625,7 +625,7 @@ namespace Infragistics.Controls.Charts
 
             double controlBreadth = (this.InnerExtent * actualRingBreadth / 100) * radiusFactor;
             this.View.SetCenterPresenterSize(controlBreadth * 2, controlBreadth * 2);
-            this.View.PositonCenterPresenter(ringCenter.X - controlBreadth, ringCenter.Y - controlBreadth);
+            this.View.PositionCenterPresenter(ringCenter.X - controlBreadth, ringCenter.Y - controlBreadth);
         }
 
         internal void RenderRings()

@@ -173,8 +173,7 @@ namespace Infragistics.Controls.Charts
                     for (int activeArcIndex = 0; activeArcIndex < activeArcs.Count; activeArcIndex++)
                     {
                         var arc = activeArcs[activeArcIndex];
-                        var arcPoint = point;
-                        action(arc.View, arcPoint);
+                        action(arc.View, point);
                         if (eventType == "mouseUp")
                         {
                             Slice slice = arc.ArcView.GetActiveSlice();
@@ -212,7 +211,7 @@ namespace Infragistics.Controls.Charts
                 (a, p) => a.CanvasMouseMove(p, onMouseMove, isFinger), "mouseOver");
         }
 
-        internal void PositonCenterPresenter(double x, double y)
+        internal void PositionCenterPresenter(double x, double y)
         {
             if (!this.Viewport.IsEmpty && this.Viewport.Width != 0 && this.Viewport.Height != 0)
             {
