@@ -5,7 +5,7 @@ namespace Infragistics.Controls.Charts
 {
     internal delegate AxisRenderingParametersBase CreateRenderingParamsHandler(Infragistics.Portable.Rect viewportRect, Infragistics.Portable.Rect windowRect, Infragistics.Portable.Rect effectiveViewportRect, Infragistics.Portable.Rect contentViewport);
 
-    internal delegate double AdjustMajorValueHandler(AxisRenderingParametersBase p, double value, int absolueIndex, double interval);
+    internal delegate double AdjustMajorValueHandler(AxisRenderingParametersBase p, double value, int absoluteIndex, double interval);
     internal delegate void AssigningCategoryMarkerStyleEventHandler(object sender, AssigningCategoryMarkerStyleEventArgs args);
     internal delegate void AssigningCategoryStyleEventHandler(object sender, AssigningCategoryStyleEventArgs args);
     internal delegate string AxisFormatLabelHandler(object item);

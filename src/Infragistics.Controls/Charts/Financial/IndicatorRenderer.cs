@@ -241,13 +241,13 @@ namespace Infragistics.Controls.Charts
 			System.Func<int, double> y1,
 			bool colorByGradient,
 			double worldZero,
-			Pool<LineGeometry> Columns, Path positiveColumns, Path negativeColumns)
+			Pool<LineGeometry> columns, Path positiveColumns, Path negativeColumns)
 		{
 			var g0 = positiveColumns.Data as GeometryGroup;
 			var g1 = negativeColumns.Data as GeometryGroup;
 			for (int i = 0; i < count; i++)
 			{
-				LineGeometry column = Columns[i];
+				LineGeometry column = columns[i];
 				column.StartPoint = new Point(x0(i), worldZero);
 				column.EndPoint = new Point(x0(i), y0(i));
 				bool hasUpSlope = false;
@@ -274,7 +274,7 @@ namespace Infragistics.Controls.Charts
 					g1.Children.Add(column);
 				}
 			}
-			Columns.Count = count;
+			columns.Count = count;
 		}
 	}
 }

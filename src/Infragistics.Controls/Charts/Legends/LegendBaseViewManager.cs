@@ -110,8 +110,7 @@ namespace Infragistics.Controls.Charts
                 {
                     s.CurrentLegendItemContent = s.CreateLegendItemContent();
                 }
-                CustomContent cc = s.CurrentLegendItemContent;
-                return cc;
+                return s.CurrentLegendItemContent;
             }
         }
 
@@ -130,9 +129,7 @@ namespace Infragistics.Controls.Charts
                 {
                     s.CurrentLegendItemContent = s.CreateLegendItemContent();
                 }
-                CustomContent cc = s.CurrentLegendItemContent;
-                
-                return cc;
+                return s.CurrentLegendItemContent;
             }
         }
 
@@ -151,9 +148,7 @@ namespace Infragistics.Controls.Charts
                 {
                     s.CurrentLegendItemContent = s.CreateLegendItemContent();
                 }
-                CustomContent cc = s.CurrentLegendItemContent;
-
-                return cc;
+                return s.CurrentLegendItemContent;
             }
         }
 
@@ -282,8 +277,7 @@ namespace Infragistics.Controls.Charts
         internal RenderingContext GetScaleContext(object container)
         {
 
-            CreateCustomRenderingContainerHandler h = this.CreateCustomRenderingContainer;
-            CustomRenderingContainer c = h();
+            CustomRenderingContainer c = this.CreateCustomRenderingContainer();
             Size size = GetScaleContainerSize();
             this.Container.InsertChildContentAtIndex(c, 0);
             c.SetSize((int)size.Width, (int)size.Height);
@@ -304,7 +298,7 @@ namespace Infragistics.Controls.Charts
             return new Size(width, Math.Max(10, height - 15));
         }
 
-        internal void RenderGradientShape(RenderingContext scaleContext, Polygon p, GradientData CurrGradient, Rect rect)
+        internal void RenderGradientShape(RenderingContext scaleContext, Polygon p, GradientData currentGradient, Rect rect)
         {
             p.CanvasLeft =rect.X;
             p.CanvasTop = rect.Y;
@@ -312,10 +306,10 @@ namespace Infragistics.Controls.Charts
             p.Height = rect.Height;
 
             LinearGradientBrush gb = new LinearGradientBrush();
-            gb.GradientStops = new GradientStop[CurrGradient.GradientStops.Count];
-            for (int i = 0; i < CurrGradient.GradientStops.Count; i++)
+            gb.GradientStops = new GradientStop[currentGradient.GradientStops.Count];
+            for (int i = 0; i < currentGradient.GradientStops.Count; i++)
             {
-                GradientStopData data = CurrGradient.GradientStops[i];
+                GradientStopData data = currentGradient.GradientStops[i];
                 GradientStop stop = new GradientStop()
                 {
                     Color = data.Brush.Color,
