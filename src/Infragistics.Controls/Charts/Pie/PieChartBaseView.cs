@@ -779,8 +779,7 @@ namespace Infragistics.Controls.Charts
 
 			var offsets = this.Model.GetContainerOffsets();
             Point position = new Point(pt.X + 15 + offsets.X, pt.Y + 15 + offsets.Y);
-			PieSliceDataContext dpo = this.ToolTipContext;
-			this.ViewManager.UpdateTooltipPosition(position, dpo);
+			this.ViewManager.UpdateTooltipPosition(position, this.ToolTipContext);
 		}
 		#endregion //Tooltips
 
@@ -831,10 +830,10 @@ namespace Infragistics.Controls.Charts
 
 		internal Infragistics.Portable.Graphics.Media.Brush GetActualBackground(Slice slice)
 		{
-			Brush style = this.ViewManager.GetStyleBackground(slice.Style);
-			if (style != null)
+			Brush styleBackground = this.ViewManager.GetStyleBackground(slice.Style);
+			if (styleBackground != null)
 			{
-				return style;
+				return styleBackground;
 			}
 			else
 			{
@@ -844,10 +843,10 @@ namespace Infragistics.Controls.Charts
 
 		internal Infragistics.Portable.Graphics.Media.Brush GetActualOutline(Slice slice)
 		{
-			Brush style = this.ViewManager.GetStyleOutline(slice.Style);
-			if (style != null)
+			Brush styleOutline = this.ViewManager.GetStyleOutline(slice.Style);
+			if (styleOutline != null)
 			{
-				return style;
+				return styleOutline;
 			}
 			else
 			{

@@ -270,7 +270,7 @@ namespace Infragistics.Controls.Charts
         internal void UpdateTooltipValue(object p)
         {
             tooltipContainer = (CompositeCustomContent)p;
-            tooltipContent = tooltipContainer == null ? null : (CustomContent)tooltipContainer.GetChildContentAtIndex(0);
+            tooltipContent = tooltipContainer == null ? null : tooltipContainer.GetChildContentAtIndex(0);
         }
 
         internal void UpdateTooltipPosition(Point pos_, PieSliceDataContext context_)
