@@ -56,14 +56,14 @@ namespace Infragistics.Portable.Charts.VisualData
                 }
 
                 sb.AppendLine("slices: [");
-                for (int sliceCount = 0; sliceCount < this.Slices.Count; sliceCount++)
+                for (int sliceIndex = 0; sliceIndex < this.Slices.Count; sliceIndex++)
                 {
-                    if (sliceCount != 0)
+                    if (sliceIndex != 0)
                     {
                         sb.Append(", ");
                     }
 
-                    sb.Append(this.Slices[sliceCount].Serialize());
+                    sb.Append(this.Slices[sliceIndex].Serialize());
                 }
 
                 sb.Append("]");

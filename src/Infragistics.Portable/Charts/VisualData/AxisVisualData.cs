@@ -382,10 +382,10 @@ namespace Infragistics.Portable.Charts.VisualData
 
             if (this.LeaderLinePath != null)
             {
-                string test = this.LeaderLinePath.Serialize();
-                if (test != null)
+                string serializedPath = this.LeaderLinePath.Serialize();
+                if (serializedPath != null)
                 {
-                    strData.AppendLine("leaderLinePath: " + test + ", ");
+                    strData.AppendLine("leaderLinePath: " + serializedPath + ", ");
                 }
             }
 

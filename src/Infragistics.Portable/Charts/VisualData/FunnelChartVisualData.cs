@@ -77,8 +77,7 @@ namespace Infragistics.Portable.Charts.VisualData
                 strData.AppendLine("slices: [");
                 for (int i = 0; i < this.Slices.Count; i++)
                 {
-                    string s = this.Slices[i].Serialize();
-                    strData.Append(s);
+                    strData.Append(this.Slices[i].Serialize());
 
                     if (i < this.Slices.Count - 1)
                     {

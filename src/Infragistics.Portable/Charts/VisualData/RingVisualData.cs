@@ -31,14 +31,14 @@ namespace Infragistics.Portable.Charts.VisualData
                 }
 
                 sb.AppendLine("arcs: [");
-                for (int itemCount = 0; itemCount < this.Arcs.Count; itemCount ++)
+                for (int arcIndex = 0; arcIndex < this.Arcs.Count; arcIndex ++)
                 {
-                    if (itemCount != 0)
+                    if (arcIndex != 0)
                     {
                         sb.Append(", ");
                     }
 
-                    sb.Append(this.Arcs[itemCount].Serialize());
+                    sb.Append(this.Arcs[arcIndex].Serialize());
                 }
 
                 sb.AppendLine("]");
