@@ -187,9 +187,9 @@ namespace Infragistics.Controls.Charts
         /// <summary>
         /// Maps a pixel of the chart's current plot area back to an item index.
         /// </summary>
-        public double UnscaleValue(double unscaledValue)
+        public double UnscaleValue(double scaledValue)
         {
-            return this.GetUnscaledValue(unscaledValue, this.GetScalerParams());
+            return this.GetUnscaledValue(scaledValue, this.GetScalerParams());
         }
 
         /// <summary>
