@@ -54,7 +54,7 @@ namespace Infragistics.Controls.Charts
 
         private readonly SeriesDataSource data = new SeriesDataSource();
         private SeriesViewer seriesViewer;
-        private LegendBase actualLegend;
+        private LegendBase shownLegend;
         private CustomContent defaultToolTipContent;
 
         /// <summary>
@@ -342,17 +342,17 @@ namespace Infragistics.Controls.Charts
         internal void UpdateLegend()
         {
             LegendBase legend = this.seriesViewer != null ? this.ActualLegend : null;
-            if (legend == this.actualLegend)
+            if (legend == this.shownLegend)
             {
                 return;
             }
 
-            if (this.actualLegend != null)
+            if (this.shownLegend != null)
             {
-                this.actualLegend.RemoveSeries(this);
+                this.shownLegend.RemoveSeries(this);
             }
 
-            this.actualLegend = legend;
+            this.shownLegend = legend;
             if (legend != null)
             {
                 legend.AddSeries(this);
@@ -488,9 +488,9 @@ namespace Infragistics.Controls.Charts
         internal void RenderSeriesInto(RenderingContext context)
         {
             this.View.Clear();
-            if (this.actualLegend != null)
+            if (this.shownLegend != null)
             {
-                this.actualLegend.OnSeriesChanged();
+                this.shownLegend.OnSeriesChanged();
             }
 
             if (this.Visibility != Visibility.Visible || this.seriesViewer == null || this.seriesViewer.ViewportRect.IsEmpty || !this.IsReadyToRender())
