@@ -35,29 +35,29 @@ namespace Infragistics.Win.DataVisualization.Tests
             AreaSeries area = new AreaSeries { Name = "area", DataSource = data, ValueMemberPath = "Value", XAxis = x, YAxis = y };
             h.Series.Add(area);
             h.Chart.Name = "chart";
-            ChartVisualData data0 = h.Export();
+            ChartVisualData visual = h.Export();
 
-            SeriesVisualData series = data0.Series.Single();
+            SeriesVisualData series = visual.Series.Single();
             PathVisualData line = (PathVisualData)series.Shapes.ContainingTag("line").Single();
             List<List<PPoint>> figures = new List<List<PPoint>>();
             line.GetPointsOverride(figures, new GetPointsSettings());
             Assert.Equal(2, figures.Count);
-            double baseline = data0.PlotArea.Bottom;
+            double baseline = visual.PlotArea.Bottom;
             PPoint one = figures[0][0], two = figures[0][1], four = figures[0][2];
             Assert.Equal(2 * (baseline - one.Y), baseline - two.Y, 3);
             Assert.Equal(4 * (baseline - one.Y), baseline - four.Y, 3);
             Assert.True(two.X > one.X && four.X > two.X);
 
-            AxisVisualData xAxis = data0.Axes.Single(a => a.Type == "CategoryXAxis");
+            AxisVisualData xAxis = visual.Axes.Single(a => a.Type == "CategoryXAxis");
             Assert.Equal(new[] { "L0", "L1", "L2", "L3", "L4" }, xAxis.Labels.Select(l => (string)l.LabelValue));
 
-            string script = ChartHarness.UnderCommaCulture(data0.Serialize);
+            string script = ChartHarness.UnderCommaCulture(visual.Serialize);
             Assert.Contains("name: \"chart\"", script);
             Assert.DoesNotMatch(@"\d,\d", script);
-            string runs = ChartHarness.UnderCommaCulture(() => data0.GetSerializedSeriesPoints("area", "line", new GetPointsSettings()));
+            string runs = ChartHarness.UnderCommaCulture(() => visual.GetSerializedSeriesPoints("area", "line", new GetPointsSettings()));
             Assert.Matches(@"^\[\s*\[[^\[\]]+\]\s*,\s*\[[^\[\]]+\]\s*\]\s*$", runs);
             Assert.DoesNotMatch(@"\d,\d", runs);
-            data0.ScaleByViewport();
+            visual.ScaleByViewport();
             Assert.Equal(new[] { 0, 0.25, 0.5, 0.75, 1 }, xAxis.Labels.Select(l => l.LabelPosition.X));
         }
 
