@@ -19,7 +19,7 @@ namespace Infragistics.Win.DataVisualization
     // class is to encapsulate ResourceManager and its 
     // references. 
     //
-    // Action SR class brings some significant benefits:
+    // This SR class brings some significant benefits:
     //
     //  1) Its becomes possible to restrict access to ResourceManager 
     //     and reduce casting needs, since only string values are retrieved 
