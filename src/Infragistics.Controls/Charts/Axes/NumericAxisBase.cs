@@ -220,7 +220,7 @@ namespace Infragistics.Controls.Charts
             if (!hasData)
             {
                 min = this.HasUserMinimum ? this.MinimumValue : (this.actualIsLogarithmic ? 1 : 0);
-                max = this.HasUserMaximum ? this.MaximumValue : (this.actualIsLogarithmic ? 10 : 10);
+                max = this.HasUserMaximum ? this.MaximumValue : 10;
             }
 
             if (max < min)
