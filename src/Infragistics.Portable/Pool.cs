@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Infragistics.Portable
 {
     /// <summary>
-    /// Reuses visual objects: items are created on demand, activated while in use, disactivated when no longer
+    /// Reuses visual objects: items are created on demand, activated while in use, deactivated when no longer
     /// needed and destroyed when more are idle than are in use.
     /// </summary>
     public class Pool<T>
@@ -32,7 +32,7 @@ namespace Infragistics.Portable
         /// <summary>
         /// Gets or sets the action run when an item goes out of use.
         /// </summary>
-        public Action<T> Disactivate { get; set; }
+        public Action<T> Deactivate { get; set; }
 
         /// <summary>
         /// Gets or sets the action run when an idle item is dropped.
@@ -76,7 +76,7 @@ namespace Infragistics.Portable
         }
 
         /// <summary>
-        /// Gets or sets the number of items in use; lowering it disactivates the last ones and destroys the idle
+        /// Gets or sets the number of items in use; lowering it deactivates the last ones and destroys the idle
         /// items beyond the number in use.
         /// </summary>
         public int Count
@@ -97,9 +97,9 @@ namespace Infragistics.Portable
                 {
                     T item = this.Active[this.Active.Count - 1];
                     this.Active.RemoveAt(this.Active.Count - 1);
-                    if (this.Disactivate != null)
+                    if (this.Deactivate != null)
                     {
-                        this.Disactivate(item);
+                        this.Deactivate(item);
                     }
 
                     this.inactive.Add(item);

@@ -76,7 +76,7 @@ namespace Infragistics.Controls.Charts
 
         internal override double GetInnerRadius(double radius)
         {
-            return this.Ring != null ? radius * Math.Max(0, this.Ring.InnerExtend) / 100 : 0;
+            return this.Ring != null ? radius * Math.Max(0, this.Ring.InnerExtent) / 100 : 0;
         }
 
         /// <summary>Outside labels start beyond the outermost ring.</summary>

@@ -46,7 +46,7 @@ namespace Infragistics.Controls.Charts
         public Point Center { get; set; }
 
         /// <summary>Gets or sets the inner radius as a percentage of the outer radius.</summary>
-        public double InnerExtend { get; set; }
+        public double InnerExtent { get; set; }
 
         /// <summary>Gets or sets the outer radius of the doughnut as a multiple of this ring's.</summary>
         public double RadiusPercentage { get; set; }

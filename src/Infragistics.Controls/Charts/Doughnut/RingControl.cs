@@ -16,7 +16,7 @@ namespace Infragistics.Controls.Charts
             this.Ring = ring;
             this.Series = ring.RingSeries;
             this.View = new RingControlView(this);
-            this.Arcs = new Pool<Arc>() { Create = this.View.ArcCreate, Activate = this.View.ArcActivate, Disactivate = this.View.ArcDisactivate, Destroy = this.View.ArcDestroy };
+            this.Arcs = new Pool<Arc>() { Create = this.View.ArcCreate, Activate = this.View.ArcActivate, Deactivate = this.View.ArcDeactivate, Destroy = this.View.ArcDestroy };
             this.View.OnSeriesProvided(this.Series);
         }
 

@@ -83,7 +83,7 @@ namespace Infragistics.Controls.Charts
             this._visibleArcs.Add(arc);
         }
 
-        internal void ArcDisactivate(Arc arc)
+        internal void ArcDeactivate(Arc arc)
         {
             this._visibleArcs.Remove(arc);
             

@@ -684,7 +684,7 @@ namespace Infragistics.Controls.Charts
                 ring.RingBreadth = ringBreadth;
                 ring.ControlSize = new Size(controlBreadth * 2, controlBreadthW * 2);
                 ring.Center = new Point(ringCenter.X - controlBreadth, ringCenter.Y - controlBreadthW);
-                ring.InnerExtend = 100 - (ringBreadth / controlBreadth * 100);
+                ring.InnerExtent = 100 - (ringBreadth / controlBreadth * 100);
                 ring.RadiusPercentage = actualRingBreadth / controlBreadth;
 
                 ring.PrepareArcs();

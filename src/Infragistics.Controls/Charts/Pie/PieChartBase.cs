@@ -84,12 +84,12 @@ namespace Infragistics.Controls.Charts
             this.OthersItems = new List<object>();
             PieChartBaseView view = this.CreateView();
             this.OnViewCreated(view);
-            this.Slices = new Pool<Slice>() { Create = view.SliceCreate, Activate = view.SliceActivate, Disactivate = view.SliceDisactivate, Destroy = view.SliceDestroy };
+            this.Slices = new Pool<Slice>() { Create = view.SliceCreate, Activate = view.SliceActivate, Deactivate = view.SliceDeactivate, Destroy = view.SliceDestroy };
             this.Labels = new Pool<PieLabel>()
             {
                 Create = view.LabelCreate,
                 Activate = view.LabelActivate,
-                Disactivate = l => { view.LabelDisactivate(l); l.Bounds = Rect.Empty; },
+                Deactivate = l => { view.LabelDeactivate(l); l.Bounds = Rect.Empty; },
                 Destroy = view.LabelDestroy
             };
             view.OnInit();

@@ -491,7 +491,7 @@ namespace Infragistics.Controls.Charts
 			slice.Visibility = Visibility.Visible;
 		}
 
-		internal void SliceDisactivate(Slice slice)
+		internal void SliceDeactivate(Slice slice)
 		{
 			slice.Visibility = Visibility.Collapsed;
 		}
@@ -532,7 +532,7 @@ namespace Infragistics.Controls.Charts
 			label.Visibility = Visibility.Visible;
 		}
 
-		internal void LabelDisactivate(PieLabel label)
+		internal void LabelDeactivate(PieLabel label)
 		{
 			label.Visibility = Visibility.Collapsed;
 		}
