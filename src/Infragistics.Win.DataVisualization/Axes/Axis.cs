@@ -1103,12 +1103,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				return (AxisTitlePosition)this.Implementation.TitleSettings.Position;
 			}
 			set
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				this.Implementation.TitleSettings.Position = (Infragistics.Controls.Charts.AxisTitlePosition)value;
 			}
 		}
@@ -1176,12 +1176,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				return this.Implementation.TitleSettings.Angle;
 			}
 			set
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				this.Implementation.TitleSettings.Angle = value;
 			}
 		}
@@ -1214,12 +1214,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				return Infragistics.APIConverters.GetFontSize(this.Implementation.TitleSettings.TextStyle);
 			}
 			set
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				this.Implementation.TitleSettings.TextStyle = Infragistics.APIConverters.SetFontSize(this.Implementation.TitleSettings.TextStyle, value);
 			}
 		}
@@ -1252,12 +1252,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				return Infragistics.APIConverters.GetFontFamily(this.Implementation.TitleSettings.TextStyle);
 			}
 			set
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				this.Implementation.TitleSettings.TextStyle = Infragistics.APIConverters.SetFontFamily(this.Implementation.TitleSettings.TextStyle, value);
 			}
 		}
@@ -1292,12 +1292,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				return Brush.FromBrush(this.Implementation.TitleSettings.TextColor);
 			}
 			set
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				this.Implementation.TitleSettings.TextColor = Brush.ToBrush(value);
 			}
 		}
@@ -1330,12 +1330,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				return this.Implementation.TitleSettings.HorizontalAlignment;
 			}
 			set
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				this.Implementation.TitleSettings.HorizontalAlignment = value;
 			}
 		}
@@ -1368,12 +1368,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				return this.Implementation.TitleSettings.VerticalAlignment;
 			}
 			set
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				this.Implementation.TitleSettings.VerticalAlignment = value;
 			}
 		}
@@ -1406,12 +1406,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				return Infragistics.APIConverters.GetFontStyle(this.Implementation.TitleSettings.TextStyle);
 			}
 			set
 			{
-				this.AssertTitleSettings();
+				this.EnsureTitleSettings();
 				this.Implementation.TitleSettings.TextStyle = Infragistics.APIConverters.SetFontStyle(this.Implementation.TitleSettings.TextStyle, value);
 			}
 		}
@@ -1480,12 +1480,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return this.Implementation.LabelSettings.Angle;
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.Angle = value;
 			}
 		}
@@ -1518,12 +1518,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return Infragistics.APIConverters.GetFontSize(this.Implementation.LabelSettings.TextStyle);
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.TextStyle = Infragistics.APIConverters.SetFontSize(this.Implementation.LabelSettings.TextStyle, value);
 			}
 		}
@@ -1556,12 +1556,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return Infragistics.APIConverters.GetFontFamily(this.Implementation.LabelSettings.TextStyle);
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.TextStyle = Infragistics.APIConverters.SetFontFamily(this.Implementation.LabelSettings.TextStyle, value);
 			}
 		}
@@ -1594,12 +1594,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return this.Implementation.LabelSettings.Visibility == Infragistics.Portable.Components.UI.Visibility.Visible;
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.Visibility = value ? Infragistics.Portable.Components.UI.Visibility.Visible : Infragistics.Portable.Components.UI.Visibility.Collapsed;
 			}
 		}
@@ -1632,12 +1632,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return (AxisLabelsLocation)this.Implementation.LabelSettings.Location;
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.Location = (Infragistics.Controls.Charts.AxisLabelsLocation)value;
 			}
 		}
@@ -1671,12 +1671,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-                this.AssertLabelSettings();
+                this.EnsureLabelSettings();
 				return this.Implementation.LabelSettings.Extent;
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.Extent = value;
 			}
 		}
@@ -1710,12 +1710,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return this.Implementation.LabelSettings.ShowFirstLabel;
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.ShowFirstLabel = value;
 			}
 		}
@@ -1750,12 +1750,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return Brush.FromBrush(this.Implementation.LabelSettings.TextColor);
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.TextColor = Brush.ToBrush(value);
 			}
 		}
@@ -1788,12 +1788,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return Infragistics.APIConverters.GetFontStyle(this.Implementation.LabelSettings.TextStyle);
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.TextStyle = Infragistics.APIConverters.SetFontStyle(this.Implementation.LabelSettings.TextStyle, value);
 			}
 		}
@@ -1826,12 +1826,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return this.Implementation.LabelSettings.HorizontalAlignment;
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.HorizontalAlignment = value;
 			}
 		}
@@ -1864,12 +1864,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			get
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				return this.Implementation.LabelSettings.VerticalAlignment;
 			}
 			set
 			{
-				this.AssertLabelSettings();
+				this.EnsureLabelSettings();
 				this.Implementation.LabelSettings.VerticalAlignment = value;
 			}
 		}
@@ -2028,13 +2028,13 @@ namespace Infragistics.Win.DataVisualization
 				}
 			}
 		}
-		private void AssertLabelSettings()
+		private void EnsureLabelSettings()
 		{
 			if (this.Implementation.LabelSettings == null)
 				this.Implementation.LabelSettings = new Infragistics.Controls.Charts.AxisLabelSettings();
 		}
 
-		private void AssertTitleSettings()
+		private void EnsureTitleSettings()
 		{
 			if (this.Implementation.TitleSettings == null)
 			{
@@ -2125,14 +2125,14 @@ namespace Infragistics.Win.DataVisualization
 			switch (marginType)
 			{
 				case MarginType.Label:
-					this.AssertLabelSettings();
+					this.EnsureLabelSettings();
 					this.Implementation.LabelSettings.LeftMargin = value.Left;
 					this.Implementation.LabelSettings.TopMargin = value.Top;
 					this.Implementation.LabelSettings.RightMargin = value.Right;
 					this.Implementation.LabelSettings.BottomMargin = value.Bottom;
 					break;
 				case MarginType.Title:
-					this.AssertTitleSettings();
+					this.EnsureTitleSettings();
 					this.Implementation.TitleSettings.LeftMargin = value.Left;
 					this.Implementation.TitleSettings.TopMargin = value.Top;
 					this.Implementation.TitleSettings.RightMargin = value.Right;
@@ -2148,7 +2148,7 @@ namespace Infragistics.Win.DataVisualization
 			switch (marginType)
 			{
 				case MarginType.Label:
-					this.AssertLabelSettings();
+					this.EnsureLabelSettings();
 					if (!(double.IsNaN(this.Implementation.LabelSettings.LeftMargin)))
 						result.Left = (int)Math.Ceiling(this.Implementation.LabelSettings.LeftMargin);
 					if (!(double.IsNaN(this.Implementation.LabelSettings.TopMargin)))
@@ -2159,7 +2159,7 @@ namespace Infragistics.Win.DataVisualization
 						result.Bottom = (int)Math.Ceiling(this.Implementation.LabelSettings.BottomMargin);
 					break;
 				case MarginType.Title:
-					this.AssertTitleSettings();
+					this.EnsureTitleSettings();
 					if (!(double.IsNaN(this.Implementation.TitleSettings.LeftMargin)))
 						result.Left = (int)Math.Ceiling(this.Implementation.TitleSettings.LeftMargin);
 					if (!(double.IsNaN(this.Implementation.TitleSettings.TopMargin)))
@@ -2391,12 +2391,12 @@ namespace Infragistics.Win.DataVisualization
 		{
 			if (e.PropertyName == "SeriesViewer")
 			{
-				UltraDataChart UDC = this.SeriesViewer as UltraDataChart;
-				if (UDC != null)
+				UltraDataChart chart = this.SeriesViewer as UltraDataChart;
+				if (chart != null)
 				{
-					if (UDC.IsDesignMode)
+					if (chart.IsDesignMode)
 					{
-						this.FixupAxisReferences(UDC.Axes);
+						this.FixupAxisReferences(chart.Axes);
 					}
 				}
 			}
