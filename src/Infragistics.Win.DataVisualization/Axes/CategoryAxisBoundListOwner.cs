@@ -26,7 +26,7 @@ namespace Infragistics.Win.DataVisualization
             }
         }
 
-        #region IListChangedListener Members
+        #region IBoundListOwner Members
 
         Control IBoundListOwner.Control
         {
@@ -57,6 +57,6 @@ namespace Infragistics.Win.DataVisualization
             categoryAxis.Implementation.ItemsSource = categoryAxis.BoundListManager.DataList;
         }
 
-        #endregion // IListChangedListener Members
+        #endregion // IBoundListOwner Members
     }
 }

@@ -15,7 +15,7 @@ namespace Infragistics.Win.DataVisualization
         {
             this.series = series;
         }
-        #region IListChangedListener Members
+        #region IBoundListOwner Members
 
         Control IBoundListOwner.Control
         {
@@ -44,6 +44,6 @@ namespace Infragistics.Win.DataVisualization
             series.Implementation.ItemsSource = series.BoundListManager.DataList;
         }
 
-        #endregion // IListChangedListener Members
+        #endregion // IBoundListOwner Members
     }
 }

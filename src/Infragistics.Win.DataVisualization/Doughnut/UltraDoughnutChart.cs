@@ -352,7 +352,7 @@ namespace Infragistics.Win.DataVisualization
 
         #region Private Methods
 
-        #region OnCreateRingChart
+        #region OnCreateDoughnutChart
 
         private void OnCreateDoughnutChart()
         {
@@ -369,7 +369,7 @@ namespace Infragistics.Win.DataVisualization
                 ChartExternalConversions.Implementation = new WFChartExternalConversions();
         }
 
-		#endregion //OnCreateRingChart
+		#endregion //OnCreateDoughnutChart
 
 		#region RaiseSliceClick
 

@@ -12,7 +12,7 @@ namespace Infragistics.Win.DataVisualization
 	/// </summary>
     public class HorizontalRangeCategorySeries : RangeCategorySeries
 	{
-		#region Memebers
+		#region Members
 
         /// <summary>
         /// Reference to the implementation object. 
@@ -32,7 +32,7 @@ namespace Infragistics.Win.DataVisualization
 
         private Guid _yAxisId = Guid.Empty;
 
-        #endregion //Memebers	
+        #endregion //Members	
 
         #region Constructor
 

@@ -1887,7 +1887,7 @@ namespace Infragistics.Win.DataVisualization
 
 		#endregion //GetActualMarkerBrush
 
-		#region GetActualOutlineMarkerBrush
+		#region GetActualMarkerOutlineBrush
 
 		/// <summary>
 		/// Returns the actual brush to be used for the marker outline.
@@ -2029,7 +2029,7 @@ namespace Infragistics.Win.DataVisualization
 			return _SeriesImplementation.GetNextOrExactIndex(world, skipUnknowns);
 		}
  
-		#endregion // GetNextIndex
+		#endregion // GetNextOrExactIndex
 
 		#region GetSeriesValue
 
